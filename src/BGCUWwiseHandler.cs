@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BGCUWwiseHandler : GSEMonoBehaviour
+{
+    public void WWisePlay(string eventName)
+    {
+        AudioManager.Instance.PlaySoundEvent(eventName, Camera.main.gameObject);
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ClearGLBuffer : MonoBehaviour {
+
+    void OnPreRender()
+    {
+        GL.Clear(true, true, Color.black);
+    }
+}

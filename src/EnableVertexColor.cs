@@ -1,0 +1,9 @@
+using UnityEngine;
+using LuaInterface;
+
+/// <summary>
+/// Enable vertex color.
+/// </summary>
+public class EnableVertexColor: MonoBehaviour
+{
+}

@@ -1,0 +1,28 @@
+namespace PriroTia
+{
+    using UnityEngine;
+
+    [ExecuteInEditMode]
+    public class GSPointLight : MonoBehaviour
+    {
+        public Color color = Color.white;
+        public float intensity = 1.0f;
+        public float radius = 10f;
+
+        private void OnEnable()
+        {
+            SetPointLight();
+            GSShaderGlobalMgr.EnableGlobalPointLight(true);
+        }
+        
+        void SetPointLight()
+        {
+            GSShaderGlobalMgr.SetGlobalPointLight(new Vector4(transform.position.x, transform.position.y, transform.position.z, radius * radius), color * Mathf.Max(0f, intensity));
+        }
+
+        private void OnDisable()
+        {
+            GSShaderGlobalMgr.EnableGlobalPointLight(false);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class UIMarginTransform : GSEMonoBehaviour {
+
+    [SerializeField]
+    public RectOffset margin;
+
+    void Start()
+    {
+
+    }
+}

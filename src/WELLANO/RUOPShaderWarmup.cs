@@ -1,0 +1,32 @@
+using UnityEngine;
+
+namespace WELLANO
+{
+    internal class RUOPShaderWarmup : OperationBase
+    {
+        public RUOPShaderWarmup ()
+        {
+        }
+
+        public override void OnBegin ()
+        {
+            if (LuaUtil.NeedUseCSharpUpgradeLogic ())
+                GSEG.WELLANOFileSystem.AddSearchFolderInFront (WELLANOFileUtil.GetPatchPath ());
+	    
+            GSEG.ResUpdateMgr.InternalSendMessageToCallback (ResUpdatorEvent.RUE_SHADER_WARMUP);
+        }
+
+        public override float OnUpdate (float deltaTime)
+        {
+            GSEG.WELLANOFileSystem.ClearCache ();
+            ResWarmupMgr.Init ();
+            DoFinish ();
+            return 0;
+        }
+
+        public override void OnCancel ()
+        {
+        }
+
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using LitJson;
+using UnityEngine;
+
+namespace WELLANO
+{
+    internal class RUOPShowJumpToAppstoreConfirm : OperationBase
+    {
+        WWW www;
+        WWW wwwAppStoreUrl;
+        private ResUpdateContext UpdateContext;
+
+        public RUOPShowJumpToAppstoreConfirm(ResUpdateContext updateContext)
+        {
+            UpdateContext = updateContext;
+        }
+
+        public override float OnUpdate(float deltaTime)
+		{
+			if (wwwAppStoreUrl != null)
+			{
+				if (!wwwAppStoreUrl.isDone)
+				{
+					return deltaTime;
+				}
+				try
+				{
+					if (wwwAppStoreUrl.error == null || wwwAppStoreUrl.error == string.Empty)
+					{
+						WELLANOLog.LogImpt("RUOPShowJumpToAppstoreConfirm wwwAppStoreUrl res = " + wwwAppStoreUrl.text);
+						JsonData jsonSubChannelUrls = JsonMapper.ToObject(wwwAppStoreUrl.text);
+						int channelId = WELLANOJavaBridge.CallStaticRetMethod<int>("com.jaltenex.herouImpl.HerouHelper", "getChannelId");
+						if (jsonSubChannelUrls.Keys.Contains(channelId.ToString()))
+						{
+							GSEG.GameInitConfig.wellanoConf.appstoreurl = jsonSubChannelUrls[channelId.ToString()].ToString();
+						}
+						WELLANOLog.LogImpt("RUOPShowJumpToAppstoreConfirm chnlID = " + channelId + " wellanoConf.appstoreurl = " + GSEG.GameInitConfig.wellanoConf.appstoreurl);
+					}
+				}
+				catch (Exception e)
+				{
+					WELLANOLog.LogImpt(e.ToString());
+				}
+
+				wwwAppStoreUrl = null;
+			}
+
+			if (www.isDone)
+            {
+                JsonData jsonData = null;
+                try
+                {
+                    if (www.error == null || www.error == string.Empty)
+                    {
+                        WELLANOLog.LogImpt("RUOPShowJumpToAppstoreConfirm res = " + www.text);
+                        jsonData = JsonMapper.ToObject(www.text);
+                    }
+                }
+                catch (Exception e)
+                {
+                    WELLANOLog.LogImpt(e.ToString());
+                }
+
+                GSEG.ResUpdateMgr.InternalSendMessageToCallback(ResUpdatorEvent.RUE_SHOW_JUMP_TO_APPSTORE_CONFIRM, 0, 0, jsonData);
+                DoFinish();
+            }
+
+            return deltaTime;
+        }
+
+        public override void OnBegin()
+		{
+			string httpurl = GSEG.GameInitConfig.wellanoConf.httpconf.baseurl;
+			httpurl += "?type=13" +
+						"&app_channel=" + UpdateContext.LocalVerManifest.GetChannel() +
+						"&language=" + tordetra.Helper.getLanguage().Replace("-", "_") +
+						"&env=" + GSEG.GameInitConfig.wellanoConf.authtag +
+						"&is_force=1" +
+						"&version=" + LuaUtil.GetGameVersionForServer() +
+						"&platform=" + tordetra.Helper.getPlatform();
+
+			WELLANOLog.LogImpt("RUOPShowJumpToAppstoreConfirm url " + httpurl);
+			www = new WWW(httpurl);
+
+			if (U1G.WELLANOGameInit.GetGameChannel() == "herou")
+			{
+				string cdnUrl = GSEG.ResUpdateMgr.GetContext().PatchlistPrefixInfo.GetCdnPrifix();
+				cdnUrl = cdnUrl.Substring(0, cdnUrl.Length - 3);
+				wwwAppStoreUrl = new WWW(cdnUrl + GSEG.GameInitConfig.wellanoConf.authtag + "/subchnlstore.config");
+			}
+		}
+
+        public override void OnCancel()
+        {
+        }
+    }
+}

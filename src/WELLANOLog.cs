@@ -1,0 +1,64 @@
+using UnityEngine;
+using System.Diagnostics;
+using System.Threading;
+
+public class WELLANOLog : WELLANOLogBase
+{
+    static int mainThreadID = 0;
+    public static void Init()
+    {
+        mainThreadID = Thread.CurrentThread.ManagedThreadId;
+    }
+
+    [Conditional("DEBUG")]
+    public static void LogMemoryInfo(string str)
+    {
+        LogImpl(WELLANOLogLvl.Debug, str + " app memory: " + WELLANOPlatform.GetAppUsedMemoryMB());
+    }
+
+    //---------------------
+    public static void LogImpt(string str)
+    {
+        if (Thread.CurrentThread.ManagedThreadId == mainThreadID)
+        {
+            WELLANOPlatform.LogI("Unity", str);
+        }
+        else
+        {
+            WELLANOLogBase.LogImpt(str + "[thread_id:" + Thread.CurrentThread.ManagedThreadId + "]");
+        }
+    }
+
+    public static void LogInfo(string str)
+    {
+        if (Thread.CurrentThread.ManagedThreadId == mainThreadID)
+        {
+            WELLANOPlatform.LogI("Unity", str);
+        }
+        else
+        {
+        }
+    }
+
+    public static void LogWarn(string str)
+    {
+        if (Thread.CurrentThread.ManagedThreadId == mainThreadID)
+        {
+            WELLANOPlatform.LogW("Unity", str);
+        }
+        else
+        {
+        }
+    }
+
+    public static void LogDbg(string str)
+    {
+        if (Thread.CurrentThread.ManagedThreadId == mainThreadID)
+        {
+            WELLANOPlatform.LogD("Unity", str);
+        }
+        else
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace WELRODEX
+{
+    public class CSCUpdate
+    {
+        public CSCUpdate()
+        {
+        }
+    }
+}

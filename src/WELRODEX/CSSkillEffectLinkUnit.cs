@@ -1,0 +1,21 @@
+namespace WELRODEX
+{
+	public class CSSkillEffectLinkUnit : CSSkillEffectBase
+	{
+		public CSSkillEffectLinkUnit()
+		{
+		}
+
+		public override void ApplyBySkill(SkillInstParam skillInst, CSBattleUnit caster, CSBattleUnit target, CSPoint2D targetPos, CSCSkillStageDesc stageDesc)
+		{
+		}
+
+		public override void ApplyByBuff(CSBUCBuffInst buffInst, CSBattleUnit target, CSCBuffEffectDesc effectDesc)
+		{
+		}
+
+		public override void RemoveByBuff(CSBUCBuffInst buffInst, CSCBuffEffectDesc effectDesc)
+		{
+		}
+	}
+}

@@ -1,0 +1,25 @@
+namespace WELRODEX
+{
+	//bullet
+	public class CSSkillEffectTauntBullet : CSSkillEffectBase
+	{
+		public CSSkillEffectTauntBullet()
+		{
+		}
+
+		public override void ApplyBySkill(SkillInstParam skillInst, CSBattleUnit caster, CSBattleUnit target, CSPoint2D targetPos, CSCSkillStageDesc stageDesc)
+		{
+            GSELogBase.LogErr("effect is deprecated");
+        }
+
+		public override void ApplyByBuff(CSBUCBuffInst buffInst, CSBattleUnit target, CSCBuffEffectDesc effectDesc)
+		{
+            GSELogBase.LogErr("effect is deprecated");
+        }
+
+		public override void RemoveByBuff(CSBUCBuffInst buffInst, CSCBuffEffectDesc effectDesc)
+		{
+            GSELogBase.LogErr("effect is deprecated");
+        }
+	}
+}

@@ -1,0 +1,25 @@
+/*
+ * Action leaf that calls MoveToTarget on the agent, cast to RootAgent, and returns its status
+ * directly, so success, failure or running all come from the move itself.
+ */
+using System;
+
+namespace behaviac
+{
+    [behaviac.GeneratedTypeMetaInfoAttribute()]
+    internal class Action_bt_NormalPetBTree_langren_03d_node6 : behaviac.Action
+    {
+        public Action_bt_NormalPetBTree_langren_03d_node6()
+            : base()
+        {
+            m_resultOption = EBTStatus.BT_INVALID;
+        }
+
+        protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
+        {
+            EBTStatus result = ((RootAgent)pAgent).MoveToTarget();
+
+            return result;
+        }
+    }
+}
