@@ -1,0 +1,41 @@
+// Headless stand-in for the Unity engine: scenes. One scene is open; loading a scene by name only switches which one is active.
+using System.Collections.Generic;
+
+namespace UnityEngine.SceneManagement
+{
+    public enum LoadSceneMode { Single = 0, Additive = 1 }
+
+    public struct Scene
+    {
+        internal int m_Handle;
+        internal string m_Name;
+        public string name { get { return m_Name; } }
+        public string path { get { return "Assets/" + m_Name + ".unity"; } }
+        public int buildIndex { get { return m_Handle; } }
+        public bool isLoaded { get { return m_Name != null; } }
+        public bool IsValid() { return m_Name != null; }
+        public GameObject[] GetRootGameObjects()
+        {
+            return GameObject.AllLive().FindAll(g => g.transform.parent == null).ToArray();
+        }
+    }
+
+    public static class SceneManager
+    {
+        static readonly List<Scene> s_Scenes = new List<Scene> { new Scene { m_Handle = 0, m_Name = "Main" } };
+        static int s_Active;
+        public static int sceneCount { get { return s_Scenes.Count; } }
+        public static Scene GetActiveScene() { return s_Scenes[s_Active]; }
+        public static Scene GetSceneAt(int index) { return s_Scenes[index]; }
+        public static Scene GetSceneByName(string name) { return s_Scenes.Find(s => s.m_Name == name); }
+        public static bool SetActiveScene(Scene scene) { int i = s_Scenes.FindIndex(s => s.m_Name == scene.m_Name); if (i < 0) return false; s_Active = i; return true; }
+        public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
+        public static void LoadScene(string sceneName, LoadSceneMode mode)
+        {
+            var s = new Scene { m_Handle = s_Scenes.Count, m_Name = sceneName };
+            if (mode == LoadSceneMode.Single) { s_Scenes.Clear(); s.m_Handle = 0; }
+            s_Scenes.Add(s);
+            s_Active = s_Scenes.Count - 1;
+        }
+    }
+}
