@@ -323,7 +323,7 @@ public class BGAssetBundleManager
 	#region Asset bundle loader ISA logic
 	public UnityEngine.Object SimLoadAssetBundleAssetByPath(string bundleName, string path)
 	{
-	    return GetAssetFromBundleByType<UnityEngine.Object>(bundleName, GSEG.GSEFileSystem.GetFileName(path), path);
+	    return GetAssetFromBundleByType<UnityEngine.Object>(bundleName, GSEFileSystem.GetFileName(path), path);
 	}
 	
 	public UnityEngine.Object SimLoadAssetBundleAsset(string bundleName, string assetName)
@@ -1242,7 +1242,7 @@ public class BGAssetBundleManager
             string[] scenes = bundle.GetAllScenePaths();
             for (int i = 0; i < scenes.Length; i++)
             {
-                string name = GSEG.GSEFileSystem.GetFileName(scenes[i]);
+                string name = GSEFileSystem.GetFileName(scenes[i]);
                 string pureName = name.Substring(0, name.LastIndexOf("."));
                 if (pureName == sceneName)
                 {

@@ -654,7 +654,7 @@ public class BGCUEffectController : BGCUCompElement
     [NoToLuaAttribute]
     public void OnStandbyEffect(string efxPath, string casterAnchorPt, int quality)
     {
-        string fileName = GSEG.GSEFileSystem.GetFileName(efxPath);
+        string fileName = GSEFileSystem.GetFileName(efxPath);
         for (int i = 0; i < subParticle.Count; ++i)
         {
             if( casterAnchorPt == subParticle[i].transform.parent.name && subParticle[i].gameObject.name == fileName )

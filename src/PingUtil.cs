@@ -78,7 +78,7 @@ public class PingUtil : U1MonoSingleton<PingUtil>
         }
         catch (System.Net.Sockets.SocketException se)
         {
-            WELLANOLog.LogImpt("Network connect error \n" + se.StackTrace);
+            GSELog.LogImpt("Network connect error \n" + se.StackTrace);
             return;
         }
 
@@ -92,7 +92,7 @@ public class PingUtil : U1MonoSingleton<PingUtil>
     {
         if (Application.internetReachability == NetworkReachability.NotReachable)
         {
-            WELLANOLog.LogImpt("Can't add task because network connect is disabled.");
+            GSELog.LogImpt("Can't add task because network connect is disabled.");
             return;
         }
         CoroutineUtil.StartGlobalCoroutine(PingCoroutine(ip, callback));
@@ -120,7 +120,7 @@ public class PingUtil : U1MonoSingleton<PingUtil>
             }
             catch (System.Net.Sockets.SocketException se)
             {
-                WELLANOLog.LogImpt("Network connect error \n" + se.StackTrace);
+                GSELog.LogImpt("Network connect error \n" + se.StackTrace);
                 if (callback != null)
                 {
                     callback(ip, -1);

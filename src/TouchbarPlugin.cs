@@ -41,7 +41,7 @@ public class TouchbarPlugin : MonoBehaviour {
     [NoToLuaAttribute]
     public static void TouchBarGestureBegan(float x, float y)
     {
-        WELLANOLog.LogImpt("TouchBarGestureBegin. " + x);
+        GSELog.LogImpt("TouchBarGestureBegin. " + x);
         if (OnTouchBarGestureBegan != null)
         {
             OnTouchBarGestureBegan(x, y);
@@ -51,7 +51,7 @@ public class TouchbarPlugin : MonoBehaviour {
     [NoToLuaAttribute]
     public static void TouchBarGestureEnded(float x, float y)
     {
-        WELLANOLog.LogImpt("TouchBarGestureEnded. " + x);
+        GSELog.LogImpt("TouchBarGestureEnded. " + x);
         if (OnTouchBarGestureEnded != null)
         {
             OnTouchBarGestureEnded(x, y);

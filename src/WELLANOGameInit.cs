@@ -28,7 +28,7 @@ public class WELLANOGameInit
         mIsMobilePlatform = Application.isMobilePlatform;
 
         // 1.清理临时文件夹
-        string tmpPath = WELLANOFileUtil.GetTmpPath();
+        string tmpPath = GSEFileUtil.GetTmpPath();
         try
         {
             // 每次删除文件夹，确保里面没有残留文件
@@ -43,7 +43,7 @@ public class WELLANOGameInit
         }
         catch
         {
-            WELLANOLogBase.LogErr("fail to create or remove tmp dir");
+            GSELogBase.LogErr("fail to create or remove tmp dir");
         }
         mIsInitDone = false;
 
@@ -101,7 +101,7 @@ public class WELLANOGameInit
 
     private void OnExtractDone()
     {
-        WELLANOLog.LogImpt("WELLANO OnExtractDone");
+        GSELog.LogImpt("WELLANO OnExtractDone");
 
         this.mIsInitDone = true;
     }
@@ -145,24 +145,24 @@ public class WELLANOGameInit
 
         if (bEnable)
         {
-            WELLANOLogBase.LogErr("Using RunTestLuaDownloader Begin");
+            GSELogBase.LogErr("Using RunTestLuaDownloader Begin");
             WELLANOFileDownloader downloader = new WELLANOFileDownloader();
-            downloader.Start(url, WELLANOFileUtil.CombinePath(WELLANOFileUtil.GetPatchPath(), "s.dat"));
+            downloader.Start(url, GSEFileUtil.CombinePath(GSEFileUtil.GetPatchPath(), "s.dat"));
             while (!downloader.IsDone() && !downloader.HasError())
             {
                 System.Threading.Thread.Sleep(100);
             }
-            WELLANOLogBase.LogErr("Using RunTestLuaDownloader End");
+            GSELogBase.LogErr("Using RunTestLuaDownloader End");
         }
     }
     //------------------------------------------------------------
     void BeginExtractRes()
     {
-        WELLANOLog.LogImpt("WELLANO Begin Extract Res");
+        GSELog.LogImpt("WELLANO Begin Extract Res");
 
-        GSEG.WELLANOFileSystem.ResetAll();
-        GSEG.WELLANOFileSystem.AddSearchFolderInFront(Application.dataPath);
-        GSEG.WELLANOFileSystem.AddSearchFolderInFront(WELLANOFileUtil.GetStreamingAssetsPath());
+        GSEG.GSEFileSystem.ResetAll();
+        GSEG.GSEFileSystem.AddSearchFolderInFront(Application.dataPath);
+        GSEG.GSEFileSystem.AddSearchFolderInFront(GSEFileUtil.GetStreamingAssetsPath());
 
         ProcExtractRes(this);
     }
@@ -172,9 +172,9 @@ public class WELLANOGameInit
         bool useStreamMan = false;
         WELLANOVerManifest manInPkg = new WELLANOVerManifest();
 
-        byte[] manInPkgContent = GSEG.WELLANOFileSystem.ReadFileInPackage("res.man");
+        byte[] manInPkgContent = GSEG.GSEFileSystem.ReadFileInPackage("res.man");
         WELLANOVerManifest manOnDisk = new WELLANOVerManifest();
-        byte[] manOnDiskContent = GSEG.WELLANOFileSystem.ReadFile(WELLANO.ResUpdateMgr.GetPatchResManPath());
+        byte[] manOnDiskContent = GSEG.GSEFileSystem.ReadFile(WELLANO.ResUpdateMgr.GetPatchResManPath());
 
         if (manInPkgContent != null && manOnDiskContent != null)
         {
@@ -188,8 +188,8 @@ public class WELLANOGameInit
 
         if (!useStreamMan)
         {
-            string patchPath = WELLANOFileUtil.GetPatchPath();
-            string streamingAssetPath = WELLANOFileUtil.GetStreamingAssetsPath();
+            string patchPath = GSEFileUtil.GetPatchPath();
+            string streamingAssetPath = GSEFileUtil.GetStreamingAssetsPath();
             // 1.1 删除本地的patch文件夹
             if (Directory.Exists(patchPath))
             {
@@ -209,8 +209,8 @@ public class WELLANOGameInit
             }
             // 把新的复制过去
             string curProcessingFile = "Extract Files:>files.txt";
-            WELLANOLog.LogImpt(fromFileName);
-            WELLANOLog.LogImpt(toFileName);
+            GSELog.LogImpt(fromFileName);
+            GSELog.LogImpt(toFileName);
             CopyFileOverwrite(fromFileName, toFileName);
 
             IList<string> lines = new List<string>(File.ReadAllLines(toFileName));
@@ -224,7 +224,7 @@ public class WELLANOGameInit
                 toFileName = patchPath + contents[0];
                 curProcessingFile = "Extract File:>" + contents[0];
 
-                WELLANOLog.LogImpt("Extract File:>" + fromFileName + " >> " + toFileName);
+                GSELog.LogImpt("Extract File:>" + fromFileName + " >> " + toFileName);
 
                 // 检查创建目录
                 string pathDir = Path.GetDirectoryName(toFileName);
@@ -237,16 +237,16 @@ public class WELLANOGameInit
                 CopyFileOverwrite(fromFileName, toFileName);
             }
 
-            WELLANOLog.LogImpt("ProcExtractRes extract done");
+            GSELog.LogImpt("ProcExtractRes extract done");
             File.WriteAllText(WELLANO.ResUpdateMgr.GetPatchResManPath(), manInPkg.ToString());
         }
 
-        GSEG.WELLANOFileSystem.AddSearchFolderInFront(WELLANOFileUtil.GetPatchPath());
+        GSEG.GSEFileSystem.AddSearchFolderInFront(GSEFileUtil.GetPatchPath());
     }
 
     public static void ProcExtractRes(object state)
     {
-        WELLANOLog.LogImpt("WELLANO ProcExtractRes begin");
+        GSELog.LogImpt("WELLANO ProcExtractRes begin");
         WELLANOGameInit selfObj = (WELLANOGameInit)state;
 
         if (LuaUtil.NeedUseCSharpUpgradeLogic())
@@ -254,14 +254,14 @@ public class WELLANOGameInit
             ProcExtractResMobile(selfObj);
         }
 
-        WELLANOLog.LogImpt("WELLANO ProcExtractRes end");
+        GSELog.LogImpt("WELLANO ProcExtractRes end");
 
         RunTestLuaDownloader();
 
-        byte[] verManData = GSEG.WELLANOFileSystem.ReadFile("res.man");
+        byte[] verManData = GSEG.GSEFileSystem.ReadFile("res.man");
         if (verManData != null)
         {
-            WELLANOLog.LogImpt("ProcExtractRes parseverman " + verManData);
+            GSELog.LogImpt("ProcExtractRes parseverman " + verManData);
             selfObj.verMan.ParseFromBytes(verManData);
         }
 

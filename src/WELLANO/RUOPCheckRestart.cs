@@ -24,16 +24,16 @@ namespace WELLANO
         
         public override void OnBegin()
         {
-            string adatMD5PatchPath = WELLANOFileUtil.CombinePath(WELLANOFileUtil.GetPatchPath(), "a.dat");
+            string adatMD5PatchPath = GSEFileUtil.CombinePath(GSEFileUtil.GetPatchPath(), "a.dat");
             string adatMD5DataPath = "/data/data/" + UnityEngine.Application.identifier + "/files/patch/a.dat";
-            string adatMD5Patch = WELLANOFileUtil.GetFileMD5(adatMD5PatchPath);
-            string adatMD5Data = WELLANOFileUtil.GetFileMD5(adatMD5DataPath);
+            string adatMD5Patch = GSEFileUtil.GetFileMD5(adatMD5PatchPath);
+            string adatMD5Data = GSEFileUtil.GetFileMD5(adatMD5DataPath);
 
             WELLANOVerManifest mani = new WELLANOVerManifest();
-            byte[] adatManBytes = WELLANOFileUtil.GetBytesData(WELLANOFileUtil.CombinePath(WELLANOFileUtil.GetPatchPath(), "a.dat.man"));
+            byte[] adatManBytes = GSEFileUtil.GetBytesData(GSEFileUtil.CombinePath(GSEFileUtil.GetPatchPath(), "a.dat.man"));
             if (null == adatManBytes)
             {
-                WELLANOLog.LogImpt("adatManvytes = null");
+                GSELog.LogImpt("adatManvytes = null");
                 DoFinish();
                 return;
             }
@@ -45,7 +45,7 @@ namespace WELLANO
             {
                 UnityEngine.PlayerPrefs.SetInt("LAST_ANDROID_RESTART_TIME", GetTimeStamp());
                 GSEG.ResUpdateMgr.InternalSendMessageToCallback(ResUpdatorEvent.RUE_NEED_RESTART);
-				WELLANOLog.LogImpt("adatMD5Patch != adatMD5Data " + adatMD5PatchPath + ":" + adatMD5Patch + "   " + adatMD5DataPath + ":" + adatMD5Data);
+				GSELog.LogImpt("adatMD5Patch != adatMD5Data " + adatMD5PatchPath + ":" + adatMD5Patch + "   " + adatMD5DataPath + ":" + adatMD5Data);
             }
             else
             {

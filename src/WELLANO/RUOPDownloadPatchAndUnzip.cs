@@ -41,7 +41,7 @@ namespace WELLANO
             {
                 ErrorCode = downloadAndUnZipMgr.errCode;
                 httpErrMsg = downloadAndUnZipMgr.mFd.errorMsg;
-                WELLANOLog.LogImpt("download use time ms:" + downloadAndUnZipMgr.downloadTimeMS + "  unzip use time ms:" + downloadAndUnZipMgr.unzipTimeMS);
+                GSELog.LogImpt("download use time ms:" + downloadAndUnZipMgr.downloadTimeMS + "  unzip use time ms:" + downloadAndUnZipMgr.unzipTimeMS);
                 if (ErrorCode != 0)
                 {
                     GSEG.ResUpdateMgr.InternalSendMessageToCallback(ResUpdatorEvent.RUE_DOWNLOAD_FAIL, (int)(downloadAndUnZipMgr.mFd.mReadSize + downloadAndUnZipMgr.totalDownloadByte), 0);

@@ -11,14 +11,14 @@ namespace WELLANO
         public override void OnBegin ()
         {
             if (LuaUtil.NeedUseCSharpUpgradeLogic ())
-                GSEG.WELLANOFileSystem.AddSearchFolderInFront (WELLANOFileUtil.GetPatchPath ());
+                GSEG.GSEFileSystem.AddSearchFolderInFront (GSEFileUtil.GetPatchPath ());
 	    
             GSEG.ResUpdateMgr.InternalSendMessageToCallback (ResUpdatorEvent.RUE_SHADER_WARMUP);
         }
 
         public override float OnUpdate (float deltaTime)
         {
-            GSEG.WELLANOFileSystem.ClearCache ();
+            GSEG.GSEFileSystem.ClearCache ();
             ResWarmupMgr.Init ();
             DoFinish ();
             return 0;

@@ -27,19 +27,19 @@ namespace WELLANO
 				{
 					if (wwwAppStoreUrl.error == null || wwwAppStoreUrl.error == string.Empty)
 					{
-						WELLANOLog.LogImpt("RUOPShowJumpToAppstoreConfirm wwwAppStoreUrl res = " + wwwAppStoreUrl.text);
+						GSELog.LogImpt("RUOPShowJumpToAppstoreConfirm wwwAppStoreUrl res = " + wwwAppStoreUrl.text);
 						JsonData jsonSubChannelUrls = JsonMapper.ToObject(wwwAppStoreUrl.text);
 						int channelId = WELLANOJavaBridge.CallStaticRetMethod<int>("com.jaltenex.herouImpl.HerouHelper", "getChannelId");
 						if (jsonSubChannelUrls.Keys.Contains(channelId.ToString()))
 						{
 							GSEG.GameInitConfig.wellanoConf.appstoreurl = jsonSubChannelUrls[channelId.ToString()].ToString();
 						}
-						WELLANOLog.LogImpt("RUOPShowJumpToAppstoreConfirm chnlID = " + channelId + " wellanoConf.appstoreurl = " + GSEG.GameInitConfig.wellanoConf.appstoreurl);
+						GSELog.LogImpt("RUOPShowJumpToAppstoreConfirm chnlID = " + channelId + " wellanoConf.appstoreurl = " + GSEG.GameInitConfig.wellanoConf.appstoreurl);
 					}
 				}
 				catch (Exception e)
 				{
-					WELLANOLog.LogImpt(e.ToString());
+					GSELog.LogImpt(e.ToString());
 				}
 
 				wwwAppStoreUrl = null;
@@ -52,13 +52,13 @@ namespace WELLANO
                 {
                     if (www.error == null || www.error == string.Empty)
                     {
-                        WELLANOLog.LogImpt("RUOPShowJumpToAppstoreConfirm res = " + www.text);
+                        GSELog.LogImpt("RUOPShowJumpToAppstoreConfirm res = " + www.text);
                         jsonData = JsonMapper.ToObject(www.text);
                     }
                 }
                 catch (Exception e)
                 {
-                    WELLANOLog.LogImpt(e.ToString());
+                    GSELog.LogImpt(e.ToString());
                 }
 
                 GSEG.ResUpdateMgr.InternalSendMessageToCallback(ResUpdatorEvent.RUE_SHOW_JUMP_TO_APPSTORE_CONFIRM, 0, 0, jsonData);
@@ -79,7 +79,7 @@ namespace WELLANO
 						"&version=" + LuaUtil.GetGameVersionForServer() +
 						"&platform=" + tordetra.Helper.getPlatform();
 
-			WELLANOLog.LogImpt("RUOPShowJumpToAppstoreConfirm url " + httpurl);
+			GSELog.LogImpt("RUOPShowJumpToAppstoreConfirm url " + httpurl);
 			www = new WWW(httpurl);
 
 			if (U1G.WELLANOGameInit.GetGameChannel() == "herou")

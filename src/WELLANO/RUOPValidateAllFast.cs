@@ -21,11 +21,11 @@ namespace WELLANO
         {
             TextAsset txt = Resources.Load<TextAsset>("Prefab/ResUpdator/validate_fast_list");
             string[] check_regex_strs = txt.text.Split(null);
-            string patchpath = WELLANOFileUtil.FormalizePath(WELLANOFileUtil.GetPatchPath());
+            string patchpath = GSEFileUtil.FormalizePath(GSEFileUtil.GetPatchPath());
             mTask = new ThreadPoolTask(delegate()
             {
                 FileMD5PatchList patchlist = new FileMD5PatchList();
-                patchlist.parseFile(WELLANOFileUtil.CombinePath(WELLANOFileUtil.GetWritablePath(), "patchlist_r.dat"));
+                patchlist.parseFile(GSEFileUtil.CombinePath(GSEFileUtil.GetWritablePath(), "patchlist_r.dat"));
                 List<string> delPatchFile = new List<string>();
 
                 List<FileMD5PatchList.Item> items = patchlist.getFiles();
@@ -58,9 +58,9 @@ namespace WELLANO
                     }
                     if (false == should_check_md5)
                     {
-                        if (WELLANOFileUtil.GetFileSize(localPath) != items[i].filesize)
+                        if (GSEFileUtil.GetFileSize(localPath) != items[i].filesize)
                         {
-                            WELLANOLogBase.LogErr("File Size check error" + localPath);
+                            GSELogBase.LogErr("File Size check error" + localPath);
                             ErrorCode = 21005;
                         }
                     }
@@ -68,8 +68,8 @@ namespace WELLANO
                     {
                         if (false == WELLANOPatchUnzipper.CheckFileMD5(localPath, items[i].md5))
                         {
-                            WELLANOLogBase.LogErr("File MD5 check error" + localPath);
-                            localPath = WELLANOFileUtil.FormalizePath(localPath);
+                            GSELogBase.LogErr("File MD5 check error" + localPath);
+                            localPath = GSEFileUtil.FormalizePath(localPath);
                             if (localPath.Contains(patchpath))
                             {
                                 delPatchFile.Add(localPath);
@@ -81,7 +81,7 @@ namespace WELLANO
                 }
                 foreach (string path in delPatchFile)
                 {
-                    WELLANOFileUtil.RemoveFile(path);
+                    GSEFileUtil.RemoveFile(path);
                 }
             });
         }

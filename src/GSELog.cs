@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Diagnostics;
 using System.Threading;
 
-public class WELLANOLog : WELLANOLogBase
+public class GSELog : GSELogBase
 {
     static int mainThreadID = 0;
     public static void Init()
@@ -25,7 +25,7 @@ public class WELLANOLog : WELLANOLogBase
         }
         else
         {
-            WELLANOLogBase.LogImpt(str + "[thread_id:" + Thread.CurrentThread.ManagedThreadId + "]");
+            GSELogBase.LogImpt(str + "[thread_id:" + Thread.CurrentThread.ManagedThreadId + "]");
         }
     }
 
