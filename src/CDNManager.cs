@@ -183,7 +183,7 @@ public class CDNManager : ScriptableObject
     public static IEnumerator RefreshPatchCDN()
     {
         GSEG.GameInitConfig.LoadConfig(string.Empty);
-        string patchRequestPath = GSEG.GameInitConfig.PatchListRequestPath + "&amp;tag=" + GSEG.GameInitConfig.PatchListRequestTag + "&amp;region=" + tordetra.Helper.getRegion() + "&amp;";
+        string patchRequestPath = GSEG.GameInitConfig.PatchListRequestPath + "&tag=" + GSEG.GameInitConfig.PatchListRequestTag + "&region=" + tordetra.Helper.getRegion() + "&";
         GSELog.LogImpt("RefreshCDN begin patchRequestPath:" + patchRequestPath);
         GSEFileDownloader gfd = new GSEFileDownloader();
         gfd.StartGetString(patchRequestPath);

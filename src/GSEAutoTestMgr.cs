@@ -10,8 +10,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Reflection;
 using LuaInterface;
-using U1Utility;
-using U1G;
 
 public class GSETestCaseBase
 {
@@ -196,10 +194,10 @@ public class GSEAutoTestMgr
 
             // An exception recorded by U1ErrorMgr elsewhere is also charged to the current case,
             // and its traceback is logged.
-            if (U1ErrorMgr.hasCaughtException())
+            if (U1G.U1ErrorMgr.hasCaughtException())
             {
                 mCurTestCase.IsFinishOrError = true;
-                AddError(U1ErrorMgr.getLastTrackback());
+                AddError(U1G.U1ErrorMgr.getLastTrackback());
             }
 
             if (mCurTestCase.IsFinishOrError)

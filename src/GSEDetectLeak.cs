@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GSEG;
 
 public class GSEDetectLeak : MonoBehaviour
 {

@@ -8,7 +8,6 @@
 using System;
 using UnityEngine;
 using WELLANO;
-using DeviceInfo;
 
 public class GSEG
 {

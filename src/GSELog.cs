@@ -13,7 +13,7 @@ public class GSELog : GSELogBase
     [Conditional("DEBUG")]
     public static void LogMemoryInfo(string str)
     {
-        LogImpl(WELLANOLogLvl.Debug, str + " app memory: " + WELLANOPlatform.GetAppUsedMemoryMB());
+        LogImpl(WELLANOLogLvl.Debug, str + " app memory: " + GSEPlatform.GetAppUsedMemoryMB());
     }
 
     //---------------------
@@ -21,7 +21,7 @@ public class GSELog : GSELogBase
     {
         if (Thread.CurrentThread.ManagedThreadId == mainThreadID)
         {
-            WELLANOPlatform.LogI("Unity", str);
+            GSEPlatform.LogI("Unity", str);
         }
         else
         {
@@ -33,7 +33,7 @@ public class GSELog : GSELogBase
     {
         if (Thread.CurrentThread.ManagedThreadId == mainThreadID)
         {
-            WELLANOPlatform.LogI("Unity", str);
+            GSEPlatform.LogI("Unity", str);
         }
         else
         {
@@ -44,7 +44,7 @@ public class GSELog : GSELogBase
     {
         if (Thread.CurrentThread.ManagedThreadId == mainThreadID)
         {
-            WELLANOPlatform.LogW("Unity", str);
+            GSEPlatform.LogW("Unity", str);
         }
         else
         {
@@ -55,7 +55,7 @@ public class GSELog : GSELogBase
     {
         if (Thread.CurrentThread.ManagedThreadId == mainThreadID)
         {
-            WELLANOPlatform.LogD("Unity", str);
+            GSEPlatform.LogD("Unity", str);
         }
         else
         {

@@ -19,7 +19,7 @@ public class GSEPerformTestUtil_DeviceScoreWrap
             new LuaField("pipeType", get_pipeType, null),
         };
 
-        LuaScriptMgr.RegisterLib(L, "GSEPerformTestUtil.DeviceScore", typeof(GSEPerformTestUtil.DeviceScore), regs, fields, typeof(System.Object));
+        LuaScriptMgr.RegisterLib(L, "GSEPerformTestUtil.DeviceScore", typeof(WELLANOPerformTestUtil.DeviceScore), regs, fields, typeof(System.Object));
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -31,9 +31,9 @@ public class GSEPerformTestUtil_DeviceScoreWrap
         {
             System.Int64 arg0 = (long)LuaScriptMgr.GetNumber(L, 1);
             System.Int64 arg1 = (long)LuaScriptMgr.GetNumber(L, 2);
-            GSEPerformTestUtil.DeviceScore.PipeType arg2 = (GSEPerformTestUtil.DeviceScore.PipeType)LuaScriptMgr.GetNetObject(L, 3, typeof(GSEPerformTestUtil.DeviceScore.PipeType));
+            WELLANOPerformTestUtil.DeviceScore.PipeType arg2 = (WELLANOPerformTestUtil.DeviceScore.PipeType)LuaScriptMgr.GetNetObject(L, 3, typeof(WELLANOPerformTestUtil.DeviceScore.PipeType));
             System.Single arg3 = (float)LuaScriptMgr.GetNumber(L, 4);
-            GSEPerformTestUtil.DeviceScore obj = new GSEPerformTestUtil.DeviceScore(arg0, arg1, arg2, arg3);
+            WELLANOPerformTestUtil.DeviceScore obj = new WELLANOPerformTestUtil.DeviceScore(arg0, arg1, arg2, arg3);
             LuaScriptMgr.PushObject(L, obj);
             return 1;
         }
@@ -42,7 +42,7 @@ public class GSEPerformTestUtil_DeviceScoreWrap
         return 0;
     }
 
-    static Type classType = typeof(GSEPerformTestUtil.DeviceScore);
+    static Type classType = typeof(WELLANOPerformTestUtil.DeviceScore);
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     static int GetClassType(IntPtr L)
@@ -55,7 +55,7 @@ public class GSEPerformTestUtil_DeviceScoreWrap
     static int get_CPUScore(IntPtr L)
     {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
-        GSEPerformTestUtil.DeviceScore obj = (GSEPerformTestUtil.DeviceScore)o;
+        WELLANOPerformTestUtil.DeviceScore obj = (WELLANOPerformTestUtil.DeviceScore)o;
 
         if (obj == null)
         {
@@ -79,7 +79,7 @@ public class GSEPerformTestUtil_DeviceScoreWrap
     static int get_GPUScore(IntPtr L)
     {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
-        GSEPerformTestUtil.DeviceScore obj = (GSEPerformTestUtil.DeviceScore)o;
+        WELLANOPerformTestUtil.DeviceScore obj = (WELLANOPerformTestUtil.DeviceScore)o;
 
         if (obj == null)
         {
@@ -103,7 +103,7 @@ public class GSEPerformTestUtil_DeviceScoreWrap
     static int get_MemorySize(IntPtr L)
     {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
-        GSEPerformTestUtil.DeviceScore obj = (GSEPerformTestUtil.DeviceScore)o;
+        WELLANOPerformTestUtil.DeviceScore obj = (WELLANOPerformTestUtil.DeviceScore)o;
 
         if (obj == null)
         {
@@ -127,7 +127,7 @@ public class GSEPerformTestUtil_DeviceScoreWrap
     static int get_pipeTypeInt(IntPtr L)
     {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
-        GSEPerformTestUtil.DeviceScore obj = (GSEPerformTestUtil.DeviceScore)o;
+        WELLANOPerformTestUtil.DeviceScore obj = (WELLANOPerformTestUtil.DeviceScore)o;
 
         if (obj == null)
         {
@@ -151,7 +151,7 @@ public class GSEPerformTestUtil_DeviceScoreWrap
     static int get_pipeType(IntPtr L)
     {
         object o = LuaScriptMgr.GetLuaObject(L, 1);
-        GSEPerformTestUtil.DeviceScore obj = (GSEPerformTestUtil.DeviceScore)o;
+        WELLANOPerformTestUtil.DeviceScore obj = (WELLANOPerformTestUtil.DeviceScore)o;
 
         if (obj == null)
         {

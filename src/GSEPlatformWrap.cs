@@ -84,7 +84,7 @@ public class GSEPlatformWrap
     {
         LuaScriptMgr.CheckArgsCount(L, 1);
         System.IntPtr arg0 = (System.IntPtr)(long)LuaScriptMgr.GetNumber(L, 1);
-        GSEPlatform.gse_csharp_log_register(arg0);
+        GSEPlatform.wellano_csharp_log_register(arg0);
         return 0;
     }
 

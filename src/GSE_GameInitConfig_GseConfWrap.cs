@@ -1,5 +1,5 @@
 using System;
-using GSE.GameInitConfig;
+using GseConf = WELLANO.GameInitConfig.GseConf;
 using LuaInterface;
 
 public class GSE_GameInitConfig_GseConfWrap

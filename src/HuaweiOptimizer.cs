@@ -5,7 +5,6 @@
  * and a load level derived from the object count before building the JSON. The service can also be
  * asked for phone info, whose temperature field maps to an enum.
  */
-using u.PC;
 using UnityEngine;
 using System;
 using System.Collections;

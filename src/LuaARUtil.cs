@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.XR.iOS;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using U1G;
 
 public class LuaARUtil
 {
@@ -28,12 +27,12 @@ public class LuaARUtil
 
 	public static void InitARMode()
 	{
-		U1ARMgr.Init();
+		U1G.U1ARMgr.Init();
 	}
 
 	public static void CloseARMode()
 	{
-		U1ARMgr.Close();
+		U1G.U1ARMgr.Close();
 	}
 
     public static bool IsARMode()
@@ -48,13 +47,13 @@ public class LuaARUtil
 	// 设置相机近余裁剪面
 	public static void CameraSetClipPlanes(float near, float far)
 	{
-		U1ARMgr.CameraSetClipPlanes(near, far);
+		U1G.U1ARMgr.CameraSetClipPlanes(near, far);
 	}
 
 	// 场景初始化
 	public static void SceneInitForAR()
 	{
-		U1ARMgr.SceneInitForAR();
+		U1G.U1ARMgr.SceneInitForAR();
 	}
 
 	// 是否开启背景
@@ -74,17 +73,17 @@ public class LuaARUtil
 	// 获取碰撞点
 	public static LuaARHitTestResult ARHitTestWithAnchor(float x, float y, int arTRtype)
 	{
-		return U1ARMgr.ARHitTestWithAnchor(x, y, (ARHitTestResultType)arTRtype);
+		return U1G.U1ARMgr.ARHitTestWithAnchor(x, y, (ARHitTestResultType)arTRtype);
 	}
 
 	public static Vector3 ARCamGetPosition()
 	{
-		return U1ARMgr.GetARCamPosition();
+		return U1G.U1ARMgr.GetARCamPosition();
 	}
 
 	public static Quaternion ARCamGetRotation()
 	{
-		return U1ARMgr.GetARCamRotation();
+		return U1G.U1ARMgr.GetARCamRotation();
 	}
 
 	public static int GetAnchorCounter()
@@ -94,12 +93,12 @@ public class LuaARUtil
 
 	public static Transform GetARAnchor()
 	{
-		return U1ARMgr.GetARAnchor();
+		return U1G.U1ARMgr.GetARAnchor();
 	}
 
 	public static Transform GetUIAnchor()
     {
-        return U1ARMgr.GetARUIAnchor();
+        return U1G.U1ARMgr.GetARUIAnchor();
     }
 
 	public static void ShowDebugPanel(bool enable)
@@ -110,7 +109,7 @@ public class LuaARUtil
 	public static void SetARWorldScale(float s)
 	{
 		UnityARAnchorManager.GlobalWorldScale = s;
-		U1ARMgr.m_ARScale = s;
+		U1G.U1ARMgr.m_ARScale = s;
 	}
 
 	public static void ToggleDebugPanel(bool open)

@@ -2580,13 +2580,13 @@ public class LuaUtil
             var DevicePerformTest = BGObjectPoolManager.Instance.Instantiate("Prefab/UIPrefab/UIGraphicTest/DevicePerformTest", BGPoolEntry.ResType.RT_Unknown);
             if (DevicePerformTest == null)
             {
-                GSEG.LuaScriptMgr.CallLuaModuleFunction("U1GameInit.AutoSetQuality", new GSEPerformTestUtil.DeviceScore(200, 0, GSEPerformTestUtil.DeviceScore.PipeType.PT_Unknown, 2000f)); // 200 - treasure map caculate
+                GSEG.LuaScriptMgr.CallLuaModuleFunction("U1GameInit.AutoSetQuality", new WELLANOPerformTestUtil.DeviceScore(200, 0, WELLANOPerformTestUtil.DeviceScore.PipeType.PT_Unknown, 2000f)); // 200 - treasure map caculate
             }
         }
         catch (Exception e)
         {
             UnityEngine.Debug.LogError(e.ToString());
-            GSEG.LuaScriptMgr.CallLuaModuleFunction("U1GameInit.AutoSetQuality", new GSEPerformTestUtil.DeviceScore(200, 0, GSEPerformTestUtil.DeviceScore.PipeType.PT_Unknown, 2000f)); // 200 - treasure map caculate
+            GSEG.LuaScriptMgr.CallLuaModuleFunction("U1GameInit.AutoSetQuality", new WELLANOPerformTestUtil.DeviceScore(200, 0, WELLANOPerformTestUtil.DeviceScore.PipeType.PT_Unknown, 2000f)); // 200 - treasure map caculate
         }
     }
 

@@ -6,7 +6,6 @@
  * PlayerPrefs key "Game_GraphicsQuality". The chosen resolution is kept in static fields.
  */
 using UnityEngine;
-using ArtOfWar;
 
 internal class PerformanceCtrl
 {

@@ -2,7 +2,6 @@
  * Holds the store's app ID as a compile-time constant.
  */
 using UnityEngine;
-using u.PC;
 
 [PCPlatformOnlyClass]
 public class SteamExport

@@ -1,7 +1,5 @@
 using WELLANO;
-using U1;
 using UnityEngine;
-using XLua;
 
 /// <summary>
 /// 战斗测试

@@ -1,9 +1,5 @@
 using WELLANO;
-using XLua;
-using U1;
 using UnityEngine;
-using ProtoBuf;
-using ProtoBuf.Meta;
 
 public class TestResUpdatorBasic : GSETestCaseBase
 {

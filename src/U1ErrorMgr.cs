@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
-using U1;
 using WELLANO;
 using UnityEngine;
 using System.Collections;

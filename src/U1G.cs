@@ -7,7 +7,6 @@
  * managers after a critical Lua error.
  */
 using UnityEngine;
-using ArtOfWar;
 
 public class U1G
 {
@@ -42,7 +41,7 @@ public class U1G
     }
 
     public static U1ErrorMgr U1ErrorMgr = new U1ErrorMgr();
-    public static GSEGameInit GSEGameInit = new GSEGameInit();
+    public static WELLANOGameInit GSEGameInit = new WELLANOGameInit();
     public static BGBulletObjMgr s_bulletMgr = new BGBulletObjMgr();
     public static BGObjectInstanceIDManager s_objIDMgr = new BGObjectInstanceIDManager();
     public static BGSimpSkillMgr s_simpSkillMgr = new BGSimpSkillMgr();

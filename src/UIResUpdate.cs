@@ -606,7 +606,7 @@ public class UIResUpdate : MonoBehaviour
 
     System.Collections.IEnumerator TestCDNNetwork(UnityEngine.Events.UnityAction<string, int> printInfo)
     {
-        string patchRequestPath = GSEG.GameInitConfig.PatchListRequestPath + "&amp;tag=" + GSEG.GameInitConfig.PatchListRequestTag + "&amp;";
+        string patchRequestPath = GSEG.GameInitConfig.PatchListRequestPath + "&tag=" + GSEG.GameInitConfig.PatchListRequestTag + "&";
         GSELog.LogImpt("TestCDNNetwork begin patchRequestPath: " + patchRequestPath);
         GSEFileDownloader cdnFD = new GSEFileDownloader();
         cdnFD.StartGetString(patchRequestPath);

@@ -14,7 +14,7 @@ public class WELLANOGameInit
     private bool mIsInitDone = false;
     private bool mIsMobilePlatform = false;
 
-    WELLANOVerManifest verMan = new WELLANOVerManifest();
+    GSEVerManifest verMan = new GSEVerManifest();
 
     public WELLANOGameInit()
     {
@@ -126,7 +126,7 @@ public class WELLANOGameInit
     {
         if (Application.platform == RuntimePlatform.Android)
         {
-            WELLANOAndroidUtil.ExtractFileFromApk(AndroidFileReader.PathInApk2RelPath(srcpath), dstpath);
+            GSEAndroidUtil.ExtractFileFromApk(AndroidFileReader.PathInApk2RelPath(srcpath), dstpath);
         }
         else
         {
@@ -146,7 +146,7 @@ public class WELLANOGameInit
         if (bEnable)
         {
             GSELogBase.LogErr("Using RunTestLuaDownloader Begin");
-            WELLANOFileDownloader downloader = new WELLANOFileDownloader();
+            GSEFileDownloader downloader = new GSEFileDownloader();
             downloader.Start(url, GSEFileUtil.CombinePath(GSEFileUtil.GetPatchPath(), "s.dat"));
             while (!downloader.IsDone() && !downloader.HasError())
             {
@@ -170,10 +170,10 @@ public class WELLANOGameInit
     static void ProcExtractResMobile(WELLANOGameInit selfObj)
     {
         bool useStreamMan = false;
-        WELLANOVerManifest manInPkg = new WELLANOVerManifest();
+        GSEVerManifest manInPkg = new GSEVerManifest();
 
         byte[] manInPkgContent = GSEG.GSEFileSystem.ReadFileInPackage("res.man");
-        WELLANOVerManifest manOnDisk = new WELLANOVerManifest();
+        GSEVerManifest manOnDisk = new GSEVerManifest();
         byte[] manOnDiskContent = GSEG.GSEFileSystem.ReadFile(WELLANO.ResUpdateMgr.GetPatchResManPath());
 
         if (manInPkgContent != null && manOnDiskContent != null)

@@ -61,7 +61,7 @@ public class WELLANOPerformTestUtil {
                 _devScore = new DeviceScore(
                     cpuScore, gpuScore, 
                     GraphicPipeType(), 
-                    WELLANOPlatform.GetSystemMemoryMB());
+                    GSEPlatform.GetSystemMemoryMB());
                 scoreCallback(_devScore);
             });
         }

@@ -31,7 +31,7 @@ public class WELLANOVerManifestWrap
 
 		LuaField[] fields = new LuaField[0];
 
-		LuaScriptMgr.RegisterLib(L, "WELLANOVerManifest", typeof(WELLANOVerManifest), methods, fields, typeof(object));
+		LuaScriptMgr.RegisterLib(L, "WELLANOVerManifest", typeof(GSEVerManifest), methods, fields, typeof(object));
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
@@ -41,7 +41,7 @@ public class WELLANOVerManifestWrap
 
 		if (count == 0)
 		{
-			WELLANOVerManifest obj = new WELLANOVerManifest();
+			GSEVerManifest obj = new GSEVerManifest();
 			LuaScriptMgr.PushObject(L, obj);
 			return 1;
 		}
@@ -52,7 +52,7 @@ public class WELLANOVerManifestWrap
         }
     }
 
-	static Type classType = typeof(WELLANOVerManifest);
+	static Type classType = typeof(GSEVerManifest);
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int GetClassType(IntPtr L)
@@ -82,7 +82,7 @@ public class WELLANOVerManifestWrap
     static int Reset(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		obj.Reset();
 		return 0;
 	}
@@ -91,7 +91,7 @@ public class WELLANOVerManifestWrap
 	static int GetChannel(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		System.String o = obj.GetChannel();
 		LuaScriptMgr.Push(L, o);
 		return 1;
@@ -101,7 +101,7 @@ public class WELLANOVerManifestWrap
 	static int SkipPatchDownload(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		System.Boolean o = obj.SkipPatchDownload();
 		LuaScriptMgr.Push(L, o);
 		return 1;
@@ -111,7 +111,7 @@ public class WELLANOVerManifestWrap
 	static int UpdateVersionInfo(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		string arg0 = LuaScriptMgr.GetLuaString(L, 2);
 		obj.UpdateVersionInfo(arg0);
 		return 0;
@@ -121,8 +121,8 @@ public class WELLANOVerManifestWrap
 	static int GetVerInfo(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
-		WELLANOResVerInfo o = obj.GetVerInfo();
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEResVerInfo o = obj.GetVerInfo();
 		LuaScriptMgr.PushObject(L, o);
 		return 1;
 	}
@@ -131,7 +131,7 @@ public class WELLANOVerManifestWrap
 	static int ParseFromBytes(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		Byte[] arg0 = LuaScriptMgr.GetArrayNumber<byte>(L, 2);
 		obj.ParseFromBytes(arg0);
 		return 0;
@@ -141,7 +141,7 @@ public class WELLANOVerManifestWrap
 	static int ParseFromString(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		string arg0 = LuaScriptMgr.GetLuaString(L, 2);
 		obj.ParseFromString(arg0);
 		return 0;
@@ -151,8 +151,8 @@ public class WELLANOVerManifestWrap
 	static int isVersionHigherThan(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
-		WELLANOVerManifest arg0 = (WELLANOVerManifest)LuaScriptMgr.GetNetObject(L, 2, typeof(WELLANOVerManifest));
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest arg0 = (GSEVerManifest)LuaScriptMgr.GetNetObject(L, 2, typeof(GSEVerManifest));
 		System.Boolean o = obj.isVersionHigherThan(arg0);
 		LuaScriptMgr.Push(L, o);
 		return 1;
@@ -162,7 +162,7 @@ public class WELLANOVerManifestWrap
 	static int NeedOBBDownload(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		System.Boolean o = obj.NeedOBBDownload();
 		LuaScriptMgr.Push(L, o);
 		return 1;
@@ -172,7 +172,7 @@ public class WELLANOVerManifestWrap
 	static int GetVersionCode(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		UInt64 o = obj.GetVersionCode();
 		LuaScriptMgr.Push(L, o);
 		return 1;
@@ -182,7 +182,7 @@ public class WELLANOVerManifestWrap
 	static int GetVersionCodeForServer(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		System.Int32 o = obj.GetVersionCodeForServer();
 		LuaScriptMgr.Push(L, o);
 		return 1;
@@ -192,7 +192,7 @@ public class WELLANOVerManifestWrap
 	static int GetVersionString(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		System.String o = obj.GetVersionString();
 		LuaScriptMgr.Push(L, o);
 		return 1;
@@ -202,7 +202,7 @@ public class WELLANOVerManifestWrap
 	static int GetObbVersion(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		System.Int32 o = obj.GetObbVersion();
 		LuaScriptMgr.Push(L, o);
 		return 1;
@@ -212,7 +212,7 @@ public class WELLANOVerManifestWrap
 	static int IsValid(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		System.Boolean o = obj.IsValid();
 		LuaScriptMgr.Push(L, o);
 		return 1;
@@ -222,7 +222,7 @@ public class WELLANOVerManifestWrap
 	static int ToString(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
 		System.String o = obj.ToString();
 		LuaScriptMgr.Push(L, o);
 		return 1;
@@ -232,8 +232,8 @@ public class WELLANOVerManifestWrap
 	static int CopyFrom(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
-		WELLANOVerManifest obj = (WELLANOVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
-		WELLANOVerManifest arg0 = (WELLANOVerManifest)LuaScriptMgr.GetNetObject(L, 2, typeof(WELLANOVerManifest));
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "WELLANOVerManifest");
+		GSEVerManifest arg0 = (GSEVerManifest)LuaScriptMgr.GetNetObject(L, 2, typeof(GSEVerManifest));
 		obj.CopyFrom(arg0);
 		return 0;
 	}

@@ -29,7 +29,7 @@ namespace WELLANO
 		private List<Item> _patchInfos = new List<Item>();
 		public FileMD5PatchList(){}
 
-		public bool parseFile(string path,string prefix)
+		public bool parseFile(string path,string prefix = "")
 		{
 			// When the read yields null, the list is cleared and false is returned.
 			string casaString = GSEFileUtil.GetFileStringData(path);

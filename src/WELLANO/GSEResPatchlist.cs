@@ -11,7 +11,6 @@ using System;
 using WELLANO;
 using System.Collections.Generic;
 using LitJson;
-using U1G;
 
 namespace WELLANO
 {

@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Collections;
 using UnityEngine;
 using LitJson;
-using U1G;
 
 namespace WELLANO
 {
@@ -112,7 +111,7 @@ namespace WELLANO
 		void StartGet()
 		{
 			// Built from the configured request path, the request tag and the device region.
-			string host = GSEG.GameInitConfig.PatchListRequestPath + "&amp;tag=" + GSEG.GameInitConfig.PatchListRequestTag + "&amp;region=" + tordetra.Helper.getRegion () + "&amp;";
+			string host = GSEG.GameInitConfig.PatchListRequestPath + "&tag=" + GSEG.GameInitConfig.PatchListRequestTag + "&region=" + tordetra.Helper.getRegion () + "&";
 			GSELog.LogImpt ("RUOPGetPatchPrefix begin patchRequestPath:" + host);
 
 			// Each attempt uses a new downloader with resume off, so a retry starts from scratch.

@@ -1,7 +1,6 @@
 using System;
 
 using LuaInterface;
-using U1G;
 
 namespace WELLANO
 {
@@ -29,7 +28,7 @@ namespace WELLANO
             string adatMD5Patch = GSEFileUtil.GetFileMD5(adatMD5PatchPath);
             string adatMD5Data = GSEFileUtil.GetFileMD5(adatMD5DataPath);
 
-            WELLANOVerManifest mani = new WELLANOVerManifest();
+            GSEVerManifest mani = new GSEVerManifest();
             byte[] adatManBytes = GSEFileUtil.GetBytesData(GSEFileUtil.CombinePath(GSEFileUtil.GetPatchPath(), "a.dat.man"));
             if (null == adatManBytes)
             {
@@ -58,7 +57,7 @@ namespace WELLANO
             RestartCountDonwn -= deltaTime;
             if (RestartCountDonwn <= 0)
             {
-                WELLANOJavaBridge.CallStaticVoidMethod("com.jaltenex.wellano.AndroidUtil", "restartActivity");
+                GSEJavaBridge.CallStaticVoidMethod("com.jaltenex.wellano.AndroidUtil", "restartActivity");
             }
             
             return deltaTime;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using LuaInterface;
-using U1G;
 
 
 namespace WELLANO
@@ -28,7 +27,7 @@ namespace WELLANO
             
             downloadAndUnZipMgr.Start();
 
-			if (U1G.WELLANOGameInit.GetGameChannel() == "herog")
+			if (U1G.GSEGameInit.GetGameChannel() == "herog")
 			{
 				U1G.U1ReportMgr.reportUpdateGameBdc(204, true, 0);
 				U1G.U1ReportMgr.reportUpdateGameBdc(211, true, 0);
@@ -45,7 +44,7 @@ namespace WELLANO
                 if (ErrorCode != 0)
                 {
                     GSEG.ResUpdateMgr.InternalSendMessageToCallback(ResUpdatorEvent.RUE_DOWNLOAD_FAIL, (int)(downloadAndUnZipMgr.mFd.mReadSize + downloadAndUnZipMgr.totalDownloadByte), 0);
-					if (U1G.WELLANOGameInit.GetGameChannel() == "herog")
+					if (U1G.GSEGameInit.GetGameChannel() == "herog")
 					{
 						U1G.U1ReportMgr.reportUpdateGameBdc(212, false, GetTime());
 					}
@@ -54,7 +53,7 @@ namespace WELLANO
                 {
                     GSEG.ResUpdateMgr.InternalSendMessageToCallback(ResUpdatorEvent.RUE_DOWNLOAD_SUCCESS);
                     
-					if (U1G.WELLANOGameInit.GetGameChannel() == "herog")
+					if (U1G.GSEGameInit.GetGameChannel() == "herog")
 					{
 						U1G.U1ReportMgr.reportUpdateGameBdc(212, true, GetTime());
 					}

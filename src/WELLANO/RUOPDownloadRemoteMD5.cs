@@ -1,6 +1,5 @@
 using WELLANO;
 using UnityEngine;
-using U1G;
 
 namespace WELLANO
 {

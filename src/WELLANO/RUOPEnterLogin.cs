@@ -37,7 +37,7 @@ namespace WELLANO
             prop.Add("platform", tordetra.Helper.getPlatform());
             prop.Add("os", tordetra.Helper.getOS());
             prop.Add("osVer", tordetra.Helper.getOSVer());
-            prop.Add("channel", U1G.WELLANOGameInit.GetGameChannel());
+            prop.Add("channel", U1G.GSEGameInit.GetGameChannel());
             
             if (LuaUtil.NeedUseCSharpUpgradeLogic())
             {
@@ -45,7 +45,7 @@ namespace WELLANO
                 prop.Add("version", GSEG.ResUpdateMgr.GetContext().LocalVerManifest.GetVersionString());
                 prop.Add("pkgver", GSEG.ResUpdateMgr.GetPkgVersionString());
                 prop.Add("patchsize", GSEG.ResUpdateMgr.GetContext().resultlist.getFileSizeTotal().ToString());
-                prop.Add("downloadspeed", WELLANOFileDownloader.s_DownloadSpeed.ToString());
+                prop.Add("downloadspeed", GSEFileDownloader.s_DownloadSpeed.ToString());
                 prop.Add("cdn", GSEG.ResUpdateMgr.GetContext().PatchlistPrefixInfo.GetCdnPrifix());
             }
             

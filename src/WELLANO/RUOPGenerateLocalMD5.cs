@@ -1,5 +1,4 @@
 using UnityEngine;
-using U1G;
 
 namespace WELLANO
 {

@@ -14,7 +14,7 @@ namespace WELLANO
         public override void OnBegin()
         {
 
-            WELLANOPlatform.OpenUrlInBrowser(mUrl);
+            GSEPlatform.OpenUrlInBrowser(mUrl);
         }
 
 

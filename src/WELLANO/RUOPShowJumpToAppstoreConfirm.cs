@@ -29,12 +29,12 @@ namespace WELLANO
 					{
 						GSELog.LogImpt("RUOPShowJumpToAppstoreConfirm wwwAppStoreUrl res = " + wwwAppStoreUrl.text);
 						JsonData jsonSubChannelUrls = JsonMapper.ToObject(wwwAppStoreUrl.text);
-						int channelId = WELLANOJavaBridge.CallStaticRetMethod<int>("com.jaltenex.herouImpl.HerouHelper", "getChannelId");
+						int channelId = GSEJavaBridge.CallStaticRetMethod<int>("com.jaltenex.herouImpl.HerouHelper", "getChannelId");
 						if (jsonSubChannelUrls.Keys.Contains(channelId.ToString()))
 						{
-							GSEG.GameInitConfig.wellanoConf.appstoreurl = jsonSubChannelUrls[channelId.ToString()].ToString();
+							GSEG.GameInitConfig.gseConf.appstoreurl = jsonSubChannelUrls[channelId.ToString()].ToString();
 						}
-						GSELog.LogImpt("RUOPShowJumpToAppstoreConfirm chnlID = " + channelId + " wellanoConf.appstoreurl = " + GSEG.GameInitConfig.wellanoConf.appstoreurl);
+						GSELog.LogImpt("RUOPShowJumpToAppstoreConfirm chnlID = " + channelId + " gseConf.appstoreurl = " + GSEG.GameInitConfig.gseConf.appstoreurl);
 					}
 				}
 				catch (Exception e)
@@ -70,11 +70,11 @@ namespace WELLANO
 
         public override void OnBegin()
 		{
-			string httpurl = GSEG.GameInitConfig.wellanoConf.httpconf.baseurl;
+			string httpurl = GSEG.GameInitConfig.gseConf.httpconf.baseurl;
 			httpurl += "?type=13" +
 						"&app_channel=" + UpdateContext.LocalVerManifest.GetChannel() +
 						"&language=" + tordetra.Helper.getLanguage().Replace("-", "_") +
-						"&env=" + GSEG.GameInitConfig.wellanoConf.authtag +
+						"&env=" + GSEG.GameInitConfig.gseConf.authtag +
 						"&is_force=1" +
 						"&version=" + LuaUtil.GetGameVersionForServer() +
 						"&platform=" + tordetra.Helper.getPlatform();
@@ -82,11 +82,11 @@ namespace WELLANO
 			GSELog.LogImpt("RUOPShowJumpToAppstoreConfirm url " + httpurl);
 			www = new WWW(httpurl);
 
-			if (U1G.WELLANOGameInit.GetGameChannel() == "herou")
+			if (U1G.GSEGameInit.GetGameChannel() == "herou")
 			{
 				string cdnUrl = GSEG.ResUpdateMgr.GetContext().PatchlistPrefixInfo.GetCdnPrifix();
 				cdnUrl = cdnUrl.Substring(0, cdnUrl.Length - 3);
-				wwwAppStoreUrl = new WWW(cdnUrl + GSEG.GameInitConfig.wellanoConf.authtag + "/subchnlstore.config");
+				wwwAppStoreUrl = new WWW(cdnUrl + GSEG.GameInitConfig.gseConf.authtag + "/subchnlstore.config");
 			}
 		}
 

@@ -66,7 +66,7 @@ namespace WELLANO
                     }
                     else
                     {
-                        if (false == WELLANOPatchUnzipper.CheckFileMD5(localPath, items[i].md5))
+                        if (false == GSEPatchUnzipper.CheckFileMD5(localPath, items[i].md5))
                         {
                             GSELogBase.LogErr("File MD5 check error" + localPath);
                             localPath = GSEFileUtil.FormalizePath(localPath);
@@ -89,7 +89,7 @@ namespace WELLANO
         {
             if (mTask.IsDone())
             {
-                WELLANOResVerInfo ver = UpdateCtx.remotePatchList.patchlistVersion;
+                GSEResVerInfo ver = UpdateCtx.remotePatchList.patchlistVersion;
                 if (0 == ErrorCode
                    && ver.GetVersionCode() > 0)
                 {

@@ -36,8 +36,8 @@ namespace WELLANO
             prop.Add("platform", tordetra.Helper.getPlatform());
             prop.Add("os", tordetra.Helper.getOS());
             prop.Add("osVer", tordetra.Helper.getOSVer());
-            prop.Add("channel", U1G.WELLANOGameInit.GetGameChannel());
-            prop.Add("version", U1G.WELLANOGameInit.GetGameVersion().ToString());
+            prop.Add("channel", U1G.GSEGameInit.GetGameChannel());
+            prop.Add("version", U1G.GSEGameInit.GetGameVersion().ToString());
             prop.Add("errcode", mErrCode.ToString());
             prop.Add("httperrmsg", httpErrMsg);
             U1G.U1ReportMgr.reportCbuLog(prop);

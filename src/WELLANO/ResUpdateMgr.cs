@@ -1,7 +1,5 @@
 namespace WELLANO
 {
-    using GSE.BT;
-    using U1G;
     using UnityEngine;
 
     public class ResUpdateMgr
@@ -421,7 +419,7 @@ namespace WELLANO
             mWaitRetry = op;
         }
 
-        public void InternalSendMessageToCallback(ResUpdatorEvent evt, int param0, int param1, object param3 = null)
+        public void InternalSendMessageToCallback(ResUpdatorEvent evt, int param0 = 0, int param1 = 0, object param3 = null)
         {
             if (mCallback != null)
                 mCallback(evt, param0, param1, param3);

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 
 
-public class WELLANOPlatform
+public class GSEPlatform
 {
     public delegate void f_v_s(string str);
 
@@ -15,9 +15,9 @@ public class WELLANOPlatform
     [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
     public static extern void wellano_csharp_log_register(System.IntPtr funcptr);
 
-    public static WELLANOPlatformDef GetPlatform()
+    public static GSEPlatformDef GetPlatform()
     {
-        return WELLANOPlatformDef.Android_High;
+        return GSEPlatformDef.Android_High;
     }
 
     public static string GetMachineModelName()
@@ -44,7 +44,7 @@ public class WELLANOPlatform
     public static float GetAppUsedMemoryMB()
     {
         float ret = 0;
-        ret = WELLANOJavaBridge.CallStaticRetMethod<float>("com.jaltenex.wellano.AndroidUtil", "getAppUsedMemoryMB");
+        ret = GSEJavaBridge.CallStaticRetMethod<float>("com.jaltenex.wellano.AndroidUtil", "getAppUsedMemoryMB");
         return ret;
     }
 
@@ -55,12 +55,12 @@ public class WELLANOPlatform
 
     public static int OpenUrlInBrowser(string url)
     {
-        return WELLANOJavaBridge.CallStaticRetMethod<int>("com.jaltenex.wellano.AndroidUtil", "openUrlInBrowser", url);
+        return GSEJavaBridge.CallStaticRetMethod<int>("com.jaltenex.wellano.AndroidUtil", "openUrlInBrowser", url);
     }
 
     public static void ScreenKeepBright(bool enable)
     {
-        WELLANOJavaBridge.CallStaticVoidMethod("com.jaltenex.wellano.AndroidUtil", "screenKeepBright", enable);
+        GSEJavaBridge.CallStaticVoidMethod("com.jaltenex.wellano.AndroidUtil", "screenKeepBright", enable);
     }
 
     public static void RestartApplication()
@@ -69,7 +69,7 @@ public class WELLANOPlatform
 
     public static bool CheckLowMemoryWarning()
     {
-        return WELLANOJavaBridge.CallStaticRetMethod<bool>("com.jaltenex.wellano.AndroidUtil", "checkLowMemory");
+        return GSEJavaBridge.CallStaticRetMethod<bool>("com.jaltenex.wellano.AndroidUtil", "checkLowMemory");
     }
 
     public static bool IsRunning64BitMode()
@@ -83,27 +83,27 @@ public class WELLANOPlatform
 
     public static void LogD(string tag, string str)
     {
-        WELLANOJavaBridge.CallStaticRetMethod<int>("android.util.Log", "d", tag, str);
+        GSEJavaBridge.CallStaticRetMethod<int>("android.util.Log", "d", tag, str);
     }
 
     public static void LogI(string tag, string str)
     {
-        WELLANOJavaBridge.CallStaticRetMethod<int>("android.util.Log", "i", tag, str);
+        GSEJavaBridge.CallStaticRetMethod<int>("android.util.Log", "i", tag, str);
     }
 
     public static void LogW(string tag, string str)
     {
-        WELLANOJavaBridge.CallStaticRetMethod<int>("android.util.Log", "w", tag, str);
+        GSEJavaBridge.CallStaticRetMethod<int>("android.util.Log", "w", tag, str);
     }
 
     public static void LogE(string tag, string str)
     {
-        WELLANOJavaBridge.CallStaticRetMethod<int>("android.util.Log", "e", tag, str);
+        GSEJavaBridge.CallStaticRetMethod<int>("android.util.Log", "e", tag, str);
     }
 
     public static string GetBuildVersion()
     {
-        return U1G.WELLANOGameInit.GetGameVersionString();
+        return U1G.GSEGameInit.GetGameVersionString();
     }
 
     public static void UnityLowMemoryTrigger()
