@@ -153,7 +153,7 @@ public class UILuaCrashEditorWnd : MonoBehaviour
             }
             mLuaCrashObj.SetActive(true);
 
-            bool isWin32InternalVer = U1G.InitWin32.IsWin32InternalVersion();
+            bool isWin32InternalVer = InitWin32.IsWin32InternalVersion();
             mBGImg = mLuaCrashObj.transform.Find("crash");
             // SetUIText needs the mBGImg found just above.
             SetUIText(StringMapUtil.CurLanguageType);
@@ -365,7 +365,7 @@ public class UILuaCrashEditorWnd : MonoBehaviour
     /// </summary>
     public void OnCloseWnd()
     {
-        if (!U1G.InitWin32.IsWin32InternalVersion())
+        if (!InitWin32.IsWin32InternalVersion())
         {
             Application.Quit();
         }

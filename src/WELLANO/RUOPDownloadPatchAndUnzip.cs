@@ -29,8 +29,8 @@ namespace WELLANO
 
 			if (U1G.GSEGameInit.GetGameChannel() == "herog")
 			{
-				U1G.U1ReportMgr.reportUpdateGameBdc(204, true, 0);
-				U1G.U1ReportMgr.reportUpdateGameBdc(211, true, 0);
+				U1ReportMgr.reportUpdateGameBdc(204, true, 0);
+				U1ReportMgr.reportUpdateGameBdc(211, true, 0);
 			}
         }
 
@@ -46,7 +46,7 @@ namespace WELLANO
                     GSEG.ResUpdateMgr.InternalSendMessageToCallback(ResUpdatorEvent.RUE_DOWNLOAD_FAIL, (int)(downloadAndUnZipMgr.mFd.mReadSize + downloadAndUnZipMgr.totalDownloadByte), 0);
 					if (U1G.GSEGameInit.GetGameChannel() == "herog")
 					{
-						U1G.U1ReportMgr.reportUpdateGameBdc(212, false, GetTime());
+						U1ReportMgr.reportUpdateGameBdc(212, false, GetTime());
 					}
                 }
                 else
@@ -55,7 +55,7 @@ namespace WELLANO
                     
 					if (U1G.GSEGameInit.GetGameChannel() == "herog")
 					{
-						U1G.U1ReportMgr.reportUpdateGameBdc(212, true, GetTime());
+						U1ReportMgr.reportUpdateGameBdc(212, true, GetTime());
 					}
                 }
                 DoFinish();

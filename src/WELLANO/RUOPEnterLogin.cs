@@ -54,7 +54,7 @@ namespace WELLANO
                 prop.Add("ddwr", AndroidFileReader.CheckDataPathPermission());
             }
             
-            U1G.U1ReportMgr.reportCbuLog(prop);
+            U1ReportMgr.reportCbuLog(prop);
         }
         
         public override float OnUpdate(float deltaTime)

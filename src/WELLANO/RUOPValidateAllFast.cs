@@ -94,7 +94,7 @@ namespace WELLANO
                    && ver.GetVersionCode() > 0)
                 {
                     UpdateCtx.RefreshVerManifest(ver.ToString(), true);
-                    U1G.U1ReportMgr.reportNewDeviceLaunches("Validateres");
+                    U1ReportMgr.reportNewDeviceLaunches("Validateres");
                 }
                 DoFinish();
             }

@@ -40,7 +40,7 @@ namespace WELLANO
             prop.Add("version", U1G.GSEGameInit.GetGameVersion().ToString());
             prop.Add("errcode", mErrCode.ToString());
             prop.Add("httperrmsg", httpErrMsg);
-            U1G.U1ReportMgr.reportCbuLog(prop);
+            U1ReportMgr.reportCbuLog(prop);
 
 
             SetTimeout(-1);

@@ -37,5 +37,12 @@ namespace UnityEngine.SceneManagement
             s_Scenes.Add(s);
             s_Active = s_Scenes.Count - 1;
         }
+        public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { LoadScene(sceneName, mode); var op = new AsyncOperation(); op.SetDone(); return op; }
+        public static AsyncOperation UnloadSceneAsync(string sceneName)
+        {
+            int i = s_Scenes.FindIndex(s => s.m_Name == sceneName);
+            if (i > 0) { s_Scenes.RemoveAt(i); if (s_Active >= s_Scenes.Count) s_Active = s_Scenes.Count - 1; }
+            var op = new AsyncOperation(); op.SetDone(); return op;
+        }
     }
 }
