@@ -1,0 +1,39 @@
+// The host's part of the Unity player, for the headless engine stand-in: it makes the scene the game expects
+// (a root GameObject "u1main" holding U1Main), runs frames, prints what happened and exits.
+using System;
+using System.Globalization;
+using UnityEngine;
+
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        int frames = 300;
+        float fps = 30f;
+        for (int i = 0; i < args.Length; i++)
+        {
+            switch (args[i])
+            {
+                case "--frames": frames = int.Parse(args[++i], CultureInfo.InvariantCulture); break;
+                case "--seconds": frames = (int)(float.Parse(args[++i], CultureInfo.InvariantCulture) * fps); break;
+                case "--platform": Application.platform = (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), args[++i]); break;
+                case "--data": Application.streamingAssetsPath = System.IO.Path.GetFullPath(args[++i]); break;
+                default: Console.Error.WriteLine("usage: Host [--frames N | --seconds S] [--platform RuntimePlatform] [--data folder]"); return 2;
+            }
+        }
+        int errors = 0;
+        Application.logMessageReceived += (msg, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors++; };
+
+        var main = new GameObject("u1main");
+        var start = typeof(FSMInst).Assembly.GetType("U1Main");
+        if (start != null) main.AddComponent(start);
+        Console.WriteLine("host: scene has u1main" + (start != null ? " with U1Main" : " (U1Main is not in the build yet)") + "; platform " + Application.platform);
+
+        int ran = 0;
+        for (; ran < frames && !Application.quitRequested; ran++) HeadlessPlayer.Tick(1f / fps);
+        int objects = 0;
+        foreach (var go in UnityEngine.SceneManagement.SceneManager.GetActiveScene().GetRootGameObjects()) objects += go.GetComponentsInChildren<Transform>(true).Length;
+        Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "host: ran {0} frames ({1:0.0} s game time); {2} objects in the scene; {3} errors logged", ran, Time.time, objects, errors));
+        return 0;
+    }
+}
