@@ -25,6 +25,9 @@ namespace UnityEngine
         public static bool supportsComputeShaders { get { return true; } }
         public static float batteryLevel { get { return -1f; } }
         public static BatteryStatus batteryStatus { get { return BatteryStatus.Unknown; } }
+        // The formats a desktop GPU takes (no mobile compressions: PVRTC, ETC, EAC, ASTC).
+        public static bool SupportsTextureFormat(TextureFormat format) { return !format.ToString().StartsWith("PVRTC") && !format.ToString().StartsWith("ETC") && !format.ToString().StartsWith("EAC") && !format.ToString().StartsWith("ASTC"); }
+        public static bool SupportsRenderTextureFormat(RenderTextureFormat format) { return true; }
     }
 
     public static class QualitySettings
