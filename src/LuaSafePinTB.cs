@@ -21,4 +21,32 @@ public class LuaSafePinTB
     {
         _max = max;
     }
+
+    public int GetInt(int idx)
+    {
+        return (int)GetDouble(idx);
+    }
+
+    public unsafe double GetDouble(int idx)
+    {
+        if (_testarr == null || idx < 0 || idx > _max)
+        {
+            return 0;
+        }
+        return _testarr[idx].n;
+    }
+
+    public void SetInt(int idx, int val)
+    {
+        SetDouble(idx, val);
+    }
+
+    public unsafe void SetDouble(int idx, double val)
+    {
+        if (_testarr == null || idx < 0 || idx > _max)
+        {
+            return;
+        }
+        _testarr[idx].n = val;
+    }
 }

@@ -115,73 +115,75 @@ ULUA_API void ulua_pushtraceback(lua_State *L)
     lua_pushcfunction(L, ulua_traceback);
 }
 
-/* Pinned number blocks: C# reads and writes slot i of block idx through the pointer that
- * gse_c_get_pinned_array returns; Lua sees the same slot as t[i] of the view that
- * gse_pin_array(idx, n) returns. Blocks live for the whole process, so a pointer held by C#
- * stays valid after the state that pinned it is closed. */
+/* Pinned number blocks: gse_pin_array(idx, max) makes a block of slots 0..max, held by the
+ * userdata view it returns (Lua reads and writes slot i as t[i]), and makes it the block pinned
+ * under idx, which gse_c_get_pinned_array hands to C#. Each call makes a new block, so C# keeps
+ * the one that was pinned when it asked; a block lives as long as Lua holds its view, and the
+ * registry holds the one pinned now. */
 #define ULUA_MAX_PINNED 64
 
-typedef struct { double *data; int max; } pinned_block;
-static pinned_block pinned[ULUA_MAX_PINNED];
+typedef struct { int max; double data[1]; } pinned_block;
+static pinned_block *pinned[ULUA_MAX_PINNED];
+static char pinned_key;
 
 ULUA_API double *gse_c_get_pinned_array(int idx)
 {
-    if (idx < 0 || idx >= ULUA_MAX_PINNED)
+    if (idx < 0 || idx >= ULUA_MAX_PINNED || pinned[idx] == NULL)
         return NULL;
-    return pinned[idx].data;
+    return pinned[idx]->data;
 }
 
-static pinned_block *check_view(lua_State *L)
+static int check_slot(lua_State *L, pinned_block **b)
 {
-    int *idx = (int *)luaL_checkudata(L, 1, "gse_pinned_array");
-    return &pinned[*idx];
+    int i;
+    *b = (pinned_block *)luaL_checkudata(L, 1, "gse_pinned_array");
+    i = luaL_checkint(L, 2);
+    luaL_argcheck(L, i >= 0 && i <= (*b)->max, 2, "index out of range");
+    return i;
 }
 
 static int pin_index(lua_State *L)
 {
-    pinned_block *b = check_view(L);
-    int i = luaL_checkint(L, 2);
-    luaL_argcheck(L, i >= 0 && i <= b->max, 2, "index out of range");
+    pinned_block *b;
+    int i = check_slot(L, &b);
     lua_pushnumber(L, b->data[i]);
     return 1;
 }
 
 static int pin_newindex(lua_State *L)
 {
-    pinned_block *b = check_view(L);
-    int i = luaL_checkint(L, 2);
-    luaL_argcheck(L, i >= 0 && i <= b->max, 2, "index out of range");
+    pinned_block *b;
+    int i = check_slot(L, &b);
     b->data[i] = luaL_checknumber(L, 3);
     return 0;
 }
 
 static int pin_len(lua_State *L)
 {
-    lua_pushinteger(L, check_view(L)->max);
+    lua_pushinteger(L, ((pinned_block *)luaL_checkudata(L, 1, "gse_pinned_array"))->max);
     return 1;
 }
 
-/* gse_pin_array(idx, max): slots 0..max of block idx, zeroed, as an indexable view */
 static int pin_array(lua_State *L)
 {
     int idx = luaL_checkint(L, 1);
     int max = luaL_checkint(L, 2);
-    int *ud;
+    size_t size;
+    pinned_block *b;
     luaL_argcheck(L, idx >= 0 && idx < ULUA_MAX_PINNED, 1, "pinned array index out of range");
     luaL_argcheck(L, max >= 0, 2, "negative size");
-    if (pinned[idx].data == NULL || pinned[idx].max < max)
-    {
-        double *data = (double *)realloc(pinned[idx].data, sizeof(double) * (max + 1));
-        if (data == NULL)
-            return luaL_error(L, "out of memory");
-        pinned[idx].data = data;
-    }
-    pinned[idx].max = max;
-    memset(pinned[idx].data, 0, sizeof(double) * (max + 1));
-    ud = (int *)lua_newuserdata(L, sizeof(int));
-    *ud = idx;
+    size = sizeof(pinned_block) + sizeof(double) * (size_t)max;
+    b = (pinned_block *)lua_newuserdata(L, size);
+    memset(b, 0, size);
+    b->max = max;
     luaL_getmetatable(L, "gse_pinned_array");
     lua_setmetatable(L, -2);
+    lua_pushlightuserdata(L, &pinned_key);
+    lua_rawget(L, LUA_REGISTRYINDEX);
+    lua_pushvalue(L, -2);
+    lua_rawseti(L, -2, idx + 1);
+    lua_pop(L, 1);
+    pinned[idx] = b;
     return 1;
 }
 
@@ -210,5 +212,9 @@ ULUA_API void ulua_openlibs(lua_State *L)
     lua_pushcfunction(L, pin_len);
     lua_setfield(L, -2, "__len");
     lua_pop(L, 1);
+    lua_pushlightuserdata(L, &pinned_key);
+    lua_newtable(L);
+    lua_rawset(L, LUA_REGISTRYINDEX);
+    memset(pinned, 0, sizeof(pinned));
     lua_register(L, "gse_pin_array", pin_array);
 }
