@@ -127,7 +127,7 @@ namespace LuaInterface
                 mInst = this;
                 mL = L;
                 mTree.Clear();
-                LuaDLL.lua_sethook_32(L, hookCB, 1 << 2 | 1 << 0, 0);
+                LuaDLL.lua_sethook_32(L, hookCB, 1 << 1 | 1 << 0, 0);
             }
         }
 

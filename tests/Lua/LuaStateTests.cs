@@ -1,9 +1,15 @@
 using System;
+using System.IO;
 using LuaInterface;
 using Xunit;
 
 namespace Game.Tests.Lua
 {
+    [CollectionDefinition("Lua", DisableParallelization = true)]
+    public class LuaCollection
+    {
+    }
+
     [Collection("Lua")]
     public class LuaStateTests : IDisposable
     {
@@ -11,17 +17,90 @@ namespace Game.Tests.Lua
 
         public void Dispose()
         {
+            LuaFunction.CheckDeadLoop = false;
             LuaScriptMgr.OnGameRestart();
         }
 
         [Fact]
-        public void DoStringSetsGlobalAndErrorsComeBackWithTraceback()
+        public void ModuleFunctionCallsAndErrorsWithTraceback()
         {
-            mgr.DoString("answer = 40 + 2 function add(a, b) return a + b end");
-            Assert.Equal(42.0, mgr.CallLuaModuleFunction("tostring", 0) != null ? (double)mgr.DoString("return answer")[0] : 0);
-            Assert.Equal(5.0, (double)mgr.GetLuaFunction("add").Call(2, 3)[0]);
+            mgr.DoString("Calc = { add = function(a, b) return a + b end }");
+            Assert.Equal(5.0, mgr.CallLuaModuleFunction("Calc.add", 2, 3)[0]);
+            Assert.Null(mgr.GetLuaFunction("Calc.missing"));
             LuaScriptException e = Assert.Throws<LuaScriptException>(() => mgr.DoString("local t = nil; return t.x"));
             Assert.Contains("stack traceback:", e.Message);
+            // the state goes on after an error
+            Assert.Equal(3.0, mgr.DoString("return 1 + 2")[0]);
+        }
+
+        [Fact]
+        public void BoundValueTypeMethodsFieldsOperatorsAndArgumentErrors()
+        {
+            WELRODEX_CSPoint2DWrap.Register(mgr.GetL());
+            SpaceWrap.Register(mgr.GetL());
+            object[] r = mgr.DoString(@"
+                local P = WELRODEX.CSPoint2D
+                local a = P.New(3, 4)
+                local len = a:Length()
+                a.x = 6
+                a.y = 8
+                local ok, err = pcall(function() return a:Length(1) end)
+                local okNew, errNew = pcall(P.New, 1)
+                return len, a:Length(), a == P.New(6, 8), a == P.New(1, 1), a + P.New(1, 2), ok, err, okNew, errNew,
+                    UnityEngine.Space.Self == UnityEngine.Space.IntToEnum(1)");
+            Assert.Equal(5.0, r[0]);
+            Assert.Equal(10.0, r[1]);
+            Assert.Equal(true, r[2]);
+            Assert.Equal(false, r[3]);
+            WELRODEX.CSPoint2D sum = (WELRODEX.CSPoint2D)r[4];
+            Assert.Equal(7.0, sum.x);
+            Assert.Equal(10.0, sum.y);
+            Assert.Equal(false, r[5]);
+            Assert.Contains("arguments", (string)r[6]);
+            Assert.Equal(false, r[7]);
+            Assert.Contains("invalid arguments to method: WELRODEX.CSPoint2D.New", (string)r[8]);
+            Assert.Equal(true, r[9]);
+        }
+
+        [Fact]
+        public void ReferenceObjectKeepsOneUserdata()
+        {
+            mgr.DoString("function same(a, b) return rawequal(a, b) end");
+            object o = new object();
+            Assert.Equal(true, mgr.GetLuaFunction("same").Call(o, o)[0]);
+            Assert.Equal(false, mgr.GetLuaFunction("same").Call(o, new object())[0]);
+        }
+
+        [Fact]
+        public void QueuedLuaCallbacksRunOnRunAll()
+        {
+            mgr.DoString("count = 0 function inc() count = count + 1 end");
+            LuaDelegateColletor.AddLuaFunc(mgr.GetLuaFunction("inc"));
+            LuaDelegateColletor.AddLuaFunc(mgr.GetLuaFunction("inc"));
+            Assert.Equal(0.0, mgr.DoString("return count")[0]);
+            LuaDelegateColletor.RunAll();
+            Assert.Equal(2.0, mgr.DoString("return count")[0]);
+        }
+
+        [Fact]
+        public void DeadLoopCheckStopsEndlessLoop()
+        {
+            LuaFunction.CheckDeadLoop = true;
+            LuaScriptException e = Assert.Throws<LuaScriptException>(() => mgr.DoString("while true do end"));
+            Assert.Contains("script timeout", e.Message);
+            Assert.Equal(1.0, mgr.DoString("return 1")[0]);
+        }
+
+        [Fact]
+        public void GCProfilerRecordsGrowthOfFunctions()
+        {
+            mgr.DoString("function grow() local t = {} for i = 1, 20000 do t[i] = {i} end return t end");
+            LuaGCProfiler profiler = new LuaGCProfiler();
+            profiler.BeginProfile(mgr.GetL());
+            mgr.GetLuaFunction("grow").Call();
+            profiler.EndProfile();
+            profiler.SaveReuslt();
+            Assert.Contains("100.00 %", File.ReadAllText("lua_gc.txt"));
         }
     }
 }
