@@ -12,7 +12,6 @@ using UnityEngine;
 using System;
 
 using LuaInterface;
-using bgcu;
 using Object = UnityEngine.Object;
 
 

@@ -45,7 +45,7 @@ public class BGCUDoTweenAnimationWrap
 			new LuaField("animEndAudio", get_animEndAudio, set_animEndAudio),
 		};
 
-		LuaScriptMgr.RegisterLib(L, "BGCUDoTweenAnimation", typeof(BGCUDoTweenAnimation), regs, fields, typeof(WELLANOMonoBehaviour));
+		LuaScriptMgr.RegisterLib(L, "BGCUDoTweenAnimation", typeof(BGCUDoTweenAnimation), regs, fields, typeof(GSEMonoBehaviour));
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

@@ -1,10 +1,8 @@
-using Game.Net;
 using System;
-using XClient.ECS;
 
 public class DevourControllerWrap
 {
-	static System.Type classType = typeof(Game.DevourController);
+	static System.Type classType = typeof(DevourController);
 
 	public DevourControllerWrap()
 	{
@@ -30,7 +28,7 @@ public class DevourControllerWrap
 			new LuaField("duration", get_duration, set_duration),
 		};
 
-		LuaScriptMgr.RegisterLib(L, "DevourController", typeof(Game.DevourController), regs, fields, typeof(BGCUCompElement));
+		LuaScriptMgr.RegisterLib(L, "DevourController", typeof(DevourController), regs, fields, typeof(BGCUCompElement));
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -40,8 +38,8 @@ public class DevourControllerWrap
 
 		if (count == 1)
 		{
-			Game.BGCUCompCache arg0 = (Game.BGCUCompCache)LuaScriptMgr.GetUnityObject(L, 1, typeof(Game.BGCUCompCache));
-			Game.DevourController obj = new Game.DevourController(arg0);
+			BGCUCompCache arg0 = (BGCUCompCache)LuaScriptMgr.GetUnityObject(L, 1, typeof(BGCUCompCache));
+			DevourController obj = new DevourController(arg0);
 			LuaScriptMgr.PushObject(L, obj);
 			return 1;
 		}
@@ -66,7 +64,7 @@ public class DevourControllerWrap
 	static int get_killerID(System.IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		Game.DevourController obj = (Game.DevourController)o;
+		DevourController obj = (DevourController)o;
 
 		if (obj == null)
 		{
@@ -90,7 +88,7 @@ public class DevourControllerWrap
 	static int get_targetID(System.IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		Game.DevourController obj = (Game.DevourController)o;
+		DevourController obj = (DevourController)o;
 
 		if (obj == null)
 		{
@@ -114,7 +112,7 @@ public class DevourControllerWrap
 	static int get_duration(System.IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		Game.DevourController obj = (Game.DevourController)o;
+		DevourController obj = (DevourController)o;
 
 		if (obj == null)
 		{
@@ -138,7 +136,7 @@ public class DevourControllerWrap
 	static int set_killerID(System.IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		Game.DevourController obj = (Game.DevourController)o;
+		DevourController obj = (DevourController)o;
 
 		if (obj == null)
 		{
@@ -162,7 +160,7 @@ public class DevourControllerWrap
 	static int set_targetID(System.IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		Game.DevourController obj = (Game.DevourController)o;
+		DevourController obj = (DevourController)o;
 
 		if (obj == null)
 		{
@@ -186,7 +184,7 @@ public class DevourControllerWrap
 	static int set_duration(System.IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		Game.DevourController obj = (Game.DevourController)o;
+		DevourController obj = (DevourController)o;
 
 		if (obj == null)
 		{
@@ -210,7 +208,7 @@ public class DevourControllerWrap
 	static int OnUpdate(System.IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		Game.DevourController obj = (Game.DevourController)LuaScriptMgr.GetNetObjectSelf(L, 1, "DevourController");
+		DevourController obj = (DevourController)LuaScriptMgr.GetNetObjectSelf(L, 1, "DevourController");
 		obj.OnUpdate();
 		return 0;
 	}
@@ -219,7 +217,7 @@ public class DevourControllerWrap
 	static int OnReset(System.IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		Game.DevourController obj = (Game.DevourController)LuaScriptMgr.GetNetObjectSelf(L, 1, "DevourController");
+		DevourController obj = (DevourController)LuaScriptMgr.GetNetObjectSelf(L, 1, "DevourController");
 		obj.OnReset();
 		return 0;
 	}
@@ -228,7 +226,7 @@ public class DevourControllerWrap
 	static int SetInfos(System.IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 4);
-		Game.DevourController obj = (Game.DevourController)LuaScriptMgr.GetNetObjectSelf(L, 1, "DevourController");
+		DevourController obj = (DevourController)LuaScriptMgr.GetNetObjectSelf(L, 1, "DevourController");
 		int arg0 = (int)LuaScriptMgr.GetNumber(L, 2);
 		int arg1 = (int)LuaScriptMgr.GetNumber(L, 3);
 		float arg2 = (float)LuaScriptMgr.GetNumber(L, 4);
@@ -240,7 +238,7 @@ public class DevourControllerWrap
 	static int Begin(System.IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		Game.DevourController obj = (Game.DevourController)LuaScriptMgr.GetNetObjectSelf(L, 1, "DevourController");
+		DevourController obj = (DevourController)LuaScriptMgr.GetNetObjectSelf(L, 1, "DevourController");
 		obj.Begin();
 		return 0;
 	}
@@ -249,7 +247,7 @@ public class DevourControllerWrap
 	static int OnDestroy(System.IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		Game.DevourController obj = (Game.DevourController)LuaScriptMgr.GetNetObjectSelf(L, 1, "DevourController");
+		DevourController obj = (DevourController)LuaScriptMgr.GetNetObjectSelf(L, 1, "DevourController");
 		obj.OnDestroy();
 		return 0;
 	}

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using XClient.ECS;
 
 public class DisappearModeWrap
 {

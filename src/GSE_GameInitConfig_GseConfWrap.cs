@@ -1,5 +1,5 @@
 using System;
-using GSE.GameInitConfig;
+using static WELLANO.GameInitConfig;
 using LuaInterface;
 
 public class GSE_GameInitConfig_GseConfWrap

@@ -31,7 +31,7 @@ public class LuaEventHandlerWrap
             new LuaField("onPointEnter", get_onPointEnter, set_onPointEnter),
         };
 
-        LuaScriptMgr.RegisterLib(L, "LuaEventHandler", typeof(LuaEventHandler), reg, fields, typeof(WELLANOMonoBehaviour));
+        LuaScriptMgr.RegisterLib(L, "LuaEventHandler", typeof(LuaEventHandler), reg, fields, typeof(GSEMonoBehaviour));
 	}
 	
 	static Type classType = typeof(LuaEventHandler);

@@ -2,7 +2,7 @@
  * Binds the UIPageView component into Lua under the global name UIPageView, so scripts can read
  * and write its smoothing, auto-scroll, loop and page-change callback fields and call its
  * page-mark and scroll methods. Register builds a method table and a field table of static
- * callbacks and passes both to LuaScriptMgr.RegisterLib, with WELLANOMonoBehaviour as the base
+ * callbacks and passes both to LuaScriptMgr.RegisterLib, with GSEMonoBehaviour as the base
  * type. Every callback works on the Lua stack through the state pointer L. Slot 1 is the component
  * and slot 2 is the key or the first argument. For field writes, slot 3 holds the new value.
  */
@@ -37,7 +37,7 @@ public class UIPageViewWrap
 			new LuaField("OnPageChangedToLua", get_OnPageChangedToLua, set_OnPageChangedToLua),
 		};
 
-		LuaScriptMgr.RegisterLib(L, "UIPageView", typeof(UIPageView), regs, fields, typeof(WELLANOMonoBehaviour));
+		LuaScriptMgr.RegisterLib(L, "UIPageView", typeof(UIPageView), regs, fields, typeof(GSEMonoBehaviour));
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
