@@ -8,7 +8,7 @@ using UnityEngine;
 public class LuaPkg
 {
 
-    private MemPkg luaFilePkg;
+    private MemPkg luaFilePkg = new MemPkg();
 
     public const string LuaPkgName = "s.dat";
     public const string LuaPkg64Name = "s2.dat";
@@ -27,6 +27,11 @@ public class LuaPkg
     public void LoadPkg(string path)
     {
         luaFilePkg.OpenToMemory(path);
+    }
+
+    public void AddExceptFileForLinux(string folderName, string pathExcept)
+    {
+        luaFilePkg.AddExceptFileForLinux(folderName, pathExcept);
     }
 
     static public string NormalizeLuaPath(string filepath)
