@@ -7,6 +7,8 @@ using LuaInterface;
 using System.Runtime.InteropServices;
 using System;
 
+namespace LuaInterface
+{
 public struct LuaMethod
 {
     public string name;
@@ -31,6 +33,7 @@ public struct LuaField
         getter = g;
         setter = s;
     }
+}
 }
 
 public class LuaStringBuffer
