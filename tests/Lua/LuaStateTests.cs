@@ -46,8 +46,9 @@ namespace Game.Tests.Lua
                 a.y = 8
                 local ok, err = pcall(function() return a:Length(1) end)
                 local okNew, errNew = pcall(P.New, 1)
+                local okCast, errCast = pcall(P.Distance, a, nil)
                 return len, a:Length(), a == P.New(6, 8), a == P.New(1, 1), a + P.New(1, 2), ok, err, okNew, errNew,
-                    UnityEngine.Space.Self == UnityEngine.Space.IntToEnum(1)");
+                    UnityEngine.Space.Self == UnityEngine.Space.IntToEnum(1), okCast, errCast");
             Assert.Equal(5.0, r[0]);
             Assert.Equal(10.0, r[1]);
             Assert.Equal(true, r[2]);
@@ -60,6 +61,9 @@ namespace Game.Tests.Lua
             Assert.Equal(false, r[7]);
             Assert.Contains("invalid arguments to method: WELRODEX.CSPoint2D.New", (string)r[8]);
             Assert.Equal(true, r[9]);
+            // a C# exception inside a bound method arrives as a Lua error too
+            Assert.Equal(false, r[10]);
+            Assert.Contains("NullReferenceException", (string)r[11]);
         }
 
         [Fact]

@@ -44,7 +44,7 @@ ULUA_API void ulua_pushcsfunction(lua_State *L, void *fn)
     lua_pushcclosure(L, ulua_tramp, 1);
 }
 
-/* one C# hook per thread, kept in the registry under the thread */
+/* one C# hook per thread, kept in a weak-keyed registry table under the thread */
 static char hook_key;
 
 static void ulua_hook(lua_State *L, lua_Debug *ar)
@@ -73,6 +73,10 @@ ULUA_API int ulua_sethook(lua_State *L, void *fn, int mask, int count)
     {
         lua_pop(L, 1);
         lua_newtable(L);
+        lua_newtable(L);
+        lua_pushliteral(L, "k");
+        lua_setfield(L, -2, "__mode");
+        lua_setmetatable(L, -2);
         lua_pushlightuserdata(L, &hook_key);
         lua_pushvalue(L, -2);
         lua_rawset(L, LUA_REGISTRYINDEX);
