@@ -8,7 +8,6 @@
  */
 using System;
 using behaviac;
-using GPAI;
 using UnityEngine;
 
 namespace behaviac

@@ -9,7 +9,6 @@
  */
 using System;
 using behaviac;
-using GPAI;
 using UnityEngine;
 
 namespace behaviac
