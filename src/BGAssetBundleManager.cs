@@ -2,20 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using AssetBundlePack;
-using GSEG;
 using LuaInterface;
 using UnityEngine;
 
-[NoToLuaAttribute]
-internal class BGErrEntry
-{
-
-    public string name;
-    public string ErrLog;
-
-}
-
-public class BGAssetBundleManager
+public partial class BGAssetBundleManager
 {
 
     public static BGAssetBundleManager Instance;
@@ -1223,33 +1213,6 @@ public class BGAssetBundleManager
             NoSuchBundleErr(bundleName);
         }
         return null;
-    }
-
-    public void LoadScene(string sceneName, string bundleName, int quality, string depby)
-    {
-        if (IsBundleNameEmpty(bundleName))
-        {
-            return;
-        }
-        if (simulateMode)
-        {
-            return;
-        }
-        AssetBundle bundle = LoadAssetBundle(bundleName, false);
-        if (bundle != null)
-        {
-            AddDependence(bundleName, depby);
-            string[] scenes = bundle.GetAllScenePaths();
-            for (int i = 0; i < scenes.Length; i++)
-            {
-                string name = GSEG.GSEFileSystem.GetFileName(scenes[i]);
-                string pureName = name.Substring(0, name.LastIndexOf("."));
-                if (pureName == sceneName)
-                {
-                    LuaUtil.SceneLoadAddictive(sceneName, quality);
-                }
-            }
-        }
     }
 
     private UnityEngine.Object SimulateLoadAssetFromAssetBundle(string bundleName, string assetName)

@@ -10,7 +10,6 @@ using System.Text;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
-using GSEG;
 
 
 /// <summary>

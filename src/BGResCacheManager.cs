@@ -210,8 +210,8 @@ public class BGResCacheManager
         if (string.IsNullOrEmpty(path))
             return;
         string sp = GetResPath(path, resType);
-        if (BGObjectPoolManager.Instance.IsPrefabAssetExist(path) || BGObjectPoolManager.Instance.IsPooledObject(path))
-            BGObjectPoolManager.Instance.AsyncLoadAsset<GameObject>(path, keepType);
+        if (BGObjectPoolManager.Instance.IsPrefabAssetExist(sp) || BGObjectPoolManager.Instance.IsPooledObject(sp))
+            BGObjectPoolManager.Instance.AsyncLoadAsset<GameObject>(sp, keepType);
     }
 
     //async load

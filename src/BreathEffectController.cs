@@ -128,7 +128,7 @@ public class BreathEffectController : BaseEffectController
                 if (explosionEfxInst == null && explosionEfx != string.Empty)
                 {
                     int tempQ;
-                    explosionEfxInst = com.U3D.Cache.BGResCacheManager.Instance.CreateEffect(explosionEfx, -1f, quality, out tempQ);
+                    explosionEfxInst = BGResCacheManager.Instance.CreateEffect(explosionEfx, -1f, quality, out tempQ);
                     LuaUtil.PrefabReset(explosionEfxInst);
                 }
 

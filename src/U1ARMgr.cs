@@ -33,7 +33,7 @@ public class U1ARMgr
         m_session.SetCameraClipPlanes(m_camera.nearClipPlane, m_camera.farClipPlane);
 
         const string arRootPath = "ui_arroot";
-        BGAssetBundleManager.Instance.LoadAssetBundle(arRootPath);
+        BGAssetBundleManager.Instance.LoadAssetBundle(arRootPath, false);
         GameObject uiAr = BGObjectPoolManager.Instance.LoadAsset<GameObject>("Prefab/UIPrefab/UIARRoot/ar_ui_anchor");
         GameObject ar = BGObjectPoolManager.Instance.LoadAsset<GameObject>("Prefab/UIPrefab/UIARRoot/ar_anchor");
 
