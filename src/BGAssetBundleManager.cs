@@ -313,7 +313,7 @@ public partial class BGAssetBundleManager
 	#region Asset bundle loader ISA logic
 	public UnityEngine.Object SimLoadAssetBundleAssetByPath(string bundleName, string path)
 	{
-	    return GetAssetFromBundleByType<UnityEngine.Object>(bundleName, GSEG.GSEFileSystem.GetFileName(path), path);
+	    return GetAssetFromBundleByType<UnityEngine.Object>(bundleName, GSEFileSystem.GetFileName(path), path);
 	}
 	
 	public UnityEngine.Object SimLoadAssetBundleAsset(string bundleName, string assetName)

@@ -20,7 +20,7 @@ public partial class BGAssetBundleManager
             string[] scenes = bundle.GetAllScenePaths();
             for (int i = 0; i < scenes.Length; i++)
             {
-                string name = GSEG.GSEFileSystem.GetFileName(scenes[i]);
+                string name = GSEFileSystem.GetFileName(scenes[i]);
                 string pureName = name.Substring(0, name.LastIndexOf("."));
                 if (pureName == sceneName)
                 {

@@ -68,7 +68,7 @@ public class AsyncPoolCreateObjectRequest : BaseAsyncPoolLoadAssetRequest
                 this.asset = this.loadOpertation.GetAsset();
                 if (this.asset != null)
                 {
-                    string fileName = GSEG.GSEFileSystem.GetFileName(this.path);
+                    string fileName = GSEFileSystem.GetFileName(this.path);
                     this.poolManager.InstantiateByPrototype(fileName, this.path, this.asset as GameObject, this.keepType, this.resType, this.num, this.onPreOrder);
                     if (this.poolManager.onAsyncCreateEntry != null)
                     {

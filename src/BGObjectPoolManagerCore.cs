@@ -85,9 +85,10 @@ public partial class BGObjectPoolManager
         return Instance;
     }
 
+    // entries are named as the async requests name them
     private static string GetEntryName(string path)
     {
-        return string.IsNullOrEmpty(path) ? path : Path.GetFileName(path);
+        return GSEFileSystem.GetFileName(path);
     }
 
     #region update

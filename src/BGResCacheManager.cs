@@ -256,7 +256,7 @@ public class BGResCacheManager
         if (string.IsNullOrEmpty(path))
             return;
         string oldPath = GetResPath(path, resType);
-        var fileName = GSEG.GSEFileSystem.GetFileName(oldPath);
+        var fileName = GSEFileSystem.GetFileName(oldPath);
         if (BGObjectPoolManager.Instance.IsPrefabAssetExist(oldPath) || BGObjectPoolManager.Instance.IsPooledObject(fileName))
             BGObjectPoolManager.Instance.PreOrderGameObject(oldPath, num, new PreOrderDel(OnPreOrderUnitDone), true);
     }
@@ -270,7 +270,7 @@ public class BGResCacheManager
         if (string.IsNullOrEmpty(path))
             return;
         string oldPath = GetResPath(path, BGPoolEntry.ResType.RT_Unit);
-        var fileName = GSEG.GSEFileSystem.GetFileName(oldPath);
+        var fileName = GSEFileSystem.GetFileName(oldPath);
         if (BGObjectPoolManager.Instance.IsPrefabAssetExist(oldPath) || BGObjectPoolManager.Instance.IsPooledObject(fileName))
         {
             nameToResID[fileName] = resID;
@@ -288,7 +288,7 @@ public class BGResCacheManager
         string u = PreloadUnit(path, BGPoolEntry.KeepType.KT_None);
         if (u != null)
         {
-            var tmpName = GSEG.GSEFileSystem.GetFileName(u);
+            var tmpName = GSEFileSystem.GetFileName(u);
             nameToResID[tmpName] = resID;
             BGObjectPoolManager.Instance.PreOrderGameObject(u, num, new PreOrderDel(OnPreOrderUnitDone), false);
         }
@@ -377,7 +377,7 @@ public class BGResCacheManager
             if (string.IsNullOrEmpty(p))
                 return null;
 
-            string prefabName = GSEG.GSEFileSystem.GetFileName(p);
+            string prefabName = GSEFileSystem.GetFileName(p);
             var eft = BGObjectPoolManager.Instance.AsyncCreateObject(p, BGPoolEntry.KeepType.KT_None, BGPoolEntry.ResType.RT_Effect);
             if (eft == null)
                 return null;
@@ -540,7 +540,7 @@ public class BGResCacheManager
         var cnt = 0;
         foreach (var t in unitPrefabInfos)
         {
-            var fileName = GSEG.GSEFileSystem.GetFileName(t.Value);
+            var fileName = GSEFileSystem.GetFileName(t.Value);
             if (fileName == null) continue;
             cnt += BGObjectPoolManager.Instance.GetItemCount(fileName);
         }
@@ -552,7 +552,7 @@ public class BGResCacheManager
         var cnt = 0;
         foreach (var t in efxPrefabInfos)
         {
-            var fileName = GSEG.GSEFileSystem.GetFileName(t.Value);
+            var fileName = GSEFileSystem.GetFileName(t.Value);
             if (fileName == null) continue;
             cnt += BGObjectPoolManager.Instance.GetItemCount(fileName);
         }

@@ -23,7 +23,7 @@ namespace ResourcesTests
                 "\"children\":[{\"name\":\"spark\",\"position\":{\"x\":0,\"y\":1,\"z\":0}}]}]}");
             File.WriteAllText(Path.Combine(dir, "tex"), "{\"assets\":[{\"name\":\"note\",\"type\":\"TextAsset\",\"text\":\"hi\"}]}");
             File.WriteAllText(Path.Combine(dir, "AssetBundleExportData.asset"),
-                "{\"version\":1,\"datas\":[{\"path\":\"Prefab/FX/boom\",\"bundle\":\"fx_pfb\"},{\"path\":\"Prefab/FX/note\",\"bundle\":\"tex\"}]}");
+                "{\"version\":1,\"datas\":[{\"path\":\"Prefab/FX/boom\",\"bundle\":\"fx_pfb\"},{\"path\":\"Prefab/FX/note\",\"bundle\":\"tex\"},{\"path\":\"Scenes/s1.unity\",\"bundle\":\"scene_s1\"}]}");
             new BGAssetBundleManager();
             BGAssetBundleManager.OnGameRestart();
             new BGObjectPoolManager();
