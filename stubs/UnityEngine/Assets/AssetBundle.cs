@@ -12,7 +12,7 @@
 //     "components": [ { "type": "TypeName", "fields": { "field": value } } ], "children": [ ASSET... ] }
 //   { "name": "t", "type": "TextAsset", "text": "..." }  or  "bytes": "<base64>"
 //   { "name": "m", "type": "AnyUnityObjectTypeName", "fields": { ... } }
-// Asset names match case-insensitively on "name", on "path", and on the path's file name with or
+// Asset names match case-insensitively on "name" (with or without its extension), on "path", and on the path's file name with or
 // without its extension. Loaded assets are made once and kept until Unload(true) destroys them.
 // A missing or unreadable file gives null, as Unity does.
 using System;

@@ -107,7 +107,8 @@ namespace UnityEngine
         internal static bool NameMatches(string query, string name, string path)
         {
             if (string.IsNullOrEmpty(query)) return false;
-            if (string.Equals(query, name, StringComparison.OrdinalIgnoreCase)) return true;
+            if (name != null && (string.Equals(query, name, StringComparison.OrdinalIgnoreCase)
+                || string.Equals(query, Path.GetFileNameWithoutExtension(name), StringComparison.OrdinalIgnoreCase))) return true;
             if (path == null) return false;
             if (string.Equals(query, path, StringComparison.OrdinalIgnoreCase)) return true;
             string file = Path.GetFileName(path);
