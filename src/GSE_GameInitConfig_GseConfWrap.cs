@@ -1,5 +1,5 @@
 using System;
-using GseConf = WELLANO.GameInitConfig.GseConf;
+using static WELLANO.GameInitConfig;
 using LuaInterface;
 
 public class GSE_GameInitConfig_GseConfWrap
