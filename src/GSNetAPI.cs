@@ -94,7 +94,7 @@ public class GSNetAPI
         }
         catch (System.Net.Sockets.SocketException e)
         {
-            if (e.NativeErrorCode.Equals(GSDEFINE.CONNECTING_ERR_CODE))
+            if (((int)e.SocketErrorCode).Equals(GSDEFINE.CONNECTING_ERR_CODE))
             {
                 Debug.LogFormat("In Connecting... need Poll Later, Info {0} {1}",e.Message,e.Source);
             }

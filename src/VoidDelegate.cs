@@ -1,0 +1,4 @@
+/*
+ * A callback with no arguments and no result (wetest.luaTest).
+ */
+public delegate void VoidDelegate();

@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+namespace Game.Tests.Startup
+{
+    public class GSNetAPITests
+    {
+        static byte[] Frame(short flag, byte[] body)
+        {
+            var ms = new MemoryStream();
+            ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder(flag)));
+            ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder(body.Length)));
+            ms.Write(body);
+            return ms.ToArray();
+        }
+
+        static byte[] Zlib(byte[] data)
+        {
+            var ms = new MemoryStream();
+            using (var z = new ZLibStream(ms, CompressionLevel.Optimal, true)) z.Write(data);
+            return ms.ToArray();
+        }
+
+        static void RunUntil(GSNetAPI api, Func<bool> done)
+        {
+            for (int i = 0; i < 500 && !done(); i++)
+            {
+                api.Run();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void ConnectsReadsSplitAndCompressedFramesAndSendsCompressedFrame()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+
+            var api = new GSNetAPI(64 * 1024, 64 * 1024);
+            bool connected = false;
+            var received = new List<string>();
+            api.SetOnConnectDelegate(a => connected = true, (a, code) => throw new Exception("connect failed " + code), a => throw new Exception("timeout"));
+            api.SetOnRecvMsgDelegate((a, msg) => received.Add(Encoding.UTF8.GetString(msg.buffer)));
+            api.SetOnRecvMsgFailedDelegate((a, code) => throw new Exception("recv failed " + code));
+
+            Assert.Equal(0, api.StartConnect("127.0.0.1", port, 5));
+            using (Socket server = listener.AcceptSocket())
+            {
+                RunUntil(api, () => connected);
+
+                // A plain frame arriving in two parts, then a compressed one.
+                byte[] first = Frame(0x66cc, Encoding.UTF8.GetBytes("hello"));
+                server.Send(first, 0, 4, SocketFlags.None);
+                Thread.Sleep(50);
+                api.Run();
+                Assert.Empty(received);
+                server.Send(first, 4, first.Length - 4, SocketFlags.None);
+                string big = new string('x', 300);
+                server.Send(Frame(0x66cc | 1, Zlib(Encoding.UTF8.GetBytes(big))));
+                RunUntil(api, () => received.Count == 2);
+                Assert.Equal(new[] { "hello", big }, received);
+
+                // A body of 200 bytes or more goes out compressed, with the flag bit set.
+                byte[] body = Encoding.UTF8.GetBytes(new string('y', 250));
+                Assert.Equal(0, api.SendMsgBuff(new LuaStringBuffer(body)));
+                byte[] head = new byte[6];
+                int got = 0;
+                while (got < 6) got += server.Receive(head, got, 6 - got, SocketFlags.None);
+                Assert.Equal(0x66cd, (ushort)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(head, 0)));
+                int len = IPAddress.NetworkToHostOrder(BitConverter.ToInt32(head, 2));
+                byte[] zipped = new byte[len];
+                got = 0;
+                while (got < len) got += server.Receive(zipped, got, len - got, SocketFlags.None);
+                byte[] unzipped;
+                Assert.Equal(0, GSZlib.DecompressData(zipped, out unzipped));
+                Assert.Equal(body, unzipped);
+            }
+            listener.Stop();
+        }
+    }
+}
