@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using UnityEngine.Networking;
 using UnityEngine;
 
 namespace WELLANO
