@@ -7,6 +7,7 @@
  * flag and custom lines are static and shared by all instances.
  */
 using UnityEngine;
+using Debug = UnityEngine.Debug;
 using System.Diagnostics;
 using System.Collections.Generic;
 using UnityEngine.UI;

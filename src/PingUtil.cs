@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.NetworkInformation;
 using LuaInterface;
 using UnityEngine;
+using Ping = UnityEngine.Ping;
 using UnityEngine.Events;
 
 /// <summary>

@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 using System.Diagnostics;
 using WELLANO;
 using UnityEngine;
+using Debug = UnityEngine.Debug;
 using System.Collections;
 
 

@@ -81,12 +81,12 @@ namespace UnityEngine.XR.iOS
     {
         public static Vector3 GetPosition(Matrix4x4 matrix)
         {
-            return matrix.GetColumn(3);
+            return new Vector3(matrix.m03, matrix.m13, matrix.m23);
         }
 
         public static Quaternion GetRotation(Matrix4x4 matrix)
         {
-            return Quaternion.LookRotation(matrix.GetColumn(2), matrix.GetColumn(1));
+            return Quaternion.LookRotation(new Vector3(matrix.m02, matrix.m12, matrix.m22), new Vector3(matrix.m01, matrix.m11, matrix.m21));
         }
     }
 
