@@ -34,7 +34,6 @@ namespace UnityEngine
 
         public static void EnableKeyword(string keyword) { s_Keywords.Add(keyword); }
         public static void DisableKeyword(string keyword) { s_Keywords.Remove(keyword); }
-        public static void WarmupAllShaders() { }
         public static bool IsKeywordEnabled(string keyword) { return s_Keywords.Contains(keyword); }
         public static void SetGlobalFloat(string name, float value) { s_Globals.Set(name, value); }
         public static void SetGlobalFloat(int id, float value) { s_Globals.Set(id, value); }
