@@ -55,7 +55,7 @@ namespace UnityEngine
                 {
                     Type t = FindType(Str(c, "type"));
                     if (t == null || !typeof(Component).IsAssignableFrom(t)) throw new InvalidDataException("unknown component " + Str(c, "type"));
-                    var comp = typeof(Transform).IsAssignableFrom(t) ? go.transform : go.GetComponent(t) ?? go.AddComponent(t);
+                    var comp = t == typeof(Transform) ? go.transform : go.GetComponent(t) ?? go.AddComponent(t);
                     SetFields(comp, c);
                 }
             if (e.TryGetProperty("children", out v))
