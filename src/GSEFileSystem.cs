@@ -3,7 +3,8 @@
  * path (with or without a leading '/') is looked up in each folder in turn; an absolute path that
  * exists is used as it is. It starts with the package's StreamingAssets folder, so files such as
  * gse_conf can be read while GSEG.Init still runs; the update flow puts the obb and patch folders
- * in front. Resolved paths are cached until ClearCache or a change of the folder list.
+ * in front (from a worker thread too). Resolved paths are cached until ClearCache or a change of
+ * the folder list.
  */
 using System.Collections.Generic;
 using System.IO;
@@ -20,7 +21,10 @@ public class GSEFileSystem
 
     public void ResetAll()
     {
-        mSearchFolders.Clear();
+        lock (mSearchFolders)
+        {
+            mSearchFolders.Clear();
+        }
         ClearCache();
     }
 
@@ -31,8 +35,11 @@ public class GSEFileSystem
         {
             folder += "/";
         }
-        mSearchFolders.Remove(folder);
-        mSearchFolders.Insert(0, folder);
+        lock (mSearchFolders)
+        {
+            mSearchFolders.Remove(folder);
+            mSearchFolders.Insert(0, folder);
+        }
         ClearCache();
     }
 
@@ -89,13 +96,16 @@ public class GSEFileSystem
         else
         {
             string rel = GSEFileUtil.FormalizePath(path).TrimStart('/');
-            for (int i = 0; i < mSearchFolders.Count; i++)
+            lock (mSearchFolders)
             {
-                string abs = mSearchFolders[i] + rel;
-                if (Exists(abs, isFolder))
+                for (int i = 0; i < mSearchFolders.Count; i++)
                 {
-                    result = abs;
-                    break;
+                    string abs = mSearchFolders[i] + rel;
+                    if (Exists(abs, isFolder))
+                    {
+                        result = abs;
+                        break;
+                    }
                 }
             }
         }

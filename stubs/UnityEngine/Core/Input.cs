@@ -4,6 +4,7 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
+    public enum TouchType { Direct = 0, Indirect = 1, Stylus = 2 }
     public enum KeyCode
     {
         None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32,
@@ -26,6 +27,12 @@ namespace UnityEngine
         public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
         public float pressure { get; set; }
+        public float maximumPossiblePressure { get; set; }
+        public TouchType type { get; set; }
+        public float altitudeAngle { get; set; }
+        public float azimuthAngle { get; set; }
+        public float radius { get; set; }
+        public float radiusVariance { get; set; }
     }
 
     public static class Input
