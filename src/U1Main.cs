@@ -4,7 +4,7 @@
  * GSEG (file system, settings and the other shared managers), the game init (tmp folder, search
  * folders, version manifest), then the logo, which opens the resource update screen whose flow ends
  * in RUOPEnterLogin and the Lua main script. Each frame ticks GSEG, then the Lua callbacks queued by
- * other threads, then U1G; LateUpdate ticks U1G's late work. OnGameRestart (LuaUtil.LanguageRestart,
+ * other threads and the auto-test runner, then U1G; LateUpdate ticks U1G's late work. OnGameRestart (LuaUtil.LanguageRestart,
  * called from Lua) only marks the restart: it runs at the start of the next Update, outside any Lua
  * call, and starts the update flow again on fresh managers.
  */
@@ -35,6 +35,7 @@ public class U1Main : MonoBehaviour
 
         GSEG.UpdateAll(Time.deltaTime);
         LuaDelegateColletor.RunAll();
+        GSEG.GSEAutoTestMgr.OnUpdate(Time.deltaTime);
         U1G.OnUpdate();
     }
 
