@@ -4,15 +4,18 @@
  * GSEG (file system, settings and the other shared managers), the game init (tmp folder, search
  * folders, version manifest), then the logo, which opens the resource update screen whose flow ends
  * in RUOPEnterLogin and the Lua main script. Each frame ticks GSEG, then the Lua callbacks queued by
- * other threads and the auto-test runner, then U1G; LateUpdate ticks U1G's late work. OnGameRestart (LuaUtil.LanguageRestart,
- * called from Lua) only marks the restart: it runs at the start of the next Update, outside any Lua
- * call, and starts the update flow again on fresh managers.
+ * other threads and the auto-test runner, then U1G, and measures the frame rate (GSEG.FPS, and the
+ * scene's debug label /u1_uiroot/ui_dbginfo/txt_fps); LateUpdate ticks U1G's late work.
+ * OnGameRestart (LuaUtil.LanguageRestart, called from Lua) only marks the restart: it runs at the
+ * start of the next Update, outside any Lua call, and starts the update flow again on fresh
+ * managers.
  */
 using UnityEngine;
 
 public class U1Main : MonoBehaviour
 {
     private bool mRestartPending = false;
+    private FPSPrinter mFpsPrinter = new FPSPrinter();
 
     void Awake()
     {
@@ -23,6 +26,7 @@ public class U1Main : MonoBehaviour
         GSEG.Init();
         U1G.GSEGameInit.Start();
         UILogo.InitUI();
+        mFpsPrinter.Init();
     }
 
     void Update()
@@ -37,6 +41,9 @@ public class U1Main : MonoBehaviour
         LuaDelegateColletor.RunAll();
         GSEG.GSEAutoTestMgr.OnUpdate(Time.deltaTime);
         U1G.OnUpdate();
+
+        mFpsPrinter.UpdateTick();
+        GSEG.FPS = (float)mFpsPrinter.GetFPS();
     }
 
     void LateUpdate()

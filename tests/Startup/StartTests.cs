@@ -35,6 +35,10 @@ namespace Game.Tests.Startup
             Assert.Equal(true, GSEG.LuaScriptMgr.DoString("return U1GameInit.started")[0]);
             Assert.Equal("default", U1G.GSEGameInit.GetGameChannel());
             Assert.Equal("1.0.0.0", U1G.GSEGameInit.GetGameVersionString());
+            // The frame rate is measured over a second of real time.
+            System.Threading.Thread.Sleep(1100);
+            HeadlessPlayer.Tick(0.1f);
+            Assert.True(GSEG.FPS > 0);
         }
 
         [Fact]
@@ -73,6 +77,11 @@ namespace Game.Tests.Startup
             var uiCamera = new GameObject("uiCamera");
             uiCamera.AddComponent<Camera>();
             uiCamera.transform.SetParent(uiRoot.transform);
+            var dbgInfo = new GameObject("ui_dbginfo");
+            dbgInfo.transform.SetParent(uiRoot.transform);
+            var fpsText = new GameObject("txt_fps");
+            fpsText.AddComponent<UnityEngine.UI.Text>();
+            fpsText.transform.SetParent(dbgInfo.transform);
             // U1G.Init runs once per process; a test's fresh scene is looked up again.
             U1SceneObjs.Init();
         }
