@@ -138,6 +138,21 @@ namespace Game.Tests.Startup
             Assert.True(box.gameObject.activeSelf);
             Assert.Contains(code, box.Find("msg_bg/txt_msg").GetComponent<Text>().text);
             Assert.False(GSEG.ResUpdateMgr.IsUpdateDone());
+
+            // Repair from the update screen wipes the patch state and asks to quit.
+            string patchMan = Path.Combine(GSEFileUtil.GetPatchPath(), "res.man");
+            Assert.True(File.Exists(patchMan));
+            PlayerPrefs.SetString("LAST_CDN_URL_LIST", "x");
+            Transform ui = box.parent;
+            ui.Find("ui_top_buttons/btn_clear_patch").GetComponent<Button>().onClick.Invoke();
+            Transform repair = ui.Find("ui_updator_clearpatch_box");
+            Assert.True(repair.gameObject.activeSelf);
+            repair.Find("msg_bg/btn_ok").GetComponent<Button>().onClick.Invoke();
+            Assert.False(File.Exists(patchMan));
+            Assert.False(File.Exists(Path.Combine(GSEFileUtil.GetWritablePath(), "patchlist_r.dat")));
+            Assert.True(File.Exists(Path.Combine(GSEFileUtil.GetWritablePath(), "fixclient.txt")));
+            Assert.False(PlayerPrefs.HasKey("LAST_CDN_URL_LIST"));
+            Assert.True(Application.quitRequested);
         }
     }
 }
