@@ -2,10 +2,11 @@
  * The program's start: the component on the scene's root GameObject "u1main". Awake sets the game
  * going in the order its parts need: U1G (process check, error capture, task graph, scene objects),
  * GSEG (file system, settings and the other shared managers), the game init (tmp folder, search
- * folders, version manifest), then the logo, which opens the resource update screen whose flow ends
- * in RUOPEnterLogin and the Lua main script. Each frame ticks GSEG, then the Lua callbacks queued by
- * other threads and the auto-test runner, then U1G, and measures the frame rate (GSEG.FPS, and the
- * scene's debug label /u1_uiroot/ui_dbginfo/txt_fps); LateUpdate ticks U1G's late work.
+ * folders, version manifest), the CDN choice, then the logo, which opens the resource update screen
+ * whose flow ends in RUOPEnterLogin and the Lua main script. Each frame ticks GSEG, then the Lua
+ * callbacks queued by other threads and the auto-test runner, then U1G, and measures the frame rate
+ * (GSEG.FPS, and the scene's debug label /u1_uiroot/ui_dbginfo/txt_fps); LateUpdate ticks U1G's
+ * late work.
  * OnGameRestart (LuaUtil.LanguageRestart, called from Lua) only marks the restart: it runs at the
  * start of the next Update, outside any Lua call, and starts the update flow again on fresh
  * managers.
@@ -25,6 +26,7 @@ public class U1Main : MonoBehaviour
         U1G.Init();
         GSEG.Init();
         U1G.GSEGameInit.Start();
+        CDNManager.Init();
         UILogo.InitUI();
         mFpsPrinter.Init();
     }
