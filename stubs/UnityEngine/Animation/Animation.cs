@@ -12,10 +12,7 @@ namespace UnityEngine
     public class AnimationClip : Object
     {
         public float length { get; set; }
-        public float frameRate { get; set; } = 30f;
         public WrapMode wrapMode { get; set; }
-        public bool legacy { get; set; }
-        public void SampleAnimation(GameObject go, float time) { }
     }
 
     public class AnimationState
@@ -70,19 +67,14 @@ namespace UnityEngine
         }
 
         public AnimationClip clip { get { return m_Clip; } set { m_Clip = value; if (value != null && this[value.name] == null) AddClip(value, value.name); } }
-        public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
         public bool isPlaying { get { foreach (var s in m_States) if (s.enabled) return true; return false; } }
         public AnimationState this[string name] { get { return m_States.Find(s => s.name == name); } }
-        public int GetClipCount() { return m_States.Count; }
-        public AnimationClip GetClip(string name) { return this[name]?.clip; }
         public void AddClip(AnimationClip clip, string newName)
         {
             m_States.RemoveAll(s => s.name == newName);
             m_States.Add(new AnimationState(clip, newName) { wrapMode = wrapMode });
         }
-        public void RemoveClip(string clipName) { m_States.RemoveAll(s => s.name == clipName); }
-        public bool IsPlaying(string name) { var s = this[name]; return s != null && s.enabled; }
 
         public bool Play() { return m_Clip != null && Play(m_Clip.name); }
         public bool Play(PlayMode mode) { return Play(); }

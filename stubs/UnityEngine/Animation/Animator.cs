@@ -6,8 +6,6 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
-    public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
-    public enum AnimatorUpdateMode { Normal = 0, AnimatePhysics = 1, UnscaledTime = 2 }
 
     public class AnimatorControllerParameter
     {
@@ -54,9 +52,6 @@ namespace UnityEngine
 
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public float speed { get { return m_Speed; } set { Rebase(); m_Speed = value; } }
-        public bool applyRootMotion { get; set; }
-        public AnimatorCullingMode cullingMode { get; set; }
-        public AnimatorUpdateMode updateMode { get; set; }
         public bool isInitialized { get { return runtimeAnimatorController != null; } }
         public AnimatorControllerParameter[] parameters { get { return runtimeAnimatorController != null ? runtimeAnimatorController.parameters : new AnimatorControllerParameter[0]; } }
         public int parameterCount { get { return parameters.Length; } }
@@ -95,7 +90,6 @@ namespace UnityEngine
         public void ResetTrigger(string name) { Values[StringToHash(name)] = false; }
         public void ResetTrigger(int id) { Values[id] = false; }
         public void SetLayerWeight(int layerIndex, float weight) { Values[-1 - layerIndex] = weight; }
-        public float GetLayerWeight(int layerIndex) { return Values.TryGetValue(-1 - layerIndex, out var w) ? (float)w : (layerIndex == 0 ? 1f : 0f); }
 
         public void Play(string stateName) { Play(StringToHash(stateName), -1, 0f); }
         public void Play(string stateName, int layer) { Play(StringToHash(stateName), layer, 0f); }
@@ -112,7 +106,6 @@ namespace UnityEngine
         public void CrossFade(string stateName, float transitionDuration, int layer) { Play(stateName, layer); }
         public void CrossFade(string stateName, float transitionDuration, int layer, float normalizedTime) { Play(stateName, layer, normalizedTime); }
         public void CrossFade(int stateHashName, float transitionDuration, int layer, float normalizedTime) { Play(stateHashName, layer, normalizedTime); }
-        public void CrossFadeInFixedTime(string stateName, float transitionDuration) { Play(stateName); }
         public void Update(float deltaTime) { Rebase(); float len = Clip(m_State); if (len > 0f) m_Normalized += deltaTime * m_Speed / len; }
         public void Rebind() { Values.Clear(); m_State = 0; m_Normalized = 0f; m_Stamp = Time.time; }
 

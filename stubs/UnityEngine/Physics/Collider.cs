@@ -5,7 +5,6 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isTrigger { get; set; }
         public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
@@ -39,7 +38,6 @@ namespace UnityEngine
     {
         Vector3 m_Velocity;
         public Vector3 velocity { get { return m_Velocity; } }
-        public bool isGrounded { get { return false; } }
         /// <summary>Moves at speed (per second) on x/z while gravity pulls: nothing below stops the fall in an empty scene.</summary>
         public bool SimpleMove(Vector3 speed)
         {
@@ -51,7 +49,6 @@ namespace UnityEngine
 
     public class Collider2D : Behaviour
     {
-        public bool isTrigger { get; set; }
         public Vector2 offset { get; set; }
     }
 

@@ -20,7 +20,6 @@ namespace UnityEngine
         }
         public static Camera current { get; internal set; }
         public static Camera[] allCameras { get { return System.Array.ConvertAll(FindObjectsOfType(typeof(Camera)), o => (Camera)o); } }
-        public static int allCamerasCount { get { return allCameras.Length; } }
 
         public float fieldOfView { get; set; } = 60f;
         public bool orthographic { get; set; }
@@ -29,7 +28,6 @@ namespace UnityEngine
         public float farClipPlane { get; set; } = 1000f;
         public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
-        public int eventMask { get; set; } = -1;
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
         public DepthTextureMode depthTextureMode { get; set; }
@@ -37,8 +35,6 @@ namespace UnityEngine
         public bool allowHDR { get; set; }
         public bool allowMSAA { get; set; } = true;
         public bool useOcclusionCulling { get; set; } = true;
-        public float[] layerCullDistances { get; set; } = new float[32];
-        public bool layerCullSpherical { get; set; }
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
         public Rect pixelRect
         {
@@ -52,7 +48,6 @@ namespace UnityEngine
         public int pixelWidth { get { return (int)pixelRect.width; } }
         public int pixelHeight { get { return (int)pixelRect.height; } }
         public float aspect { get { return m_Aspect ?? (pixelHeight > 0 ? (float)pixelWidth / pixelHeight : 1f); } set { m_Aspect = value; } }
-        public void ResetAspect() { m_Aspect = null; }
 
         public Matrix4x4 projectionMatrix
         {
@@ -111,19 +106,13 @@ namespace UnityEngine
 
         public void Render() { }
         public void RenderWithShader(Shader shader, string replacementTag) { }
-        public Shader replacementShader { get; private set; }
-        public void SetReplacementShader(Shader shader, string replacementTag) { replacementShader = shader; }
-        public void ResetReplacementShader() { replacementShader = null; }
 
         public void AddCommandBuffer(CameraEvent evt, CommandBuffer buffer)
         {
             if (!m_Buffers.TryGetValue(evt, out var l)) m_Buffers[evt] = l = new List<CommandBuffer>();
             l.Add(buffer);
         }
-        public void RemoveCommandBuffer(CameraEvent evt, CommandBuffer buffer) { if (m_Buffers.TryGetValue(evt, out var l)) l.Remove(buffer); }
-        public void RemoveCommandBuffers(CameraEvent evt) { m_Buffers.Remove(evt); }
         public void RemoveAllCommandBuffers() { m_Buffers.Clear(); }
         public CommandBuffer[] GetCommandBuffers(CameraEvent evt) { return m_Buffers.TryGetValue(evt, out var l) ? l.ToArray() : new CommandBuffer[0]; }
-        public int commandBufferCount { get { int n = 0; foreach (var l in m_Buffers.Values) n += l.Count; return n; } }
     }
 }

@@ -36,24 +36,18 @@ namespace UnityEngine.Rendering
         void Add(string cmd, params object[] args) { commands.Add(new KeyValuePair<string, object[]>(cmd, args)); }
 
         public string name { get; set; }
-        public int sizeInBytes { get { return commands.Count * 16; } }
         public void Clear() { commands.Clear(); }
         public void Release() { commands.Clear(); }
         public void SetRenderTarget(RenderTargetIdentifier rt) { Add("SetRenderTarget", rt); }
         public void ClearRenderTarget(bool clearDepth, bool clearColor, Color backgroundColor) { Add("ClearRenderTarget", clearDepth, clearColor, backgroundColor); }
         public void ClearRenderTarget(bool clearDepth, bool clearColor, Color backgroundColor, float depth) { Add("ClearRenderTarget", clearDepth, clearColor, backgroundColor, depth); }
-        public void DrawRenderer(Renderer renderer, Material material) { Add("DrawRenderer", renderer, material); }
-        public void DrawRenderer(Renderer renderer, Material material, int submeshIndex, int shaderPass) { Add("DrawRenderer", renderer, material, submeshIndex, shaderPass); }
         public void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material) { Add("DrawMesh", mesh, matrix, material); }
         public void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material, int submeshIndex, int shaderPass) { Add("DrawMesh", mesh, matrix, material, submeshIndex, shaderPass); }
         public void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, int shaderPass, Matrix4x4[] matrices) { Add("DrawMeshInstanced", mesh, submeshIndex, material, shaderPass, matrices.Clone()); }
         public void Blit(RenderTargetIdentifier source, RenderTargetIdentifier dest) { Add("Blit", source, dest); }
         public void Blit(RenderTargetIdentifier source, RenderTargetIdentifier dest, Material mat) { Add("Blit", source, dest, mat); }
-        public void GetTemporaryRT(int nameID, int width, int height, int depthBuffer, FilterMode filter, RenderTextureFormat format) { Add("GetTemporaryRT", nameID, width, height, depthBuffer, filter, format); }
-        public void ReleaseTemporaryRT(int nameID) { Add("ReleaseTemporaryRT", nameID); }
         public void SetGlobalTexture(int nameID, RenderTargetIdentifier value) { Add("SetGlobalTexture", nameID, value); }
         public void SetGlobalFloat(string name, float value) { Add("SetGlobalFloat", name, value); }
         public void SetGlobalVector(string name, Vector4 value) { Add("SetGlobalVector", name, value); }
-        public void SetViewProjectionMatrices(Matrix4x4 view, Matrix4x4 proj) { Add("SetViewProjectionMatrices", view, proj); }
     }
 }

@@ -5,19 +5,12 @@ using UnityEngine.Rendering;
 namespace UnityEngine
 {
     public enum LightType { Spot = 0, Directional = 1, Point = 2, Area = 3 }
-    public enum LightShadows { None = 0, Hard = 1, Soft = 2 }
     public enum MixedLightingMode { IndirectOnly = 0, Shadowmask = 2, Subtractive = 1 }
-    public enum LightmapBakeType { Realtime = 4, Baked = 2, Mixed = 1 }
     public enum LightmapsMode { NonDirectional = 0, CombinedDirectional = 1 }
-    public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }
 
     public struct LightBakingOutput
     {
-        public int probeOcclusionLightIndex;
-        public int occlusionMaskChannel;
-        public LightmapBakeType lightmapBakeType;
         public MixedLightingMode mixedLightingMode;
-        public bool isBaked;
     }
 
     public class Light : Behaviour
@@ -26,9 +19,6 @@ namespace UnityEngine
         public Color color { get; set; } = Color.white;
         public float intensity { get; set; } = 1f;
         public float range { get; set; } = 10f;
-        public float spotAngle { get; set; } = 30f;
-        public LightShadows shadows { get; set; }
-        public float shadowStrength { get; set; } = 1f;
         public int cullingMask { get; set; } = -1;
         public LightBakingOutput bakingOutput { get; set; }
 
@@ -44,7 +34,6 @@ namespace UnityEngine
     public sealed class LightmapData
     {
         public Texture2D lightmapColor { get; set; }
-        public Texture2D lightmapDir { get; set; }
         public Texture2D shadowMask { get; set; }
     }
 
@@ -57,12 +46,9 @@ namespace UnityEngine
     public sealed class RenderSettings : Object
     {
         public static bool fog { get; set; }
-        public static FogMode fogMode { get; set; } = FogMode.ExponentialSquared;
         public static Color fogColor { get; set; } = Color.gray;
-        public static float fogDensity { get; set; } = 0.01f;
         public static float fogStartDistance { get; set; }
         public static float fogEndDistance { get; set; } = 300f;
-        public static Color ambientLight { get; set; } = Color.gray;
         public static Texture customReflection { get; set; }
         public static DefaultReflectionMode defaultReflectionMode { get; set; }
     }

@@ -18,12 +18,8 @@ namespace UnityEngine
         public Shader shader { get { return m_Shader; } set { m_Shader = value; } }
         public int renderQueue { get { return m_RenderQueue >= 0 ? m_RenderQueue : (m_Shader != null ? m_Shader.renderQueue : 2000); } set { m_RenderQueue = value; } }
         public bool enableInstancing { get; set; }
-        public int passCount { get { return 1; } }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-        public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-        public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
-        public string[] shaderKeywords { get { return m_Keywords.ToArray(); } set { m_Keywords = new List<string>(value ?? new string[0]); } }
 
         public bool HasProperty(string name) { return m_Props.Has(name); }
         public bool HasProperty(int id) { return m_Props.Has(id); }
@@ -43,17 +39,12 @@ namespace UnityEngine
         public void SetVector(int id, Vector4 value) { m_Props.Set(id, value); }
         public Vector4 GetVector(string name) { return m_Props.Get<Vector4>(name); }
         public Vector4 GetVector(int id) { return m_Props.Get<Vector4>(id); }
-        public void SetMatrix(string name, Matrix4x4 value) { m_Props.Set(name, value); }
-        public void SetMatrix(int id, Matrix4x4 value) { m_Props.Set(id, value); }
-        public Matrix4x4 GetMatrix(string name) { return m_Props.Get<Matrix4x4>(name); }
         public void SetTexture(string name, Texture value) { m_Props.Set(name, value); }
         public void SetTexture(int id, Texture value) { m_Props.Set(id, value); }
         public Texture GetTexture(string name) { return m_Props.Get<Texture>(name); }
         public Texture GetTexture(int id) { return m_Props.Get<Texture>(id); }
         public void SetTextureOffset(string name, Vector2 value) { m_Props.Set(name + "_ST.offset", value); }
-        public Vector2 GetTextureOffset(string name) { return m_Props.Get<Vector2>(name + "_ST.offset"); }
         public void SetTextureScale(string name, Vector2 value) { m_Props.Set(name + "_ST.scale", value); }
-        public Vector2 GetTextureScale(string name) { return m_Props.Has(name + "_ST.scale") ? m_Props.Get<Vector2>(name + "_ST.scale") : Vector2.one; }
         public void SetBuffer(string name, ComputeBuffer value) { m_Buffers[name] = value; }
 
         public void EnableKeyword(string keyword) { if (!m_Keywords.Contains(keyword)) m_Keywords.Add(keyword); }
@@ -62,7 +53,6 @@ namespace UnityEngine
         public void SetOverrideTag(string tag, string value) { m_Tags[tag] = value; }
         public string GetTag(string tag, bool searchFallbacks) { return GetTag(tag, searchFallbacks, ""); }
         public string GetTag(string tag, bool searchFallbacks, string defaultValue) { return m_Tags.TryGetValue(tag, out var v) ? v : defaultValue; }
-        public bool SetPass(int pass) { return true; }
 
         public void CopyPropertiesFromMaterial(Material mat)
         {
@@ -79,7 +69,6 @@ namespace UnityEngine
     public sealed class MaterialPropertyBlock
     {
         internal readonly MaterialProperties m_Props = new MaterialProperties();
-        public bool isEmpty { get { return m_Props.IsEmpty; } }
         public void Clear() { m_Props.Clear(); }
         public void SetFloat(string name, float value) { m_Props.Set(name, value); }
         public void SetFloat(int id, float value) { m_Props.Set(id, value); }
@@ -96,9 +85,6 @@ namespace UnityEngine
         public void SetVectorArray(string name, Vector4[] values) { m_Props.Set(name, (Vector4[])values.Clone()); }
         public void SetVectorArray(int id, Vector4[] values) { m_Props.Set(id, (Vector4[])values.Clone()); }
         public void SetVectorArray(int id, List<Vector4> values) { m_Props.Set(id, values.ToArray()); }
-        public void SetFloatArray(string name, float[] values) { m_Props.Set(name, (float[])values.Clone()); }
-        public void SetFloatArray(int id, float[] values) { m_Props.Set(id, (float[])values.Clone()); }
-        public void SetMatrix(string name, Matrix4x4 value) { m_Props.Set(name, value); }
         public void SetTexture(string name, Texture value) { m_Props.Set(name, value); }
         public void SetTexture(int id, Texture value) { m_Props.Set(id, value); }
         public Texture GetTexture(string name) { return m_Props.Get<Texture>(name); }

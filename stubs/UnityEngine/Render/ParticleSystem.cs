@@ -7,7 +7,6 @@ namespace UnityEngine
 {
     public enum ParticleSystemScalingMode { Hierarchy = 0, Local = 1, Shape = 2 }
     public enum ParticleSystemShapeMultiModeValue { Random = 0, Loop = 1, PingPong = 2, BurstSpread = 3 }
-    public enum ParticleSystemStopBehavior { StopEmittingAndClear = 0, StopEmitting = 1 }
 
     public sealed class ParticleSystem : Component
     {
@@ -25,16 +24,12 @@ namespace UnityEngine
         public float startSize { get; set; } = 1f;
         public float startRotation { get; set; }
         public Color startColor { get; set; } = Color.white;
-        public float gravityModifier { get; set; }
         public float playbackSpeed { get; set; } = 1f;
         public float emissionRate { get; set; } = 10f;
         public int maxParticles { get; set; } = 1000;
         public ParticleSystemScalingMode scalingMode { get; set; } = ParticleSystemScalingMode.Local;
-        public bool enableEmission { get { return emission.enabled; } set { var e = emission; e.enabled = value; } }
         public uint randomSeed { get; set; }
-        public int particleCount { get { return 0; } }
 
-        public MainModule main { get { return new MainModule(this); } }
         public EmissionModule emission { get { return new EmissionModule(this); } }
         internal bool m_Emission = true;
 
@@ -50,8 +45,6 @@ namespace UnityEngine
         }
         public bool isPlaying { get { return m_Playing && !m_Paused && (loop || (Time.time - m_PlayStart) * playbackSpeed < startDelay + duration + startLifetime); } }
         public bool isStopped { get { return !isPlaying && !m_Paused; } }
-        public bool isPaused { get { return m_Paused; } }
-        public bool isEmitting { get { return isPlaying && m_Emission; } }
 
         IEnumerable<ParticleSystem> Family(bool withChildren)
         {
@@ -62,13 +55,10 @@ namespace UnityEngine
         public void Play(bool withChildren) { foreach (var p in Family(withChildren)) { if (p.m_Paused) p.m_PlayStart = Time.time + p.m_PlayStart; else if (!p.isPlaying) p.m_PlayStart = Time.time; p.m_Playing = true; p.m_Paused = false; } }
         public void Stop() { Stop(true); }
         public void Stop(bool withChildren) { foreach (var p in Family(withChildren)) { p.m_Playing = false; p.m_Paused = false; } }
-        public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior) { Stop(withChildren); }
         public void Pause() { Pause(true); }
         public void Pause(bool withChildren) { foreach (var p in Family(withChildren)) if (p.isPlaying) { p.m_PlayStart = -(Time.time - p.m_PlayStart); p.m_Paused = true; } }
         public void Clear() { Clear(true); }
         public void Clear(bool withChildren) { }
-        public void Simulate(float t) { Simulate(t, true, true); }
-        public void Simulate(float t, bool withChildren, bool restart) { foreach (var p in Family(withChildren)) { float from = restart ? 0f : p.time; p.m_Playing = p.m_Paused = true; p.m_PlayStart = -(from + t); } }
         public void Emit(int count) { }
         public bool IsAlive() { return IsAlive(true); }
         public bool IsAlive(bool withChildren) { foreach (var p in Family(withChildren)) if (p.isPlaying || p.m_Paused) return true; return false; }

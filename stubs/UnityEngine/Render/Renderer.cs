@@ -51,7 +51,6 @@ namespace UnityEngine
             return m_Materials[i];
         }
 
-        public bool HasPropertyBlock() { return m_Block != null && !m_Block.isEmpty; }
         public void SetPropertyBlock(MaterialPropertyBlock properties)
         {
             if (properties == null) { m_Block = null; return; }
@@ -89,10 +88,7 @@ namespace UnityEngine
     public class SkinnedMeshRenderer : Renderer
     {
         public Mesh sharedMesh { get; set; }
-        public Transform rootBone { get; set; }
         public Transform[] bones { get; set; } = new Transform[0];
-        public Bounds localBounds { get; set; }
         public override Bounds bounds { get { return sharedMesh != null ? MeshRenderer.WorldBounds(sharedMesh.bounds, transform) : base.bounds; } }
-        public void BakeMesh(Mesh mesh) { if (sharedMesh != null) mesh.CopyFrom(sharedMesh); }
     }
 }

@@ -11,8 +11,6 @@ namespace UnityEngine
         static readonly HashSet<string> s_Keywords = new HashSet<string>();
 
         public int renderQueue { get; set; } = 2000;
-        public int maximumLOD { get; set; } = -1;
-        public bool isSupported { get { return true; } }
         public static int globalMaximumLOD { get; set; } = -1;
 
         public static Shader Find(string name)
@@ -37,7 +35,6 @@ namespace UnityEngine
         public static bool IsKeywordEnabled(string keyword) { return s_Keywords.Contains(keyword); }
         public static void SetGlobalFloat(string name, float value) { s_Globals.Set(name, value); }
         public static void SetGlobalFloat(int id, float value) { s_Globals.Set(id, value); }
-        public static void SetGlobalInt(string name, int value) { s_Globals.Set(name, (float)value); }
         public static void SetGlobalColor(string name, Color value) { s_Globals.Set(name, value); }
         public static void SetGlobalColor(int id, Color value) { s_Globals.Set(id, value); }
         public static void SetGlobalVector(string name, Vector4 value) { s_Globals.Set(name, value); }

@@ -7,8 +7,6 @@ namespace UnityEngine
     public sealed class SplatPrototype
     {
         public Texture2D texture { get; set; }
-        public Vector2 tileSize { get; set; } = new Vector2(15, 15);
-        public Vector2 tileOffset { get; set; }
     }
 
     public sealed class DetailPrototype
@@ -46,7 +44,6 @@ namespace UnityEngine
             set { m_Splats = value ?? new SplatPrototype[0]; m_Alphas = new float[alphamapResolution, alphamapResolution, System.Math.Max(1, m_Splats.Length)]; }
         }
         SplatPrototype[] m_Splats = new SplatPrototype[0];
-        public DetailPrototype[] detailPrototypes { get; set; } = new DetailPrototype[0];
         public float wavingGrassSpeed { get; set; } = 0.5f;
         public float wavingGrassStrength { get; set; } = 0.5f;
         public float wavingGrassAmount { get; set; } = 0.5f;
@@ -92,7 +89,6 @@ namespace UnityEngine
         public float detailObjectDistance { get; set; } = 80f;
         public int lightmapIndex { get; set; } = -1;
         public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1, 1, 0, 0);
-        public Material materialTemplate { get; set; }
 
         /// <summary>The terrain's surface height under a world position, relative to the terrain's own position.</summary>
         public float SampleHeight(Vector3 worldPosition)
