@@ -29,7 +29,7 @@ namespace UnityEngine.Playables
     public struct PlayableGraph { }
 
     /// <summary>A timeline asset. Its duration and output tracks are its data, set by whoever makes the asset.</summary>
-    public class PlayableAsset : Object
+    public class PlayableAsset : ScriptableObject
     {
         public virtual double duration { get; set; }
         public virtual IEnumerable<PlayableBinding> outputs { get; set; } = new PlayableBinding[0];

@@ -40,24 +40,18 @@ namespace UnityEngine
             m_Vertices = new Vector3[0]; m_SubMeshes = new[] { new int[0] };
             bounds = new Bounds();
         }
-        public void RecalculateBounds()
+        public void RecalculateBounds() { bounds = Enclose(m_Vertices); }
+        /// <summary>The smallest box holding the points.</summary>
+        internal static Bounds Enclose(IList<Vector3> points)
         {
-            if (m_Vertices.Length == 0) { bounds = new Bounds(); return; }
-            var b = new Bounds(m_Vertices[0], Vector3.zero);
-            foreach (var v in m_Vertices) b.Encapsulate(v);
-            bounds = b;
-        }
-        public void RecalculateNormals()
-        {
-            var n = new Vector3[m_Vertices.Length];
-            foreach (var tris in m_SubMeshes)
-                for (int i = 0; i + 2 < tris.Length; i += 3)
-                {
-                    var f = Vector3.Cross(m_Vertices[tris[i + 1]] - m_Vertices[tris[i]], m_Vertices[tris[i + 2]] - m_Vertices[tris[i]]);
-                    n[tris[i]] += f; n[tris[i + 1]] += f; n[tris[i + 2]] += f;
-                }
-            for (int i = 0; i < n.Length; i++) n[i] = n[i].normalized;
-            normals = n;
+            if (points.Count == 0) return new Bounds();
+            Vector3 min = points[0], max = points[0];
+            foreach (var v in points)
+            {
+                min = new Vector3(Mathf.Min(min.x, v.x), Mathf.Min(min.y, v.y), Mathf.Min(min.z, v.z));
+                max = new Vector3(Mathf.Max(max.x, v.x), Mathf.Max(max.y, v.y), Mathf.Max(max.z, v.z));
+            }
+            return new Bounds((min + max) * 0.5f, max - min);
         }
         public void MarkDynamic() { }
 

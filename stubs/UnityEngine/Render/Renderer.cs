@@ -77,11 +77,11 @@ namespace UnityEngine
         internal static Bounds WorldBounds(Bounds local, Transform t)
         {
             var m = t.localToWorldMatrix;
-            var b = new Bounds(m.MultiplyPoint3x4(local.center), Vector3.zero);
             var e = local.extents;
+            var corners = new Vector3[8];
             for (int i = 0; i < 8; i++)
-                b.Encapsulate(m.MultiplyPoint3x4(local.center + new Vector3((i & 1) == 0 ? -e.x : e.x, (i & 2) == 0 ? -e.y : e.y, (i & 4) == 0 ? -e.z : e.z)));
-            return b;
+                corners[i] = m.MultiplyPoint3x4(local.center + new Vector3((i & 1) == 0 ? -e.x : e.x, (i & 2) == 0 ? -e.y : e.y, (i & 4) == 0 ? -e.z : e.z));
+            return Mesh.Enclose(corners);
         }
     }
 
