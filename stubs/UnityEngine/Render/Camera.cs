@@ -104,7 +104,37 @@ namespace UnityEngine
         }
         public Ray ScreenPointToRay(Vector3 position) { return ViewportPointToRay(ScreenToViewportPoint(position)); }
 
-        public void Render() { }
+        RenderTexture m_Source;
+        /// <summary>Draws nothing; runs the camera's scripts' render messages as Unity does around a render.</summary>
+        public void Render()
+        {
+            current = this;
+            m_Source = m_Source ?? new RenderTexture(pixelWidth, pixelHeight, 24);
+            foreach (var b in GetComponents<MonoBehaviour>())
+            {
+                if (!b.isActiveAndEnabled) continue;
+                HeadlessPlayer.CallMessage(b, "OnPreRender", null);
+                var m = b.GetType().GetMethod("OnRenderImage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+                if (m != null)
+                    try { m.Invoke(b, new object[] { m_Source, targetTexture }); }
+                    catch (System.Reflection.TargetInvocationException e) { Debug.LogException(e.InnerException ?? e, b); }
+                HeadlessPlayer.CallMessage(b, "OnPostRender", null);
+            }
+            current = null;
+        }
+        // Each frame, after the scripts' updates, the enabled cameras render in depth order.
+#pragma warning disable CA2255 // the stand-in hooks itself in when the engine assembly loads
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void HookFrame()
+        {
+            HeadlessPlayer.onFrameEnd += () =>
+            {
+                var cams = allCameras;
+                System.Array.Sort(cams, (a, b) => a.depth.CompareTo(b.depth));
+                foreach (var c in cams) if (c) c.Render();
+            };
+        }
+#pragma warning restore CA2255
         public void RenderWithShader(Shader shader, string replacementTag) { }
 
         public void AddCommandBuffer(CameraEvent evt, CommandBuffer buffer)
