@@ -6,9 +6,8 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
-    public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
 
-    /// <summary>An animation clip asset. Its length and frame rate are its data, set by whoever makes the asset.</summary>
+    /// <summary>An animation clip asset. Its length and wrap mode are its data, set by whoever makes the asset.</summary>
     public class AnimationClip : Object
     {
         public float length { get; set; }
@@ -27,7 +26,6 @@ namespace UnityEngine
         public float length { get { return clip != null ? clip.length : 0f; } }
         public WrapMode wrapMode { get; set; }
         public float weight { get; set; }
-        public int layer { get; set; }
         public float speed { get { return m_Speed; } set { time = time; m_Speed = value; } }
         float m_Speed = 1f;
         public bool enabled
@@ -77,13 +75,11 @@ namespace UnityEngine
         }
 
         public bool Play() { return m_Clip != null && Play(m_Clip.name); }
-        public bool Play(PlayMode mode) { return Play(); }
-        public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
-        public bool Play(string animation, PlayMode mode)
+        public bool Play(string animation)
         {
             var st = this[animation];
             if (st == null) return false;
-            foreach (var s in m_States) if (s != st && (mode == PlayMode.StopAll || s.layer == st.layer)) { s.enabled = false; s.weight = 0f; }
+            foreach (var s in m_States) if (s != st) { s.enabled = false; s.weight = 0f; }
             if (!st.enabled) st.time = 0f;
             st.weight = 1f;
             st.enabled = true;
@@ -102,7 +98,6 @@ namespace UnityEngine
         }
         public void CrossFade(string animation) { Play(animation); }
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation, mode); }
         public void Stop() { foreach (var s in m_States) { s.enabled = false; s.time = 0f; } }
         public void Stop(string name) { var s = this[name]; if (s != null) { s.enabled = false; s.time = 0f; } }
         public void Sample() { }

@@ -28,13 +28,11 @@ namespace UnityEngine
     public struct AnimatorStateInfo
     {
         internal int m_Hash;
-        internal float m_Length, m_NormalizedTime, m_Speed;
+        internal float m_Length, m_NormalizedTime;
         public int fullPathHash { get { return m_Hash; } }
         public int shortNameHash { get { return m_Hash; } }
-        [System.Obsolete] public int nameHash { get { return m_Hash; } }
         public float normalizedTime { get { return m_NormalizedTime; } }
         public float length { get { return m_Length; } }
-        public float speed { get { return m_Speed; } }
         public bool IsName(string name) { return Animator.StringToHash(name) == m_Hash; }
     }
 
@@ -103,15 +101,11 @@ namespace UnityEngine
             m_Stamp = Time.time;
         }
         public void CrossFade(string stateName, float transitionDuration) { Play(stateName); }
-        public void CrossFade(string stateName, float transitionDuration, int layer) { Play(stateName, layer); }
-        public void CrossFade(string stateName, float transitionDuration, int layer, float normalizedTime) { Play(stateName, layer, normalizedTime); }
-        public void CrossFade(int stateHashName, float transitionDuration, int layer, float normalizedTime) { Play(stateHashName, layer, normalizedTime); }
-        public void Update(float deltaTime) { Rebase(); float len = Clip(m_State); if (len > 0f) m_Normalized += deltaTime * m_Speed / len; }
         public void Rebind() { Values.Clear(); m_State = 0; m_Normalized = 0f; m_Stamp = Time.time; }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
-            return new AnimatorStateInfo { m_Hash = m_State, m_Length = Clip(m_State), m_NormalizedTime = Normalized(), m_Speed = m_Speed };
+            return new AnimatorStateInfo { m_Hash = m_State, m_Length = Clip(m_State), m_NormalizedTime = Normalized() };
         }
         float Normalized()
         {

@@ -47,11 +47,6 @@ namespace UnityEngine
         public void Sleep() { }
     }
 
-    public class Rigidbody2D : Component
-    {
-        public bool isKinematic { get; set; }
-    }
-
     public class Joint : Component { }
     public class CharacterJoint : Joint
     {

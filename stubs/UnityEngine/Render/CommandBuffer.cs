@@ -7,7 +7,6 @@ namespace UnityEngine.Rendering
     public enum BlendMode { Zero = 0, One = 1, DstColor = 2, SrcColor = 3, OneMinusDstColor = 4, SrcAlpha = 5, OneMinusSrcColor = 6, DstAlpha = 7, OneMinusDstAlpha = 8, SrcAlphaSaturate = 9, OneMinusSrcAlpha = 10 }
     public enum RenderQueue { Background = 1000, Geometry = 2000, AlphaTest = 2450, GeometryLast = 2500, Transparent = 3000, Overlay = 4000 }
     public enum DefaultReflectionMode { Skybox = 0, Custom = 1 }
-    public enum BuiltinRenderTextureType { None = 0, CurrentActive = 1, CameraTarget = 2, Depth = 3, DepthNormals = 4 }
     public enum CameraEvent
     {
         BeforeDepthTexture = 0, AfterDepthTexture = 1, BeforeDepthNormalsTexture = 2, AfterDepthNormalsTexture = 3, BeforeGBuffer = 4, AfterGBuffer = 5,
@@ -18,15 +17,8 @@ namespace UnityEngine.Rendering
 
     public struct RenderTargetIdentifier
     {
-        public readonly BuiltinRenderTextureType type;
-        public readonly int nameID;
         public readonly Texture texture;
-        public RenderTargetIdentifier(BuiltinRenderTextureType type) { this.type = type; nameID = -1; texture = null; }
-        public RenderTargetIdentifier(int nameID) { type = BuiltinRenderTextureType.None; this.nameID = nameID; texture = null; }
-        public RenderTargetIdentifier(Texture tex) { type = BuiltinRenderTextureType.None; nameID = -1; texture = tex; }
-        public static implicit operator RenderTargetIdentifier(BuiltinRenderTextureType type) { return new RenderTargetIdentifier(type); }
-        public static implicit operator RenderTargetIdentifier(int nameID) { return new RenderTargetIdentifier(nameID); }
-        public static implicit operator RenderTargetIdentifier(Texture tex) { return new RenderTargetIdentifier(tex); }
+        public RenderTargetIdentifier(Texture tex) { texture = tex; }
     }
 
     public class CommandBuffer
@@ -36,18 +28,9 @@ namespace UnityEngine.Rendering
         void Add(string cmd, params object[] args) { commands.Add(new KeyValuePair<string, object[]>(cmd, args)); }
 
         public string name { get; set; }
-        public void Clear() { commands.Clear(); }
-        public void Release() { commands.Clear(); }
         public void SetRenderTarget(RenderTargetIdentifier rt) { Add("SetRenderTarget", rt); }
-        public void ClearRenderTarget(bool clearDepth, bool clearColor, Color backgroundColor) { Add("ClearRenderTarget", clearDepth, clearColor, backgroundColor); }
         public void ClearRenderTarget(bool clearDepth, bool clearColor, Color backgroundColor, float depth) { Add("ClearRenderTarget", clearDepth, clearColor, backgroundColor, depth); }
-        public void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material) { Add("DrawMesh", mesh, matrix, material); }
         public void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material, int submeshIndex, int shaderPass) { Add("DrawMesh", mesh, matrix, material, submeshIndex, shaderPass); }
         public void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, int shaderPass, Matrix4x4[] matrices) { Add("DrawMeshInstanced", mesh, submeshIndex, material, shaderPass, matrices.Clone()); }
-        public void Blit(RenderTargetIdentifier source, RenderTargetIdentifier dest) { Add("Blit", source, dest); }
-        public void Blit(RenderTargetIdentifier source, RenderTargetIdentifier dest, Material mat) { Add("Blit", source, dest, mat); }
-        public void SetGlobalTexture(int nameID, RenderTargetIdentifier value) { Add("SetGlobalTexture", nameID, value); }
-        public void SetGlobalFloat(string name, float value) { Add("SetGlobalFloat", name, value); }
-        public void SetGlobalVector(string name, Vector4 value) { Add("SetGlobalVector", name, value); }
     }
 }

@@ -6,20 +6,15 @@ namespace UnityEngine
 {
     public enum ComputeBufferType { Default = 0, Raw = 1, Append = 2, Counter = 4, Constant = 8, Structured = 16, IndirectArguments = 256 }
 
-    public sealed class ComputeBuffer : IDisposable
+    public sealed class ComputeBuffer
     {
         byte[] m_Data;
         public ComputeBuffer(int count, int stride) : this(count, stride, ComputeBufferType.Default) { }
-        public ComputeBuffer(int count, int stride, ComputeBufferType type) { this.count = count; this.stride = stride; m_Data = new byte[count * stride]; }
+        public ComputeBuffer(int count, int stride, ComputeBufferType type) { m_Data = new byte[count * stride]; }
 
-        public int count { get; private set; }
-        public int stride { get; private set; }
-        public bool IsValid() { return m_Data != null; }
         public void Release() { m_Data = null; }
-        public void Dispose() { Release(); }
 
         public void SetData(Array data) { var b = ToBytes(data); Buffer.BlockCopy(b, 0, m_Data, 0, Math.Min(m_Data.Length, b.Length)); }
-        public void SetData<T>(List<T> data) where T : struct { SetData(data.ToArray()); }
         public void GetData(Array data) { var b = ToBytes(data); Buffer.BlockCopy(m_Data, 0, b, 0, Math.Min(m_Data.Length, b.Length)); FromBytes(b, data); }
 
         // The array's raw bytes (primitives and engine structs such as Vector3 or Matrix4x4 are blittable).

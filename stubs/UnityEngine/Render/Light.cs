@@ -22,11 +22,11 @@ namespace UnityEngine
         public int cullingMask { get; set; } = -1;
         public LightBakingOutput bakingOutput { get; set; }
 
-        /// <summary>The active lights of a type whose culling mask meets layer... as Unity's GetLights(type, layer) picks them.</summary>
+        /// <summary>The active lights of the type that light the layer (their culling mask holds it).</summary>
         public static Light[] GetLights(LightType type, int layer)
         {
             var l = new List<Light>();
-            foreach (Light x in FindObjectsOfType(typeof(Light))) if (x.type == type && (layer == 0 || (x.cullingMask & (1 << layer)) != 0)) l.Add(x);
+            foreach (Light x in FindObjectsOfType(typeof(Light))) if (x.type == type && (x.cullingMask & (1 << layer)) != 0) l.Add(x);
             return l.ToArray();
         }
     }

@@ -3,41 +3,35 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-
     public sealed class Mesh : Object
     {
         Vector3[] m_Vertices = new Vector3[0];
-        int[][] m_SubMeshes = { new int[0] };
+        int[] m_Triangles = new int[0];
 
         public Vector3[] vertices { get { return (Vector3[])m_Vertices.Clone(); } set { m_Vertices = (Vector3[])(value ?? new Vector3[0]).Clone(); RecalculateBounds(); } }
         public int vertexCount { get { return m_Vertices.Length; } }
-        public int[] triangles { get { return (int[])m_SubMeshes[0].Clone(); } set { m_SubMeshes = new[] { (int[])(value ?? new int[0]).Clone() }; RecalculateBounds(); } }
+        public int[] triangles { get { return (int[])m_Triangles.Clone(); } set { m_Triangles = (int[])(value ?? new int[0]).Clone(); RecalculateBounds(); } }
         public Vector2[] uv { get; set; } = new Vector2[0];
-        public Vector2[] uv2 { get; set; } = new Vector2[0];
         public Color[] colors { get; set; } = new Color[0];
         public Vector3[] normals { get; set; } = new Vector3[0];
         public Vector4[] tangents { get; set; } = new Vector4[0];
         public Bounds bounds { get; set; }
-        public int subMeshCount
-        {
-            get { return m_SubMeshes.Length; }
-            set { var s = new int[value][]; for (int i = 0; i < value; i++) s[i] = i < m_SubMeshes.Length ? m_SubMeshes[i] : new int[0]; m_SubMeshes = s; }
-        }
         public bool isReadable { get { return true; } }
 
-        public void SetTriangles(int[] triangles, int submesh) { m_SubMeshes[submesh] = (int[])triangles.Clone(); }
-        public void SetTriangles(List<int> triangles, int submesh) { SetTriangles(triangles.ToArray(), submesh); }
-        public uint GetIndexCount(int submesh) { return (uint)m_SubMeshes[submesh].Length; }
-        public uint GetIndexStart(int submesh) { uint n = 0; for (int i = 0; i < submesh; i++) n += (uint)m_SubMeshes[i].Length; return n; }
+        // One sub-mesh: index 0.
+        public void SetTriangles(List<int> triangles, int submesh) { this.triangles = triangles.ToArray(); }
+        public uint GetIndexCount(int submesh) { return (uint)m_Triangles.Length; }
+        public uint GetIndexStart(int submesh) { return 0; }
         public uint GetBaseVertex(int submesh) { return 0; }
         public void SetVertices(List<Vector3> inVertices) { vertices = inVertices.ToArray(); }
-        public void SetUVs(int channel, List<Vector2> uvs) { if (channel == 0) uv = uvs.ToArray(); else uv2 = uvs.ToArray(); }
+        public void SetUVs(int channel, List<Vector2> uvs) { if (channel == 0) uv = uvs.ToArray(); }
         public void SetTangents(List<Vector4> inTangents) { tangents = inTangents.ToArray(); }
 
         public void Clear() { Clear(true); }
         public void Clear(bool keepVertexLayout)
         {
-            m_Vertices = new Vector3[0]; m_SubMeshes = new[] { new int[0] };
+            m_Vertices = new Vector3[0]; m_Triangles = new int[0];
+            uv = new Vector2[0]; colors = new Color[0]; normals = new Vector3[0]; tangents = new Vector4[0];
             bounds = new Bounds();
         }
         public void RecalculateBounds() { bounds = Enclose(m_Vertices); }
@@ -55,14 +49,10 @@ namespace UnityEngine
         }
         public void MarkDynamic() { }
 
-        internal void CopyFrom(Mesh o)
+        protected internal override Object CloneAsset()
         {
-            m_Vertices = (Vector3[])o.m_Vertices.Clone();
-            m_SubMeshes = new int[o.m_SubMeshes.Length][];
-            for (int i = 0; i < m_SubMeshes.Length; i++) m_SubMeshes[i] = (int[])o.m_SubMeshes[i].Clone();
-            normals = (Vector3[])o.normals.Clone(); tangents = (Vector4[])o.tangents.Clone(); bounds = o.bounds;
+            return new Mesh { m_Vertices = m_Vertices, m_Triangles = m_Triangles, uv = (Vector2[])uv.Clone(), colors = (Color[])colors.Clone(), normals = (Vector3[])normals.Clone(), tangents = (Vector4[])tangents.Clone(), bounds = bounds };
         }
-        protected internal override Object CloneAsset() { var m = new Mesh(); m.CopyFrom(this); return m; }
     }
 
     public sealed class MeshFilter : Component

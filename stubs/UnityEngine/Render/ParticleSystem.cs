@@ -1,8 +1,6 @@
 // Headless stand-in for the Unity engine: ParticleSystem. No particles are simulated (particleCount stays 0);
 // it keeps its settings and its play state: playing from creation (playOnAwake) or Play until Stop, or, when not
 // looping, until duration and start lifetime have passed.
-using System.Collections.Generic;
-
 namespace UnityEngine
 {
     public enum ParticleSystemScalingMode { Hierarchy = 0, Local = 1, Shape = 2 }
@@ -10,69 +8,44 @@ namespace UnityEngine
 
     public sealed class ParticleSystem : Component
     {
-        float m_PlayStart;        // Time.time when play began (or the negative elapsed time while paused)
-        bool m_Playing = true, m_Paused;
+        float m_PlayStart;  // Time.time when play began
+        bool m_Playing = true;
 
         public ParticleSystem() { m_PlayStart = Time.time; }
 
         public float duration { get; set; } = 5f;
         public bool loop { get; set; } = true;
-        public bool playOnAwake { get; set; } = true;
         public float startDelay { get; set; }
         public float startLifetime { get; set; } = 5f;
         public float startSpeed { get; set; } = 5f;
         public float startSize { get; set; } = 1f;
-        public float startRotation { get; set; }
         public Color startColor { get; set; } = Color.white;
         public float playbackSpeed { get; set; } = 1f;
         public float emissionRate { get; set; } = 10f;
         public int maxParticles { get; set; } = 1000;
         public ParticleSystemScalingMode scalingMode { get; set; } = ParticleSystemScalingMode.Local;
         public uint randomSeed { get; set; }
-
         public EmissionModule emission { get { return new EmissionModule(this); } }
         internal bool m_Emission = true;
 
+        float Elapsed { get { return (Time.time - m_PlayStart) * playbackSpeed; } }
         public float time
         {
-            get
-            {
-                if (!m_Playing) return 0f;
-                float t = m_Paused ? -m_PlayStart : (Time.time - m_PlayStart) * playbackSpeed;
-                return loop && duration > 0 ? t % duration : Mathf.Min(t, duration);
-            }
-            set { m_PlayStart = m_Paused ? -value : Time.time - value; }
+            get { return !m_Playing ? 0f : loop && duration > 0 ? Elapsed % duration : Mathf.Min(Elapsed, duration); }
+            set { m_PlayStart = Time.time - value / (playbackSpeed != 0f ? playbackSpeed : 1f); }
         }
-        public bool isPlaying { get { return m_Playing && !m_Paused && (loop || (Time.time - m_PlayStart) * playbackSpeed < startDelay + duration + startLifetime); } }
-        public bool isStopped { get { return !isPlaying && !m_Paused; } }
+        public bool isPlaying { get { return m_Playing && (loop || Elapsed < startDelay + duration + startLifetime); } }
+        public bool isStopped { get { return !isPlaying; } }
 
-        IEnumerable<ParticleSystem> Family(bool withChildren)
-        {
-            if (!withChildren) return new[] { this };
-            return GetComponentsInChildren<ParticleSystem>(true);
-        }
+        ParticleSystem[] Family(bool withChildren) { return withChildren ? GetComponentsInChildren<ParticleSystem>(true) : new[] { this }; }
         public void Play() { Play(true); }
-        public void Play(bool withChildren) { foreach (var p in Family(withChildren)) { if (p.m_Paused) p.m_PlayStart = Time.time + p.m_PlayStart; else if (!p.isPlaying) p.m_PlayStart = Time.time; p.m_Playing = true; p.m_Paused = false; } }
+        public void Play(bool withChildren) { foreach (var p in Family(withChildren)) { if (!p.isPlaying) p.m_PlayStart = Time.time; p.m_Playing = true; } }
         public void Stop() { Stop(true); }
-        public void Stop(bool withChildren) { foreach (var p in Family(withChildren)) { p.m_Playing = false; p.m_Paused = false; } }
-        public void Pause() { Pause(true); }
-        public void Pause(bool withChildren) { foreach (var p in Family(withChildren)) if (p.isPlaying) { p.m_PlayStart = -(Time.time - p.m_PlayStart); p.m_Paused = true; } }
+        public void Stop(bool withChildren) { foreach (var p in Family(withChildren)) p.m_Playing = false; }
         public void Clear() { Clear(true); }
         public void Clear(bool withChildren) { }
         public void Emit(int count) { }
-        public bool IsAlive() { return IsAlive(true); }
-        public bool IsAlive(bool withChildren) { foreach (var p in Family(withChildren)) if (p.isPlaying || p.m_Paused) return true; return false; }
 
-        public struct MainModule
-        {
-            readonly ParticleSystem m_PS;
-            internal MainModule(ParticleSystem ps) { m_PS = ps; }
-            public float duration { get { return m_PS.duration; } set { m_PS.duration = value; } }
-            public bool loop { get { return m_PS.loop; } set { m_PS.loop = value; } }
-            public float simulationSpeed { get { return m_PS.playbackSpeed; } set { m_PS.playbackSpeed = value; } }
-            public ParticleSystemScalingMode scalingMode { get { return m_PS.scalingMode; } set { m_PS.scalingMode = value; } }
-            public int maxParticles { get { return m_PS.maxParticles; } set { m_PS.maxParticles = value; } }
-        }
         public struct EmissionModule
         {
             readonly ParticleSystem m_PS;

@@ -4,10 +4,7 @@ namespace UnityEngine
 {
     public enum DetailRenderMode { GrassBillboard = 0, VertexLit = 1, Grass = 2 }
 
-    public sealed class SplatPrototype
-    {
-        public Texture2D texture { get; set; }
-    }
+    public sealed class SplatPrototype { }
 
     public sealed class DetailPrototype
     {
@@ -38,12 +35,6 @@ namespace UnityEngine
         public int alphamapWidth { get { return m_Alphas.GetLength(1); } }
         public int alphamapHeight { get { return m_Alphas.GetLength(0); } }
         public int alphamapLayers { get { return m_Alphas.GetLength(2); } }
-        public SplatPrototype[] splatPrototypes
-        {
-            get { return m_Splats; }
-            set { m_Splats = value ?? new SplatPrototype[0]; m_Alphas = new float[alphamapResolution, alphamapResolution, System.Math.Max(1, m_Splats.Length)]; }
-        }
-        SplatPrototype[] m_Splats = new SplatPrototype[0];
         public float wavingGrassSpeed { get; set; } = 0.5f;
         public float wavingGrassStrength { get; set; } = 0.5f;
         public float wavingGrassAmount { get; set; } = 0.5f;
