@@ -25,6 +25,9 @@ namespace UnityEngine
         public TextureWrapMode wrapMode { get; set; }
     }
 
+    /// <summary>A cube map asset (six faces); the stand-in keeps only what Texture keeps.</summary>
+    public sealed class Cubemap : Texture { }
+
     public class Texture2D : Texture
     {
         Color[] m_Pixels;
