@@ -37,8 +37,9 @@ namespace UnityEngine.Playables
 
     public class PlayableDirector : Behaviour
     {
-        Dictionary<Object, Object> m_Bindings = new Dictionary<Object, Object>();
-        Dictionary<PropertyName, Object> m_References = new Dictionary<PropertyName, Object>();
+        // Lists, so that Instantiate gives a copy its own.
+        List<KeyValuePair<Object, Object>> m_Bindings = new List<KeyValuePair<Object, Object>>();
+        List<KeyValuePair<PropertyName, Object>> m_References = new List<KeyValuePair<PropertyName, Object>>();
         double m_Time;
         float m_Stamp;
 
@@ -71,11 +72,11 @@ namespace UnityEngine.Playables
         public void DeferredEvaluate() { }
         public void RebuildGraph() { }
 
-        public void SetGenericBinding(Object key, Object value) { if (key != null) m_Bindings[key] = value; }
-        public Object GetGenericBinding(Object key) { return key != null && m_Bindings.TryGetValue(key, out var v) ? v : null; }
-        public void SetReferenceValue(PropertyName id, Object value) { m_References[id] = value; }
-        public Object GetReferenceValue(PropertyName id, out bool idValid) { idValid = m_References.TryGetValue(id, out var v); return v; }
-        public void ClearReferenceValue(PropertyName id) { m_References.Remove(id); }
+        public void SetGenericBinding(Object key, Object value) { if (key == null) return; m_Bindings.RemoveAll(b => b.Key == key); m_Bindings.Add(new KeyValuePair<Object, Object>(key, value)); }
+        public Object GetGenericBinding(Object key) { return m_Bindings.Find(b => key != null && b.Key == key).Value; }
+        public void SetReferenceValue(PropertyName id, Object value) { ClearReferenceValue(id); m_References.Add(new KeyValuePair<PropertyName, Object>(id, value)); }
+        public Object GetReferenceValue(PropertyName id, out bool idValid) { int i = m_References.FindIndex(r => r.Key.Equals(id)); idValid = i >= 0; return idValid ? m_References[i].Value : null; }
+        public void ClearReferenceValue(PropertyName id) { m_References.RemoveAll(r => r.Key.Equals(id)); }
     }
 }
 

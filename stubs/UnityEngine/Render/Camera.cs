@@ -12,7 +12,7 @@ namespace UnityEngine
     {
         float? m_Aspect;
         Matrix4x4? m_Projection, m_WorldToCamera;
-        readonly Dictionary<CameraEvent, List<CommandBuffer>> m_Buffers = new Dictionary<CameraEvent, List<CommandBuffer>>();
+        List<KeyValuePair<CameraEvent, CommandBuffer>> m_Buffers = new List<KeyValuePair<CameraEvent, CommandBuffer>>();  // a list: Instantiate gives a copy its own
 
         public static Camera main
         {
@@ -137,12 +137,8 @@ namespace UnityEngine
 #pragma warning restore CA2255
         public void RenderWithShader(Shader shader, string replacementTag) { }
 
-        public void AddCommandBuffer(CameraEvent evt, CommandBuffer buffer)
-        {
-            if (!m_Buffers.TryGetValue(evt, out var l)) m_Buffers[evt] = l = new List<CommandBuffer>();
-            l.Add(buffer);
-        }
+        public void AddCommandBuffer(CameraEvent evt, CommandBuffer buffer) { m_Buffers.Add(new KeyValuePair<CameraEvent, CommandBuffer>(evt, buffer)); }
         public void RemoveAllCommandBuffers() { m_Buffers.Clear(); }
-        public CommandBuffer[] GetCommandBuffers(CameraEvent evt) { return m_Buffers.TryGetValue(evt, out var l) ? l.ToArray() : new CommandBuffer[0]; }
+        public CommandBuffer[] GetCommandBuffers(CameraEvent evt) { return m_Buffers.FindAll(b => b.Key == evt).ConvertAll(b => b.Value).ToArray(); }
     }
 }
