@@ -61,11 +61,29 @@ namespace UnityEngine
             foreach (RequireComponent rc in componentType.GetCustomAttributes(typeof(RequireComponent), true))
                 foreach (var t in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
                     if (t != null && GetComponent(t) == null) AddComponent(t);
+            if (typeof(Transform).IsAssignableFrom(componentType)) return ReplaceTransform(componentType);
             var c = (Component)Activator.CreateInstance(componentType, true);
             c.m_GameObject = this;
             m_Components.Add(c);
             if (c is MonoBehaviour mb) HeadlessPlayer.OnAdded(mb);
             return c;
+        }
+
+        // Adding a RectTransform replaces the Transform in place, keeping the hierarchy and the local values.
+        Transform ReplaceTransform(Type type)
+        {
+            var old = m_Transform;
+            if (type.IsInstanceOfType(old)) return old;
+            var t = (Transform)Activator.CreateInstance(type, true);
+            t.m_GameObject = this;
+            t.m_Parent = old.m_Parent; t.m_Children = old.m_Children;
+            foreach (var ch in t.m_Children) ch.m_Parent = t;
+            if (old.m_Parent != null) old.m_Parent.m_Children[old.m_Parent.m_Children.IndexOf(old)] = t;
+            t.localPosition = old.localPosition; t.localRotation = old.localRotation; t.localScale = old.localScale;
+            m_Components[m_Components.IndexOf(old)] = t;
+            m_Transform = t;
+            old.m_Destroyed = true;
+            return t;
         }
 
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
