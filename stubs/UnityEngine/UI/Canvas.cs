@@ -75,7 +75,7 @@ namespace UnityEngine
                 return;
             }
             float d = planeDistance;
-            float h = cam.orthographic ? cam.orthographicSize * 2f : 2f * d * Mathf.Tan(cam.fieldOfView * 0.5f * Mathf.Deg2Rad);
+            float h = cam.orthographic ? cam.orthographicSize * 2f : 2f * d * (float)System.Math.Tan(cam.fieldOfView * 0.5f * Mathf.Deg2Rad);
             float s = Screen.height > 0 ? h / Screen.height * m_ScaleFactor : 1f;
             var ct = cam.transform;
             rt.position = ct.position + ct.forward * d;

@@ -42,7 +42,7 @@ namespace UnityEngine
         public bool dynamic { get; private set; }
         public int fontSize { get; private set; } = 16;
         public int lineHeight { get { return Mathf.CeilToInt(fontSize * 1.15f); } }
-        public int ascent { get { return Mathf.RoundToInt(fontSize * 0.8f); } }
+        public int ascent { get { return (int)Math.Round(fontSize * 0.8f); } }
 
         public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return CreateDynamicFontFromOSFont(new[] { fontname }, size); }
         public static Font CreateDynamicFontFromOSFont(string[] fontnames, int size)
@@ -74,8 +74,8 @@ namespace UnityEngine
             float u = (cell % 16) / 16f, v = (cell / 16) / 16f, d = 1f / 16f;
             return new CharacterInfo
             {
-                index = ch, size = size, style = style, advance = adv, glyphWidth = adv, glyphHeight = Mathf.RoundToInt(size * 0.7f),
-                minX = 0, maxX = adv, minY = 0, maxY = Mathf.RoundToInt(size * 0.7f),
+                index = ch, size = size, style = style, advance = adv, glyphWidth = adv, glyphHeight = (int)Math.Round(size * 0.7f),
+                minX = 0, maxX = adv, minY = 0, maxY = (int)Math.Round(size * 0.7f),
                 uvBottomLeft = new Vector2(u, v), uvBottomRight = new Vector2(u + d, v), uvTopRight = new Vector2(u + d, v + d), uvTopLeft = new Vector2(u, v + d),
             };
         }

@@ -17,7 +17,7 @@ namespace UnityEngine
             worldPoint = Vector2.zero;
             Vector3 origin, dir;
             ScreenRay(cam, screenPoint, out origin, out dir);
-            var normal = rect.rotation * Vector3.back;
+            var normal = rect.rotation * new Vector3(0f, 0f, -1f);
             float denom = Vector3.Dot(dir, normal);
             if (Mathf.Abs(denom) < 1e-6f) return false;
             float t = Vector3.Dot(rect.position - origin, normal) / denom;

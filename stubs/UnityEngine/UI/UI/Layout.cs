@@ -109,7 +109,7 @@ namespace UnityEngine.UI
         protected void SetLayoutInputForAxis(float totalMin, float totalPreferred, float totalFlexible, int axis) { m_Total[axis] = new Vector2(totalMin, totalPreferred); }
         protected float GetStartOffset(int axis, float requiredSpaceWithoutPadding)
         {
-            float required = requiredSpaceWithoutPadding + (axis == 0 ? padding.horizontal : padding.vertical);
+            float required = requiredSpaceWithoutPadding + (axis == 0 ? (padding.left + padding.right) : (padding.top + padding.bottom));
             float available = rectTransform.rect.size[axis];
             float surplus = available - required;
             float alignment = axis == 0 ? ((int)childAlignment % 3) * 0.5f : ((int)childAlignment / 3) * 0.5f;
@@ -170,7 +170,7 @@ namespace UnityEngine.UI
 
         protected void CalcAlongAxis(int axis, bool isVertical)
         {
-            float pad = axis == 0 ? padding.horizontal : padding.vertical;
+            float pad = axis == 0 ? (padding.left + padding.right) : (padding.top + padding.bottom);
             bool control = axis == 0 ? m_ChildControlWidth : m_ChildControlHeight;
             bool along = isVertical ^ (axis == 0);
             float totalMin = pad, totalPref = pad;
@@ -193,7 +193,7 @@ namespace UnityEngine.UI
             bool along = isVertical ^ (axis == 0);
             if (!along)
             {
-                float inner = size - (axis == 0 ? padding.horizontal : padding.vertical);
+                float inner = size - (axis == 0 ? (padding.left + padding.right) : (padding.top + padding.bottom));
                 foreach (var child in rectChildren)
                 {
                     float min, flex;
@@ -209,7 +209,7 @@ namespace UnityEngine.UI
             int expanders = 0;
             foreach (var child in rectChildren) { float m, f; ChildSize(child, axis, control, out m, out f); if (expand || f > 0) expanders++; }
             float pos = axis == 0 ? padding.left : padding.top;
-            if (surplus > 0 && (expanders == 0 || !control)) pos = GetStartOffset(axis, total - (axis == 0 ? padding.horizontal : padding.vertical));
+            if (surplus > 0 && (expanders == 0 || !control)) pos = GetStartOffset(axis, total - (axis == 0 ? (padding.left + padding.right) : (padding.top + padding.bottom)));
             float extra = surplus > 0 && control && expanders > 0 ? surplus / expanders : 0;
             foreach (var child in rectChildren)
             {
@@ -263,7 +263,7 @@ namespace UnityEngine.UI
             int n = rectChildren.Count;
             if (m_Constraint == Constraint.FixedColumnCount) return m_ConstraintCount;
             if (m_Constraint == Constraint.FixedRowCount) return Mathf.Max(1, Mathf.CeilToInt(n / (float)m_ConstraintCount));
-            float width = rectTransform.rect.width - padding.horizontal;
+            float width = rectTransform.rect.width - (padding.left + padding.right);
             return Mathf.Max(1, Mathf.FloorToInt((width + m_Spacing.x + 0.001f) / (m_CellSize.x + m_Spacing.x)));
         }
 
@@ -271,13 +271,13 @@ namespace UnityEngine.UI
         {
             base.CalculateLayoutInputHorizontal();
             int cols = Mathf.Min(Columns(), Mathf.Max(1, rectChildren.Count));
-            float w = padding.horizontal + cols * m_CellSize.x + (cols - 1) * m_Spacing.x;
+            float w = (padding.left + padding.right) + cols * m_CellSize.x + (cols - 1) * m_Spacing.x;
             SetLayoutInputForAxis(w, w, -1, 0);
         }
         public override void CalculateLayoutInputVertical()
         {
             int rows = Mathf.CeilToInt(rectChildren.Count / (float)Columns());
-            float h = padding.vertical + rows * m_CellSize.y + Mathf.Max(0, rows - 1) * m_Spacing.y;
+            float h = (padding.top + padding.bottom) + rows * m_CellSize.y + Mathf.Max(0, rows - 1) * m_Spacing.y;
             SetLayoutInputForAxis(h, h, -1, 1);
         }
         public override void SetLayoutHorizontal() { SetCells(0); }

@@ -59,7 +59,8 @@ namespace UnityEngine.UI
                 var outer = t.GetComponent<RectMask2D>();
                 if (outer == null || !outer.isActiveAndEnabled) continue;
                 var o = outer.canvasRect;
-                clip = Rect.MinMaxRect(Mathf.Max(clip.xMin, o.xMin), Mathf.Max(clip.yMin, o.yMin), Mathf.Min(clip.xMax, o.xMax), Mathf.Min(clip.yMax, o.yMax));
+                float x0 = Mathf.Max(clip.xMin, o.xMin), y0 = Mathf.Max(clip.yMin, o.yMin);
+                clip = new Rect(x0, y0, Mathf.Min(clip.xMax, o.xMax) - x0, Mathf.Min(clip.yMax, o.yMax) - y0);
             }
             bool valid = clip.width > 0 && clip.height > 0;
             foreach (var c in m_ClipTargets.ToArray())
@@ -100,7 +101,7 @@ namespace UnityEngine.UI
             if (root != null) for (int i = 0; i < 4; i++) corners[i] = root.InverseTransformPoint(corners[i]);
             float xMin = Mathf.Min(corners[0].x, corners[2].x), xMax = Mathf.Max(corners[0].x, corners[2].x);
             float yMin = Mathf.Min(corners[0].y, corners[2].y), yMax = Mathf.Max(corners[0].y, corners[2].y);
-            return Rect.MinMaxRect(xMin, yMin, xMax, yMax);
+            return new Rect(xMin, yMin, xMax - xMin, yMax - yMin);
         }
     }
 }

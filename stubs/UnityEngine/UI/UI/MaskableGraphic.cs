@@ -33,7 +33,8 @@ namespace UnityEngine.UI
 
         public virtual void Cull(Rect clipRect, bool validRect)
         {
-            bool cull = !validRect || !clipRect.Overlaps(RectMask2D.CanvasRect(rectTransform, canvas));
+            var r = RectMask2D.CanvasRect(rectTransform, canvas);
+            bool cull = !validRect || !(r.xMax > clipRect.xMin && r.xMin < clipRect.xMax && r.yMax > clipRect.yMin && r.yMin < clipRect.yMax);
             var cr = canvasRenderer;
             if (cr == null || cr.cull == cull) return;
             cr.cull = cull;

@@ -80,9 +80,14 @@ namespace UnityEngine.UI
             var corners = new Vector3[4];
             m_Content.GetWorldCorners(corners);
             var toLocal = viewRect.worldToLocalMatrix;
-            var b = new Bounds(toLocal.MultiplyPoint3x4(corners[0]), Vector3.zero);
-            for (int i = 1; i < 4; i++) b.Encapsulate(toLocal.MultiplyPoint3x4(corners[i]));
-            m_ContentBounds = b;
+            Vector3 min = toLocal.MultiplyPoint3x4(corners[0]), max = min;
+            for (int i = 1; i < 4; i++)
+            {
+                var p = toLocal.MultiplyPoint3x4(corners[i]);
+                min = new Vector3(Mathf.Min(min.x, p.x), Mathf.Min(min.y, p.y), Mathf.Min(min.z, p.z));
+                max = new Vector3(Mathf.Max(max.x, p.x), Mathf.Max(max.y, p.y), Mathf.Max(max.z, p.z));
+            }
+            m_ContentBounds = new Bounds((min + max) * 0.5f, max - min);
         }
 
         Vector2 CalculateOffset(Vector2 delta)

@@ -51,7 +51,7 @@ namespace UnityEngine.UI
             dir = dir.normalized;
             Vector3 localDir = Quaternion.Inverse(transform.rotation) * dir;
             Vector3 pos = transform.TransformPoint(GetPointOnRectEdge(transform as RectTransform, localDir));
-            float maxScore = Mathf.NegativeInfinity;
+            float maxScore = float.NegativeInfinity;
             Selectable best = null;
             foreach (var sel in s_List)
             {
@@ -73,7 +73,7 @@ namespace UnityEngine.UI
             dir = rect.rect.center + Vector2.Scale(rect.rect.size, dir * 0.5f);
             return dir;
         }
-        public virtual Selectable FindSelectableOnLeft() { return FindSelectable(transform.rotation * Vector3.left); }
+        public virtual Selectable FindSelectableOnLeft() { return FindSelectable(transform.rotation * new Vector3(-1f, 0f, 0f)); }
         public virtual Selectable FindSelectableOnRight() { return FindSelectable(transform.rotation * Vector3.right); }
         public virtual Selectable FindSelectableOnUp() { return FindSelectable(transform.rotation * Vector3.up); }
         public virtual Selectable FindSelectableOnDown() { return FindSelectable(transform.rotation * Vector3.down); }
