@@ -1,0 +1,4 @@
+/*
+ * Raised by UIAnimationCurveBase when a curve animation ends, with the time it has run.
+ */
+public delegate void UIAniCurvePositionEventDelegate(float passedTime);

@@ -1,0 +1,12 @@
+// Headless stand-in for the Unity engine: Handheld, the mobile device API. No movie is shown headless: a full-screen
+// movie ends at once.
+namespace UnityEngine
+{
+    public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
+    public enum FullScreenMovieScalingMode { None = 0, AspectFit = 1, AspectFill = 2, Fill = 3 }
+
+    public static class Handheld
+    {
+        public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode, FullScreenMovieScalingMode scalingMode) { return true; }
+    }
+}
