@@ -24,8 +24,10 @@ namespace UnityEngine.UI
         [SerializeField] RectTransform m_Viewport;
         [SerializeField] ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
 
-        Vector2 m_PointerStartLocalCursor, m_ContentStartPosition, m_Velocity, m_PrevPosition;
-        Bounds m_ContentBounds, m_ViewBounds, m_PrevContentBounds, m_PrevViewBounds;
+        Vector2 m_PointerStartLocalCursor, m_Velocity;
+        protected Vector2 m_ContentStartPosition, m_PrevPosition;
+        protected Bounds m_ContentBounds, m_ViewBounds;
+        Bounds m_PrevContentBounds, m_PrevViewBounds;
         bool m_Dragging;
 
         public RectTransform content { get { return m_Content; } set { m_Content = value; } }

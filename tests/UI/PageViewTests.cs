@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests.UI
+{
+    // I7: the paged scroll view turns the page on a long drag, eases the scroll rect to it and tells who listens.
+    [Collection("player")]
+    public class PageViewTests
+    {
+        [Fact]
+        public void DragTurnsToNextPageAndEasesThere()
+        {
+            HeadlessPlayer.Reset();
+            var view = new GameObject("page_view", typeof(RectTransform));
+            var viewRt = (RectTransform)view.transform;
+            viewRt.sizeDelta = new Vector2(100, 100);
+            var content = new GameObject("content", typeof(RectTransform));
+            var contentRt = (RectTransform)content.transform;
+            contentRt.SetParent(viewRt, false);
+            contentRt.anchorMin = contentRt.anchorMax = contentRt.pivot = new Vector2(0, 0.5f);
+            contentRt.sizeDelta = new Vector2(300, 100);
+            for (int i = 0; i < 3; i++) new GameObject("page" + i, typeof(RectTransform)).transform.SetParent(contentRt, false);
+            var scroll = view.AddComponent<ScrollRect>();
+            scroll.content = contentRt;
+            scroll.vertical = false;
+            var pageView = view.AddComponent<UIPageView>();
+            var changes = new List<(int, int)>();
+            pageView.OnPageChanged = (count, index) => changes.Add((count, index));
+
+            HeadlessPlayer.Run(0.5f);
+            Assert.Equal(new[] { (3, 0) }, changes);
+
+            pageView.OnBeginDrag(new PointerEventData(null) { position = new Vector2(200, 0) });
+            HeadlessPlayer.Tick(0.1f);
+            pageView.OnEndDrag(new PointerEventData(null) { pressPosition = new Vector2(200, 0), position = new Vector2(150, 0) });
+            Assert.Equal((3, 1), changes[changes.Count - 1]);
+
+            HeadlessPlayer.Tick(1f / 30);
+            float first = scroll.horizontalNormalizedPosition;
+            Assert.InRange(first, 0.05f, 0.2f);
+            HeadlessPlayer.Run(3f);
+            Assert.Equal(0.5f, scroll.horizontalNormalizedPosition, 2);
+            Assert.Equal(-100f, contentRt.anchoredPosition.x, 0);
+        }
+    }
+}
