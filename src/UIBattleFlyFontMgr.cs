@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using System.Collections.Generic;
-using U1G;
 
 public class UIBattleFlyFontMgr : GSEMonoBehaviour
 {
@@ -98,10 +97,10 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
     {
         if (!mIsReadConfData)
         {
-            mEndPointY = (float)BGConfigManager.TryGetDouble("cuui_flyfont_endvec_y", mEndPointY);
-            mFlySeconds = (float)BGConfigManager.TryGetDouble("cuui_flyfont_seconds", mFlySeconds);
-            mEndAlpha = (float)BGConfigManager.TryGetDouble("cuui_flyfont_alpha", mEndAlpha);
-            mFadeScale = (float)BGConfigManager.TryGetDouble("cuui_flyfont_up_stayscale", mFadeScale);
+            mEndPointY = (float)U1G.BGConfigManager.TryGetDouble("cuui_flyfont_endvec_y", mEndPointY);
+            mFlySeconds = (float)U1G.BGConfigManager.TryGetDouble("cuui_flyfont_seconds", mFlySeconds);
+            mEndAlpha = (float)U1G.BGConfigManager.TryGetDouble("cuui_flyfont_alpha", mEndAlpha);
+            mFadeScale = (float)U1G.BGConfigManager.TryGetDouble("cuui_flyfont_up_stayscale", mFadeScale);
 
             mStayScale = 1.0f - mFadeScale;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using PRINEMEX;
 public abstract class UIDisplayHealthBarBase : UIDisplayBase {
     public enum eBarType {
         eUnitHp,
@@ -86,27 +85,27 @@ public abstract class UIDisplayHealthBarBase : UIDisplayBase {
 
     public UIDisplayHealthBarBase() {
         if (mIsReadConfData) return;
-        mBarOriginWidth = (float)BGConfigManager.TryGetDouble("cuui_hp_bg_width", mBarOriginWidth);
-        mBbarOriginHeight = (float)BGConfigManager.TryGetDouble("cuui_hp_bg_height", mBbarOriginHeight);
-        mStayTime = (float)BGConfigManager.TryGetDouble("cuui_hp_fade_stay", mStayTime);
-        mFadeTime = (float)BGConfigManager.TryGetDouble("cuui_hp_fade_time", mFadeTime);
-        mWhiteShowPercent = (float)BGConfigManager.TryGetDouble("cuui_hp_hit_white_percent", mWhiteShowPercent);
-        mWhiteMoveSpeed = (float)BGConfigManager.TryGetDouble("cuui_hp_hit_white_speed", mWhiteMoveSpeed);
-        mHeroBarWidth = (float)BGConfigManager.TryGetDouble("cuui_hero_bg_width", mHeroBarWidth);
-        mHeroBarHeight = (float)BGConfigManager.TryGetDouble("cuui_hero_bg_height", mHeroBarHeight);
-        mHeroMarkHp = (float)BGConfigManager.TryGetDouble("cuui_hero_mark_hp", mHeroMarkHp);
-        mOtherUnitAlpha = (float)BGConfigManager.TryGetDouble("cuui_hero_other_alpha", mOtherUnitAlpha);
-        mBarPaddingX = (float)BGConfigManager.TryGetDouble("cuui_barpadding_X", mBarPaddingX);
-        mBarPaddingY = (float)BGConfigManager.TryGetDouble("cuui_barpadding_Y", mBarPaddingY);
-        mNeutralBigBarPaddingX = (float)BGConfigManager.TryGetDouble("cuui_neutralBig_barpadding_X", mNeutralBigBarPaddingX);
-        mNeutralBigBarPaddingY = (float)BGConfigManager.TryGetDouble("cuui_neutralBig_barpadding_Y", mNeutralBigBarPaddingY);
-        mNeutralSmallBarPaddingX = (float)BGConfigManager.TryGetDouble("cuui_neutralSmall_barpadding_X", mNeutralSmallBarPaddingX);
-        mNeutralSmallBarPaddingY = (float)BGConfigManager.TryGetDouble("cuui_neutralSmall_barpadding_Y", mNeutralSmallBarPaddingY);
-        mBuildingBarPaddingX = (float)BGConfigManager.TryGetDouble("cuui_building_barpadding_X", mBuildingBarPaddingX);
-        mBuildingBarPaddingY = (float)BGConfigManager.TryGetDouble("cuui_building_barpadding_Y", mBuildingBarPaddingY);
-        mMyTeamUnitAlpha = (float)BGConfigManager.TryGetDouble("cuui_mMyTeamUnitAlpha", mMyTeamUnitAlpha);
+        mBarOriginWidth = (float)U1G.BGConfigManager.TryGetDouble("cuui_hp_bg_width", mBarOriginWidth);
+        mBbarOriginHeight = (float)U1G.BGConfigManager.TryGetDouble("cuui_hp_bg_height", mBbarOriginHeight);
+        mStayTime = (float)U1G.BGConfigManager.TryGetDouble("cuui_hp_fade_stay", mStayTime);
+        mFadeTime = (float)U1G.BGConfigManager.TryGetDouble("cuui_hp_fade_time", mFadeTime);
+        mWhiteShowPercent = (float)U1G.BGConfigManager.TryGetDouble("cuui_hp_hit_white_percent", mWhiteShowPercent);
+        mWhiteMoveSpeed = (float)U1G.BGConfigManager.TryGetDouble("cuui_hp_hit_white_speed", mWhiteMoveSpeed);
+        mHeroBarWidth = (float)U1G.BGConfigManager.TryGetDouble("cuui_hero_bg_width", mHeroBarWidth);
+        mHeroBarHeight = (float)U1G.BGConfigManager.TryGetDouble("cuui_hero_bg_height", mHeroBarHeight);
+        mHeroMarkHp = (float)U1G.BGConfigManager.TryGetDouble("cuui_hero_mark_hp", mHeroMarkHp);
+        mOtherUnitAlpha = (float)U1G.BGConfigManager.TryGetDouble("cuui_hero_other_alpha", mOtherUnitAlpha);
+        mBarPaddingX = (float)U1G.BGConfigManager.TryGetDouble("cuui_barpadding_X", mBarPaddingX);
+        mBarPaddingY = (float)U1G.BGConfigManager.TryGetDouble("cuui_barpadding_Y", mBarPaddingY);
+        mNeutralBigBarPaddingX = (float)U1G.BGConfigManager.TryGetDouble("cuui_neutralBig_barpadding_X", mNeutralBigBarPaddingX);
+        mNeutralBigBarPaddingY = (float)U1G.BGConfigManager.TryGetDouble("cuui_neutralBig_barpadding_Y", mNeutralBigBarPaddingY);
+        mNeutralSmallBarPaddingX = (float)U1G.BGConfigManager.TryGetDouble("cuui_neutralSmall_barpadding_X", mNeutralSmallBarPaddingX);
+        mNeutralSmallBarPaddingY = (float)U1G.BGConfigManager.TryGetDouble("cuui_neutralSmall_barpadding_Y", mNeutralSmallBarPaddingY);
+        mBuildingBarPaddingX = (float)U1G.BGConfigManager.TryGetDouble("cuui_building_barpadding_X", mBuildingBarPaddingX);
+        mBuildingBarPaddingY = (float)U1G.BGConfigManager.TryGetDouble("cuui_building_barpadding_Y", mBuildingBarPaddingY);
+        mMyTeamUnitAlpha = (float)U1G.BGConfigManager.TryGetDouble("cuui_mMyTeamUnitAlpha", mMyTeamUnitAlpha);
 
-        mBarHighLightPadding = (float)BGConfigManager.TryGetDouble("cuui_mBarHighLightPadding", mBarHighLightPadding);
+        mBarHighLightPadding = (float)U1G.BGConfigManager.TryGetDouble("cuui_mBarHighLightPadding", mBarHighLightPadding);
         mUnitBarHeightInMainBar = LuaUIUtil.GetLinearInterpWithPCMobile(new Vector3(100,-585,0),new Vector3(100,-402,0),new Vector3(100,-548,0),new Vector3(100,-359,0)).y;
         mHeroBarHeightInMainBar = LuaUIUtil.GetLinearInterpWithPCMobile(new Vector3(100,-582,0),new Vector3(100,-389,0),new Vector3(100,-542,0),new Vector3(100,-353,0)).y;
         mIsReadConfData = true;

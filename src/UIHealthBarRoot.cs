@@ -1,4 +1,3 @@
-using BG;
 using UnityEngine;
 
 /*************** 血条基类 ***************/

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using BG;
 /*************** 主角头顶血条 ***************/
 public class UIHeroHealthBar : UIHealthBarBase
 {

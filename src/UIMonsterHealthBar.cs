@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using BG;
 /*************** 有敌方头顶血条 ***************/
 public class UIMonsterHealthBar : UIHealthBarBase
 {

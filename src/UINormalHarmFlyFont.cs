@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using BG;
 
 class UINormalHarmFlyFont : UIBattleFlyFontBase
 {
