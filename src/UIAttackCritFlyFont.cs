@@ -52,7 +52,7 @@ class UIAttackCritFlyFont : UIBattleFlyFontBase
             newTrans.mFlyFontTxt.font = LuaUtil.CreateResource("FlyFonts/dmgCri_enemy.fontsettings") as Font;
         }
         newTrans.mFlyFontMesh.materials = mFontMeshs;
-        newTrans.mFlyFontTran.SetParent(arrHpNode[(int)BarNodeType.FloatNode]);
+        newTrans.mFlyFontTran.SetParent(arrHpNode[(int)HpBarType.eFlyFontRt]);
 
         newTrans.mFlyFontTran.localScale = Vector3.one;
         newTrans.mFlyFontTran.position = mCurUnitPos;

@@ -29,7 +29,7 @@ class UIAttackMissFlyFont : UIBattleFlyFontBase
         newTrans.mFlyFontTran = go.transform;
         newTrans.mFlyFontCanvas = go.GetComponent<BGCUFastDecalCanvas>();
         newTrans.mFlyFontSprite = newTrans.mFlyFontCanvas.GetSpriteByName("img_state");
-        newTrans.mFlyFontTran.SetParent(arrHpNode[(int)BarNodeType.FloatNode]);
+        newTrans.mFlyFontTran.SetParent(arrHpNode[(int)HpBarType.eFlyFontRt]);
 
         newTrans.mFlyFontTran.localScale = Vector3.one;
         newTrans.mFlyFontTran.position = mCurUnitPos;

@@ -32,7 +32,7 @@ internal class UINormalHealFlyFont : UIBattleFlyFontBase
 		transInfo.mMeshTxtTran			= flyFontObj.transform.Find("txt_state");
 		transInfo.mFlyFontTxt			= transInfo.mMeshTxtTran.GetComponent<TextMesh>();
 		transInfo.mFlyFontMesh			= transInfo.mMeshTxtTran.GetComponent<MeshRenderer>();
-		transInfo.mFlyFontTran.SetParent(UIHealthBarRoot.arrHpNode[(int)HpNodeType.eFlyFont]);
+		transInfo.mFlyFontTran.SetParent(UIHealthBarRoot.arrHpNode[(int)UIHealthBarRoot.HpBarType.eFlyFontRt]);
 		transInfo.mFlyFontTran.localScale = new Vector3(1f, 1f, 1f);
 		transInfo.mFlyFontTran.position	= mCurUnitPos;
 

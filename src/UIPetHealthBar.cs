@@ -34,7 +34,7 @@ public class UIPetHealthBar : UIHealthBarBase
 		GameObject hpBarObj				= BGObjectPoolManager.Instance.InstantiateObejctFromBundle(TemplatePetHealthBar, "ui_health_bar", true);
 
 		mTransInfo.mHpBarCanvas			= hpBarObj.GetComponent<BGCUFastDecalCanvas>();
-		mTransInfo.mHpBarCanvas.mTransform.SetParent(UIHealthBarRoot.arrHpNode[(int)HpNodeType.eHealth]);
+		mTransInfo.mHpBarCanvas.mTransform.SetParent(UIHealthBarRoot.arrHpNode[(int)HpBarType.ePetHp]);
 		mTransInfo.mHpBarCanvas.fdTransform.localScale		= Vector3.one;
 
 		mTransInfo.mHpImg				= mTransInfo.mHpBarCanvas.GetSpriteByName("img_hp");
