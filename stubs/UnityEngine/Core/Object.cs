@@ -103,6 +103,7 @@ namespace UnityEngine
                 clone.transform.localRotation = srcGo.transform.localRotation;
                 clone.transform.localScale = srcGo.transform.localScale;
             }
+            foreach (var kv in map) if (kv.Key is RectTransform srt && (parent == null || !instantiateInWorldSpace || srt != srcGo.transform)) ((RectTransform)kv.Value).anchoredPosition3D = srt.anchoredPosition3D;
             clone.ActivateNew();
             return original is GameObject ? (Object)clone : map[original];
         }

@@ -137,6 +137,7 @@ namespace UnityEngine
             if (p != null && p.IsChildOf(this)) return;
             Vector3 wp = position; Quaternion wr = rotation; Vector3 ws = lossyScale;
             var before = HeadlessPlayer.ActiveStates(this);
+            var anchored = RectTransform.SaveAnchored(this, !worldPositionStays);
             m_Parent?.m_Children.Remove(this);
             m_Parent = p;
             p?.m_Children.Add(this);
@@ -146,6 +147,7 @@ namespace UnityEngine
                 var ps = p == null ? Vector3.one : p.lossyScale;
                 localScale = DivScale(ws, ps);
             }
+            RectTransform.RestoreAnchored(anchored);
             hasChanged = true;
             HeadlessPlayer.ApplyActiveChanges(before);
         }

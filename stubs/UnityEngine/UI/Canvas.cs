@@ -17,6 +17,8 @@ namespace UnityEngine
 
         static Canvas() { HeadlessPlayer.onFrameEnd += ForceUpdateCanvases; }
         Canvas() { lock (s_Canvases) s_Canvases.Add(this); }
+        /// <summary>Makes sure the canvas update runs at each frame's end (the UI parts that need it call this).</summary>
+        internal static void Hook() { }
 
         public RenderMode renderMode { get; set; }
         public Camera worldCamera { get; set; }

@@ -124,6 +124,21 @@ namespace UnityEngine
                     if (c is MonoBehaviour mb && mb.m_Awoken && !mb.m_Destroyed && mb.isActiveAndEnabled) HeadlessPlayer.Call(mb, "OnRectTransformDimensionsChange");
             }
         }
+        // A RectTransform keeps its anchored position when its parent changes (unless its world position is kept),
+        // and so do the rects below it.
+        internal static List<KeyValuePair<RectTransform, Vector2>> SaveAnchored(Transform t, bool self)
+        {
+            var saved = new List<KeyValuePair<RectTransform, Vector2>>();
+            if (!(t is RectTransform rt)) return saved;
+            Collect(rt, saved, new List<Vector2>());
+            if (!self) saved.RemoveAt(0);
+            return saved;
+        }
+        internal static void RestoreAnchored(List<KeyValuePair<RectTransform, Vector2>> saved)
+        {
+            foreach (var kv in saved) kv.Key.anchoredPosition = kv.Value;
+        }
+
         static void Collect(RectTransform t, List<KeyValuePair<RectTransform, Vector2>> saved, List<Vector2> sizes)
         {
             saved.Add(new KeyValuePair<RectTransform, Vector2>(t, t.anchoredPosition));

@@ -20,7 +20,9 @@ namespace UnityEngine.UI
     [RequireComponent(typeof(RectTransform)), RequireComponent(typeof(CanvasRenderer))]
     public abstract class Graphic : UIBehaviour, ICanvasElement
     {
-        static readonly List<Graphic> s_Dirty = new List<Graphic>();
+        static readonly HashSet<Graphic> s_Dirty = new HashSet<Graphic>();
+
+        static Graphic() { Canvas.Hook(); }
         static Material s_DefaultUI;
 
         [SerializeField] protected Material m_Material;
@@ -62,12 +64,12 @@ namespace UnityEngine.UI
         public virtual void SetLayoutDirty() { if (IsActive()) LayoutRebuilder.MarkLayoutForRebuild(rectTransform); }
         public virtual void SetVerticesDirty() { if (!IsActive()) return; m_VertsDirty = true; MarkDirty(); }
         public virtual void SetMaterialDirty() { if (!IsActive()) return; m_MaterialDirty = true; MarkDirty(); }
-        void MarkDirty() { if (!s_Dirty.Contains(this)) s_Dirty.Add(this); }
+        void MarkDirty() { s_Dirty.Add(this); }
 
         // Rebuilds the graphics marked dirty this frame (the pre-render step of Unity's canvas update).
         internal static void RebuildDirty()
         {
-            var l = s_Dirty.ToArray();
+            var l = new List<Graphic>(s_Dirty);
             s_Dirty.Clear();
             foreach (var g in l) if (g != null && g.IsActive()) g.Rebuild(CanvasUpdate.PreRender);
         }

@@ -73,6 +73,8 @@ namespace UnityEngine.UI
     {
         static readonly List<LayoutGroup> s_Groups = new List<LayoutGroup>();
 
+        static LayoutGroup() { Canvas.Hook(); }
+
         [SerializeField] protected RectOffset m_Padding = new RectOffset();
         [SerializeField] protected TextAnchor m_ChildAlignment = TextAnchor.UpperLeft;
         protected readonly List<RectTransform> m_RectChildren = new List<RectTransform>();

@@ -34,6 +34,8 @@ namespace UnityEngine.UI
     public class RectMask2D : UIBehaviour, ICanvasRaycastFilter
     {
         static readonly List<RectMask2D> s_Masks = new List<RectMask2D>();
+
+        static RectMask2D() { Canvas.Hook(); }
         readonly List<IClippable> m_ClipTargets = new List<IClippable>();
 
         public RectTransform rectTransform { get { return transform as RectTransform; } }
