@@ -47,8 +47,9 @@ namespace Game.Tests.Lua
                 local ok, err = pcall(function() return a:Length(1) end)
                 local okNew, errNew = pcall(P.New, 1)
                 local okCast, errCast = pcall(P.Distance, a, nil)
+                local okType, errType = pcall(P.New, 'x', 1)
                 return len, a:Length(), a == P.New(6, 8), a == P.New(1, 1), a + P.New(1, 2), ok, err, okNew, errNew,
-                    UnityEngine.Space.Self == UnityEngine.Space.IntToEnum(1), okCast, errCast");
+                    UnityEngine.Space.Self == UnityEngine.Space.IntToEnum(1), okCast, errCast, errType");
             Assert.Equal(5.0, r[0]);
             Assert.Equal(10.0, r[1]);
             Assert.Equal(true, r[2]);
@@ -64,6 +65,7 @@ namespace Game.Tests.Lua
             // a C# exception inside a bound method arrives as a Lua error too
             Assert.Equal(false, r[10]);
             Assert.Contains("NullReferenceException", (string)r[11]);
+            Assert.Contains("bad argument #1 (number expected, got string)", (string)r[12]);
         }
 
         [Fact]

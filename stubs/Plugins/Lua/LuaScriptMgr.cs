@@ -675,7 +675,6 @@ return lib, class
     public static void Push(IntPtr L, string s) { LuaDLL.lua_pushstring(L, s); }
     public static void Push(IntPtr L, Type t) { PushObject(L, t); }
     public static void Push(IntPtr L, Delegate d) { PushObject(L, d); }
-    public static void Push(IntPtr L, IEnumerator e) { PushObject(L, e); }
 
     /// <summary>
     /// Enum values keep one userdata per value, so equal values are equal in Lua.
@@ -799,7 +798,7 @@ return lib, class
 
     static string TypeName(IntPtr L, int idx)
     {
-        return LuaDLL.lua_type(L, idx).ToString().Substring(6).ToLower();
+        return LuaDLL.lua_type(L, idx).ToString().Substring(5).ToLower();
     }
 
     static Exception ArgError(IntPtr L, int idx, string expected)
