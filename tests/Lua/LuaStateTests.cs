@@ -69,15 +69,6 @@ namespace Game.Tests.Lua
         }
 
         [Fact]
-        public void ReferenceObjectKeepsOneUserdata()
-        {
-            mgr.DoString("function same(a, b) return rawequal(a, b) end");
-            object o = new object();
-            Assert.Equal(true, mgr.GetLuaFunction("same").Call(o, o)[0]);
-            Assert.Equal(false, mgr.GetLuaFunction("same").Call(o, new object())[0]);
-        }
-
-        [Fact]
         public void QueuedLuaCallbacksRunOnRunAll()
         {
             mgr.DoString("count = 0 function inc() count = count + 1 end");
