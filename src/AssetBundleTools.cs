@@ -2,7 +2,6 @@ using LuaInterface;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using UnityEditor;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using System.Linq;
