@@ -8,15 +8,14 @@ namespace ResourcesTests
     // starts the bundle manager and the pool on them, as GSEG.Init does.
     static class BundleFixture
     {
-        public static string Root;
+        // One folder for the run: GSEG.Init makes the file system search StreamingAssets once.
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "restest_" + Guid.NewGuid().ToString("N"));
 
         public static void Start()
         {
             HeadlessPlayer.Reset();
-            Root = Path.Combine(Path.GetTempPath(), "restest_" + Guid.NewGuid().ToString("N"));
             string dir = Path.Combine(Root, "CommonAssets");
             Directory.CreateDirectory(dir);
-            Application.streamingAssetsPath = Root;
             File.WriteAllText(Path.Combine(dir, "CommonAssets"), "{\"manifest\":{\"fx_pfb\":[\"tex\"],\"tex\":[]}}");
             File.WriteAllText(Path.Combine(dir, "fx_pfb"),
                 "{\"assets\":[{\"name\":\"boom\",\"path\":\"Assets/RawAsset/Prefab/FX/boom.prefab\",\"type\":\"GameObject\"," +
@@ -24,6 +23,12 @@ namespace ResourcesTests
             File.WriteAllText(Path.Combine(dir, "tex"), "{\"assets\":[{\"name\":\"note\",\"type\":\"TextAsset\",\"text\":\"hi\"}]}");
             File.WriteAllText(Path.Combine(dir, "AssetBundleExportData.asset"),
                 "{\"version\":1,\"datas\":[{\"path\":\"Prefab/FX/boom\",\"bundle\":\"fx_pfb\"},{\"path\":\"Prefab/FX/note\",\"bundle\":\"tex\"},{\"path\":\"Scenes/s1.unity\",\"bundle\":\"scene_s1\"}]}");
+            if (GSEG.GSEFileSystem == null)
+            {
+                Application.streamingAssetsPath = Root;
+                GSEG.Init();
+            }
+            // fresh managers over the files, as after a game restart
             new BGAssetBundleManager();
             BGAssetBundleManager.OnGameRestart();
             new BGObjectPoolManager();
