@@ -83,5 +83,26 @@ namespace ResourcesTests
             Assert.False(pool.IsPooledObject("boom"));
             Assert.False(BGAssetBundleManager.IsAssetBundleLoaded("fx_pfb") && BGAssetBundleManager.Instance.GetLoadedBundle("fx_pfb").refCount > 0);
         }
+
+        [Fact]
+        public void SerializedClassLoadsFromATextAssetInABundle()
+        {
+            BundleFixture.Start();
+            var idle = new GPUSkinning.GPUSkinning_AnimatorState { name = "idle" };
+            var run = new GPUSkinning.GPUSkinning_AnimatorState { name = "run" };
+            idle.transitions.Add(new GPUSkinning.GPUSkinning_AnimatorTransition { targetState = run });
+            run.transitions.Add(new GPUSkinning.GPUSkinning_AnimatorTransition { targetState = idle });
+            var data = new GPUSkinning.GPUSkinning_AnimatorData { defaultState = idle, animtorStates = new[] { idle, run } };
+            var stream = new System.IO.MemoryStream();
+#pragma warning disable SYSLIB0011
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, data);
+#pragma warning restore SYSLIB0011
+            BundleFixture.AddBundle("anim", "Prefab/Anim/unit_anim", "{\"name\":\"unit_anim\",\"type\":\"TextAsset\",\"bytes\":\"" + System.Convert.ToBase64String(stream.ToArray()) + "\"}");
+
+            var loaded = BGObjectPoolManager.Instance.LoadClassFromBundle<GPUSkinning.GPUSkinning_AnimatorData>("Prefab/Anim/unit_anim", false);
+            Assert.Equal("run", loaded.defaultState.transitions[0].targetState.name);
+            Assert.Same(loaded.defaultState, loaded.animtorStates[1].transitions[0].targetState);
+            Assert.False(BGAssetBundleManager.Instance.GetLoadedBundle("anim").refCount > 0);
+        }
     }
 }
