@@ -244,6 +244,7 @@ namespace PriroTia
         public static void SetSnowMap(Texture2D texture, Texture2D normal, Vector4 param, Color color)
         {
             Shader.SetGlobalTexture(GSShaderID._GSSnowMap, texture);
+            Shader.SetGlobalTexture(GSShaderID._GSSnowNormalMap, normal);
             Shader.SetGlobalVector(GSShaderID._GSSnowMapParam, param);
             Shader.SetGlobalColor(GSShaderID._GSSnowColor, color);
         }

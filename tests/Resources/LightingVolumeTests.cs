@@ -53,5 +53,26 @@ namespace ResourcesTests
             for (int i = 0; i < 20; i++) HeadlessPlayer.Tick(0.1f);
             Assert.Equal(0.2f, light.intensity, 1);
         }
+
+        [Fact]
+        public void SnowManagerSetsBothSnowMapsAndItsKeywordsWhileEnabled()
+        {
+            HeadlessPlayer.Reset();
+            new GameObject("globals").AddComponent<GSShaderGlobalMgr>();
+            var go = new GameObject("snow");
+            go.SetActive(false);
+            var snow = go.AddComponent<EnvSnowMgr>();
+            snow.snowMap = new Texture2D(4, 4);
+            snow.snowNormalMap = new Texture2D(4, 4);
+
+            go.SetActive(true);
+            Assert.Same(snow.snowMap, Shader.GetGlobalTexture("_GSSnowMap"));
+            Assert.Same(snow.snowNormalMap, Shader.GetGlobalTexture("_GSSnowNormalMap"));
+            Assert.True(Shader.IsKeywordEnabled("_GS_ENV_SNOW"));
+
+            go.SetActive(false);
+            Assert.Null(Shader.GetGlobalTexture("_GSSnowNormalMap"));
+            Assert.False(Shader.IsKeywordEnabled("_GS_ENV_SNOW_LITE"));
+        }
     }
 }
