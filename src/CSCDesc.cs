@@ -508,6 +508,11 @@ public class CSCSkillMapDesc
 [Serializable]
 public class CSCWeaponTypeDesc
 {
+    public enum eType
+    {
+        GUN_DOWN = 1,
+    }
+
     public int id;
     public int normal_attack;
     public int ultimate_skill;

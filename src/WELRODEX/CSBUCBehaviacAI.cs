@@ -1,6 +1,3 @@
-using Behaviac;
-using Behaviac.Design;
-using BehaviorTree;
 
 namespace WELRODEX
 {

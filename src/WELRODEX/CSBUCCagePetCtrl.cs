@@ -1,4 +1,3 @@
-using CS.GSE.Codes;
 
 namespace WELRODEX
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CSWulinTW;
 
 namespace WELRODEX
 {
@@ -82,7 +81,7 @@ namespace WELRODEX
             spellFields.Remove(id);
         }
 
-        public void SummonBattleUnit(int resID, CSPoint2D bornPos, int buffID1, int BuffID2, int inheritAttrID, double inheritAttrVal, double inheritAttrRatio, CSPoint2D bornPosOffset, int spawnSkillID, int additionAttrID, double additionAttrVal, double additionAttrRatio, bool removeOnUnitDead, int limit, int summonSkillCasterID)
+        public void SummonBattleUnit(int resID, CSPoint2D bornPos, int buffID1, int BuffID2, int inheritAttrID, double inheritAttrVal, double inheritAttrRatio, CSPoint2D bornPosOffset, int spawnSkillID, int additionAttrID, double additionAttrVal, double additionAttrRatio, bool removeOnUnitDead, int limit = 0, int summonSkillCasterID = 0)
         {
             owner.EventQueue.LuaSummonBattleUnit(resID, bornPos, bornPosOffset, spawnSkillID, summonSkillCasterID, buffID1 ,BuffID2 ,removeOnUnitDead, limit, inheritAttrID, inheritAttrVal, inheritAttrRatio, additionAttrID, additionAttrVal, additionAttrRatio);
         }

@@ -1,6 +1,3 @@
-using DG.Tweening;
-using DG.Tweening.Core;
-using DG.Tweening.Plugins.Options;
 using System;
 using System.Collections.Generic;
 
@@ -8,6 +5,13 @@ namespace WELRODEX
 {
     public class CSBattleObj
     {
+        // objType 取值，同 CSConst.OBJ_TYPE_*
+        public static class BattleObjType
+        {
+            public const int BOT_UNIT = CSConst.OBJ_TYPE_BATTLEUNIT;
+            public const int BOT_TILE = CSConst.OBJ_TYPE_SPELL_FIELD;
+        }
+
         //没有找到C#的静态多态
         public int objType;
         public CSMovement Movement;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using LuaInterface;
 using WELLANO;
-using GSEG;
 
 namespace WELRODEX
 {

@@ -47,7 +47,7 @@ namespace WELRODEX
             //range
             CSPoint2D targetPosition = targetObj.GetCurPos();
             CSPoint2D casterPosition = skillInst.attacker.GetCurPos();
-            CSU1EntityRes.CSCTestConf testConf = CSU1EntityRes.CSCGameDB.GetInstance().GetTestConf();
+            CSCTestConf testConf = CSCGameDB.GetInstance().GetTestConf();
             double breakRange = skillInst.mSkillSDesc.range * (1 + testConf.default_skill_tolerant) +
                 skillInst.attacker.AttrContainer.GetVal((int)CSBUC_ATTR.CA_GROUP_UNIT_RADIUS) +
                 targetObj.AttrContainer.GetVal((int)CSBUC_ATTR.CA_GROUP_UNIT_RADIUS);
@@ -93,7 +93,7 @@ namespace WELRODEX
 
             //hp
             double distSqr = CSPoint2D.DistanceSqr(casterPosition, targetPosition);
-            CSU1EntityRes.CSCTestConf testConf = CSU1EntityRes.CSCGameDB.GetInstance().GetTestConf();
+            CSCTestConf testConf = CSCGameDB.GetInstance().GetTestConf();
             double breakRange = skillInst.mSkillSDesc.range * (1 + testConf.default_skill_tolerant) +
                 skillInst.attacker.AttrContainer.GetVal((int)CSBUC_ATTR.CA_GROUP_UNIT_RADIUS) +
                 targetObj.AttrContainer.GetVal((int)CSBUC_ATTR.CA_GROUP_UNIT_RADIUS);
@@ -192,7 +192,7 @@ namespace WELRODEX
             //range
             CSPoint2D targetPosition = targetObj.GetCurPos();
             CSPoint2D casterPosition = skillInst.attacker.GetCurPos();
-            CSU1EntityRes.CSCTestConf testConf = CSU1EntityRes.CSCGameDB.GetInstance().GetTestConf();
+            CSCTestConf testConf = CSCGameDB.GetInstance().GetTestConf();
             double breakRange = skillInst.mSkillSDesc.range * (1 + testConf.default_skill_tolerant) +
                 skillInst.attacker.AttrContainer.GetVal((int)CSBUC_ATTR.CA_GROUP_UNIT_RADIUS) +
                 targetObj.AttrContainer.GetVal((int)CSBUC_ATTR.CA_GROUP_UNIT_RADIUS);

@@ -87,7 +87,7 @@ namespace WELRODEX
         {
             int resid = target.resID;
 
-            CSU1EntityRes.CSCUnitSDesc unitRes = CSCGameDB.GetInstance().GetUnitSDesc(resid);
+            CSCUnitSDesc unitRes = CSCGameDB.GetInstance().GetUnitSDesc(resid);
             if (unitRes == null)
                 return false;
 
@@ -150,7 +150,7 @@ namespace WELRODEX
         {
             int resid = target.resID;
 
-            CSU1EntityRes.CSCUnitSDesc unitRes = CSCGameDB.GetInstance().GetUnitSDesc(resid);
+            CSCUnitSDesc unitRes = CSCGameDB.GetInstance().GetUnitSDesc(resid);
             if (unitRes == null)
                 return false;
 
@@ -222,7 +222,7 @@ namespace WELRODEX
         {
             int resid = targetUnit.resID;
             int teamIdx = targetUnit.GetTeamIdx();
-            CSU1EntityRes.CSCUnitSDesc unitRes = CSCGameDB.GetInstance().GetUnitSDesc(resid);
+            CSCUnitSDesc unitRes = CSCGameDB.GetInstance().GetUnitSDesc(resid);
             if (unitRes == null)
                 return false;
 
@@ -455,7 +455,7 @@ namespace WELRODEX
             return method(ref outputPos, ref outputDir, targetFilter,filterAnd , targetFilter2, attacker, param1,param2,param3,param4 , skillID);
         }
 
-        public static CSBattleUnit[] FindTargetBySkillWithStage(out int retTargetCount, CSU1EntityRes.CSCSkillStageDesc stageDesc, CSBattleUnit caster, CSBattleObj baseTarget, CSPoint2D basePos, CSPoint2D dir)
+        public static CSBattleUnit[] FindTargetBySkillWithStage(out int retTargetCount, CSCSkillStageDesc stageDesc, CSBattleUnit caster, CSBattleObj baseTarget, CSPoint2D basePos, CSPoint2D dir)
         {
 
             CSBattleUnit[] targets = FindTargetImpl(caster.mgr, caster , baseTarget, stageDesc.target_filter, stageDesc.target_filter_and,  stageDesc.target_count, stageDesc.range_type, stageDesc.range_param1, stageDesc.range_param2, stageDesc.range_param3, stageDesc.range_param4 , basePos, dir, out retTargetCount, false);
@@ -484,9 +484,9 @@ namespace WELRODEX
             return targets;
         }
 
-        public static CSBattleUnit[] FindTargetByBuff(out int retTargetCount , CSGameObjMgr mgr, CSU1EntityRes.CSCBuffSDesc buffSDesc, int effectIdx,CSBattleObj buffOwner, CSBattleUnit targetBase, CSPoint2D basePos) 
+        public static CSBattleUnit[] FindTargetByBuff(out int retTargetCount , CSGameObjMgr mgr, CSCBuffSDesc buffSDesc, int effectIdx,CSBattleObj buffOwner, CSBattleUnit targetBase, CSPoint2D basePos) 
         {
-            CSU1EntityRes.CSCBuffEffectDesc effectDesc = buffSDesc.effects[effectIdx];
+            CSCBuffEffectDesc effectDesc = buffSDesc.effects[effectIdx];
             if(effectDesc == null)
             {
                 retTargetCount = 0;

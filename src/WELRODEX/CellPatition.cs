@@ -24,9 +24,9 @@ namespace WELRODEX
             Marshal.FreeHGlobal(pMemAlloc);
         }
 
-        public int GetUnitInCircle(double center_x, double center_y, double radius, ref int[] output, int teamFilter, int unitFilter, int filterAnd)
+        public int GetUnitInCircle(double center_x, double center_y, double radius, ref int[] output, int teamFilter, int unitFilter, int filterFlag = 0)
         {
-            int cnt = CellDLL.CGetUnitInCircle(center_x, center_y, radius, pMemAlloc, MAX_NEIBORS, teamFilter, unitFilter, filterAnd, idx);
+            int cnt = CellDLL.CGetUnitInCircle(center_x, center_y, radius, pMemAlloc, MAX_NEIBORS, teamFilter, unitFilter, filterFlag, idx);
             Marshal.Copy(pMemAlloc, output, 0, MAX_NEIBORS);
 
             mgr.csLog.LogBtlDetail("GetUnitInCircle count ({0},{1}) {2}, {3}", center_x, center_y, radius, cnt);

@@ -5,7 +5,7 @@ namespace WELRODEX
 		public int netID;
 		public double threat;
 
-		public ThreatUnit(int netID, int threat)
+		public ThreatUnit(int netID, int threat = 0)
 		{
 			this.netID = netID;
 			this.threat = threat;
