@@ -3,7 +3,6 @@
  * capacity that can be set separately.
  */
 using UnityEngine;
-using UnityEngine.EventSystems;
 using LuaInterface;
 
 public class LuaSafePinTB
