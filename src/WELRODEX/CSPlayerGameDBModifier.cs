@@ -107,7 +107,7 @@ namespace WELRODEX
             }
 
             TypeCode typeCode;
-            double val = (double)ReflectGetDescFiled(buffSDesc[buffID],field, out typeCode);
+            double val = Convert.ToDouble(ReflectGetDescFiled(buffSDesc[buffID],field, out typeCode));
             double newVal = val * (1 + valPer / 10000) + valAbs;
             if (valPut > 0)
             {
@@ -153,7 +153,7 @@ namespace WELRODEX
                 return;
 
             TypeCode typeCode;
-            double val = (double)ReflectGetDescFiled(ef, "param" + effectParamIdx, out typeCode);
+            double val = Convert.ToDouble(ReflectGetDescFiled(ef, "param" + effectParamIdx, out typeCode));
             int newVal = (int)Math.Ceiling(val * (1 + valPer / 10000) + valAbs);
             ReflectSetDescFiled(ef, newVal, "param" + effectParamIdx.ToString());
         }
@@ -197,7 +197,7 @@ namespace WELRODEX
             }
 
             TypeCode typeCode;
-            double val = (double)ReflectGetDescFiled(summonUnitSDesc[id], field, out typeCode);
+            double val = Convert.ToDouble(ReflectGetDescFiled(summonUnitSDesc[id], field, out typeCode));
             double newVal = val * (1 + valPer / 10000) + valAbs;
 
             if (typeCode != TypeCode.Double)
