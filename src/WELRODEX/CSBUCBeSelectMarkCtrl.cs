@@ -8,7 +8,7 @@ namespace WELRODEX
 		private const double AUTO_REMOVE_MARK_TICK = 1.0;
 		private double mAutoRemoveMarkTimer = 0.0;
 
-		public void Update(double deltaTime)
+		internal override void Update(double deltaTime)
 		{
 			mAutoRemoveMarkTimer += deltaTime;
 			if(mAutoRemoveMarkTimer > AUTO_REMOVE_MARK_TICK)

@@ -13,6 +13,7 @@ namespace WELRODEX
         public void PinLuaMessageQueue()
         {
             mMessageQueue = new LuaSafePinTB(100000, 1);
+            maxCount = 100000;
             eventIdx = 1;
         }
 

@@ -357,7 +357,7 @@ namespace WELRODEX
                 //! 基于个人碰撞大小之前，从配置读取的8是个人碰撞大小，两个个人碰撞大小的圆的重合较小的矩形的对角线长
                 //! 我们需要算的是矩形边长, 半径/对角线 
                 CSBattleUnit controlObj = owner as CSBattleUnit;
-                blockSize =  (int)(controlObj.GetDouble(CSAttributeEnum.UNIT_RADIUS) * 2 / SQR2);
+                blockSize =  (int)(controlObj.GetDouble(CSConst.CS_PRO_RADIUS) * 2 / SQR2);
             }
 
         }
@@ -445,7 +445,7 @@ namespace WELRODEX
 				if (maxSpeed <= 0) maxSpeed = maxAcceleration * 100;
 				float separationWeight = (float)owner.LuaData.GetUnitAttr(CSAttributeEnum.UNIT_SEPARATION);
 				pos = new CSPoint2D(x, z);
-				crowdIndex = owner.mgr.navigation.AddCrowdAgent(x, baseHeight, z, PointRadius, PointRadius * 2, maxSpeed, maxAcceleration, PointRadius * 30, PointRadius * 5);
+				crowdIndex = owner.mgr.navigation.AddCrowdAgent(x, baseHeight, z, PointRadius, PointRadius * 2, maxAcceleration, maxSpeed, PointRadius * 30, PointRadius * 5);
 				if (ownerAsBattleUnit.IsHeroUnit())
 				{
 					owner.mgr.navigation.SetCrowdAgentUpdateFlag(crowdIndex, UpdateFlags.OBSTACLE_AVOIDANCE | UpdateFlags.SEPARATION);
