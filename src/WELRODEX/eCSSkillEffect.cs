@@ -137,10 +137,11 @@ namespace WELRODEX
         public const int SelectTargetForAttackerSkillHitPoint = CSGSU2.SELECTTARGET_SET_POINT;
     }
 
-    // 技能范围类型，同 CSGSU2.SKILLRANGE_*
+    // 技能范围类型，同 CSGSU2.SKILLRANGE_*；SKILLRANGE_OBJ 落在 FindTargetImpl 的 default（只打目标本身），
+    // SRT_FIRST 没有对应的 SKILLRANGE_*，取表外的值
     public static class SKILL_RANGE_TYPE
     {
-        public const int SRT_FIRST = CSGSU2.SKILLRANGE_OBJ;
+        public const int SRT_FIRST = CSGSU2.SKILLRANGE_OBJ_2D + 1;
         public const int SRT_CIRCLE = CSGSU2.SKILLRANGE_CIRCLE;
         public const int SRT_RECT = CSGSU2.SKILLRANGE_RECT;
         public const int SRT_SECTOR = CSGSU2.SKILLRANGE_SECTOR;

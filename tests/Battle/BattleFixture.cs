@@ -63,6 +63,31 @@ namespace Game.Tests.Battle
             CSCGameDB.GetInstance().AddUnitAttrDesc(resID, attr);
         }
 
+        // A one-stage skill whose stage (id skillID * 100 + 1) applies the given effect to the target.
+        public static void AddSkillDesc(int skillID, double range, double cooldown, int triggerEvent, int effectType, params int[] effectParams)
+        {
+            CSCSkillSDesc skill = new CSCSkillSDesc();
+            skill.id = skillID;
+            skill.range = range;
+            skill.cooldown = cooldown;
+            skill.trigger_event = triggerEvent;
+            skill.target_filter = 128 | 4;
+            CSCGameDB.GetInstance().AddSkillSDesc(skillID, skill);
+            CSCSkillStageDesc stage = new CSCSkillStageDesc();
+            stage.id = skillID * 100 + 1;
+            stage.hit_count = 1;
+            stage.target_filter = 128 | 4;
+            stage.effect_type = effectType;
+            int[] p = new int[8];
+            effectParams.CopyTo(p, 0);
+            stage.effect_param1 = p[0];
+            stage.effect_param2 = p[1];
+            stage.effect_param3 = p[2];
+            stage.effect_param4 = p[3];
+            stage.armor_eff_mods = new CSArmorEffectMod[0];
+            CSCGameDB.GetInstance().AddSkillStageDesc(stage.id, stage);
+        }
+
         // Adds, pins and bears a unit with the given attributes (* ids).
         public CSBattleUnit AddUnit(int netID, int resID, int team, double x, double y, Dictionary<int, double> attrs = null)
         {
@@ -76,6 +101,8 @@ namespace Game.Tests.Battle
             p.skillRange = 2;
             p.visionRange = 20;
             p.playerIdx = 1;
+            p.targetTeamFilter = team % 2 + 1;     // the other team
+            p.targetFilter = 4 | 8;                 // units and buildings
             CSBattleUnit u = mgr.AddUnit(p);
             lua.DoString("PinUnit(" + netID + ")");
             SetAttr(netID, TEAM_IDX, team);

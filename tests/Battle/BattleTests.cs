@@ -34,5 +34,28 @@ namespace Game.Tests.Battle
                 Assert.Equal(1, f.mgr.GetUnitCount());
             }
         }
+    
+
+        [Fact]
+        public void B5_DamageSkillInRangeLowersHpAndRaisesUnitDeadAtZero()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                // skill 1000: fired at the current target (trigger 11), stage effect 1 = damage, 100% of attack
+                BattleFixture.AddSkillDesc(1000, 3, 1, 11, 1, 10000);
+                BattleFixture.AddUnitDesc(100, 0.5, 1000);
+                BattleFixture.AddUnitDesc(200, 0.5);
+                f.AddUnit(1, 100, 1, 0, 0, new Dictionary<int, double> { { BattleFixture.ATK, 30 } });
+                f.AddUnit(2, 200, 2, 2, 0, new Dictionary<int, double> { { BattleFixture.HP, 50 }, { BattleFixture.HP_MAX, 50 }, { BattleFixture.DEF, 10 } });
+
+                f.Tick(1.0 / 15, 3);
+                Assert.Equal(30, f.Attr(2, BattleFixture.HP));
+                Assert.Equal(0, f.EventCount(2, 987858));
+
+                f.Tick(1.0 / 15, 45);
+                Assert.Equal(0, f.Attr(2, BattleFixture.HP));
+                Assert.Equal(1, f.EventCount(2, 987858));
+            }
+        }
     }
 }
