@@ -57,5 +57,75 @@ namespace Game.Tests.Battle
                 Assert.Equal(1, f.EventCount(2, 987858));
             }
         }
+    
+
+        static void AddBuffDesc(int buffID, double durationMs, int maxLayer, int effectType, int trigger, params int[] effectParams)
+        {
+            CSCBuffSDesc buff = new CSCBuffSDesc();
+            buff.id = buffID;
+            buff.duration = durationMs;
+            buff.max_layer = maxLayer;
+            buff.target_base = 2;
+            buff.InitArr(1, 0);
+            CSCBuffEffectDesc e = new CSCBuffEffectDesc();
+            e.type = effectType;
+            e.trigger = trigger;
+            int[] p = new int[4];
+            effectParams.CopyTo(p, 0);
+            e.param1 = p[0];
+            e.param2 = p[1];
+            buff.effects[0] = e;
+            CSCGameDB.GetInstance().AddBuffSDesc(buffID, buff);
+        }
+
+        [Fact]
+        public void B6_BuffStacksLayersChangesAttributeAndExpires()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                // buff 500: 1 s, up to 2 layers, on add (trigger 0) effect 2 adds 5 move speed a layer
+                AddBuffDesc(500, 1000, 2, 2, 0, BattleFixture.MSPD, 5);
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit u = f.AddUnit(1, 100, 1, 0, 0, Speed(10));
+
+                u.BuffCtrl.AddBuff(500, 0, u, 1, 0, 1);
+                u.BuffCtrl.AddBuff(500, 0, u, 1, 0, 1);
+                u.BuffCtrl.AddBuff(500, 0, u, 1, 0, 1);
+                Assert.Equal(2, u.BuffCtrl.GetBuffLayer(500));
+                Assert.Equal(20, f.Attr(1, BattleFixture.MSPD));
+                // the current-buff table Lua reads: count, then buff id and layer
+                Assert.Equal(new object[] { 1.0, 500.0, 2.0 }, f.lua.DoString("local b = U[1][6] return b[1], b[2], b[3]"));
+
+                f.Tick(1.0 / 15, 16);
+                Assert.False(u.BuffCtrl.HasBuff(500));
+                Assert.Equal(10, f.Attr(1, BattleFixture.MSPD));
+                Assert.Equal(0.0, f.lua.DoString("return U[1][6][1]")[0]);
+            }
+        }
+    
+
+        [Fact]
+        public void B4_TargetIsNearestEnemyThatPassesTheTeamAndUnitFilters()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                BattleFixture.AddUnitDesc(100, 0.5);
+                BattleFixture.AddUnitDesc(300, 0.5);
+                CSCGameDB.GetInstance().GetUnitSDesc(300).unit_type = 1;     // not a soldier: a building in the grid
+                CSBattleUnit a = f.AddUnit(1, 100, 1, 0, 0);
+                a.SetTargetFilter(4);                                            // units only
+                f.AddUnit(2, 100, 1, 1, 0);                                      // ally, nearest
+                f.AddUnit(3, 300, 2, 2, 0);                                      // enemy building
+                f.AddUnit(4, 100, 2, 3, 0);
+                f.AddUnit(5, 100, 2, 5, 0);
+
+                f.Tick(1.0 / 15, 1);
+                Assert.Equal(4, a.GetCurTarget().netID);
+
+                f.mgr.RemoveUnit(4);
+                f.Tick(1.0 / 15, 30);
+                Assert.Equal(5, a.GetCurTarget().netID);
+            }
+        }
     }
 }
