@@ -3,9 +3,9 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
-using U1;
 using WELLANO;
 using UnityEngine;
+using Debug = UnityEngine.Debug;
 using System.Collections;
 
 
