@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using WELLANO.Scripts.Uitls;
 
 public class BattleCameraController : GSEMonoBehaviour
 {

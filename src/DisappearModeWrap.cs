@@ -24,7 +24,7 @@ public class DisappearModeWrap
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	static int GetNone(System.IntPtr L)
 	{
-		LuaScriptMgr.Push(L, DisappearMode.None);
+		LuaScriptMgr.Push(L, DisappearMode.DirectlyHide);
 		return 1;
 	}
 

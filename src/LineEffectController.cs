@@ -1,6 +1,4 @@
 using DG.Tweening;
-using MobaGame.Config.Game;
-using MobaGame.GSEUtils;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

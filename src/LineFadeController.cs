@@ -1,4 +1,3 @@
-using MobaGame.GSEUtils;
 using UnityEngine;
 
 public class LineFadeController : GSEMonoBehaviour {

@@ -1,4 +1,3 @@
-using U1;
 using UnityEngine;
 internal class MainCameraTransformUtilMgr : U1MonoSingleton<MainCameraTransformUtilMgr>
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using BlendMode = StandardShaderController.BlendMode;
 
 public class MaterialController : MonoBehaviour, IMaterialPropertyController
 {

@@ -8,9 +8,8 @@
  */
 using System;
 using UnityEngine;
-using CarSurvival;
 
-public class OrbitFlyController : Lua.GSEMonoBehaviour, IBGCUDroneController
+public class OrbitFlyController : GSEMonoBehaviour, IBGCUDroneController
 {
     public Transform root;
     public Transform center;
@@ -311,17 +310,17 @@ public class OrbitFlyController : Lua.GSEMonoBehaviour, IBGCUDroneController
         {
             if (csbuTarget == null)
             {
-                WELLANO.GSELog.LogInfo("target and csbutarget null");
+                GSELog.LogInfo("target and csbutarget null");
                 return;
             }
 
             var curPos = csbuTarget.GetCurPos();
             // The unit's 2D position maps x to world x and y to world z. The height is then taken
             // from the terrain.
-            endPos = new Vector3(curPos.x, 0f, curPos.y);
-            endPos.y = CarSurvival.LuaUtil.TerrainSampleHeight(endPos);
+            endPos = new Vector3((float)curPos.x, 0f, (float)curPos.y);
+            endPos.y = LuaUtil.TerrainSampleHeight(endPos);
             // 血条位置
-            CSDataTable.CSCUnitCDesc ud = CSCGameDB.GetInstance().GetUnitCDesc(csbuTarget.resID);
+            CSCUnitCDesc ud = CSCGameDB.GetInstance().GetUnitCDesc(csbuTarget.resID);
             if (ud != null)
             {
                 // Raising the point by fly height and half the unit height aims at its middle.

@@ -481,14 +481,14 @@ public class UIEffectPlayController : MonoBehaviour
             // GSSimpleParticleSystem components get the same division, but only when their size
             // scale mode is Hierarchy.
             GSSimpleParticleSystem component = efxObj.GetComponent<GSSimpleParticleSystem>();
-            if (component != null && component.size.scaleMode == GSSimpleParticleSystem.eScaleMode.Hierarchy)
+            if (component != null && component.size.scaleMode == GSSimpleParticleSystem.ParticleSizeMode.Hierarchy)
             {
                 component.startSize = component.startSize / Mathf.Abs(parentScale) / Mathf.Abs(efxObj.transform.localScale.x);
             }
             GSSimpleParticleSystem[] components = efxObj.GetComponentsInChildren<GSSimpleParticleSystem>();
             for (int i = 0; i < components.Length; i++)
             {
-                if (components[i].size.scaleMode == GSSimpleParticleSystem.eScaleMode.Hierarchy)
+                if (components[i].size.scaleMode == GSSimpleParticleSystem.ParticleSizeMode.Hierarchy)
                 {
                     components[i].startSize = components[i].startSize / Mathf.Abs(parentScale) / Mathf.Abs(efxObj.transform.localScale.x);
                 }

@@ -1,0 +1,12 @@
+// RedirectParticleDirection 的状态
+public enum RPDState
+{
+    InActive,
+    Active,
+    WillDisappear,
+    Disappearing,
+    Disappeared,
+    WillDie,
+    Dying,
+    Dead
+}
