@@ -1,0 +1,44 @@
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.Effects
+{
+    // E5: the CPU particle system builds one quad per live particle and stops after duration plus lifetime.
+    [Collection("player")]
+    public class SimpleParticleTests
+    {
+        static int LiveQuads(Mesh mesh)
+        {
+            int[] tris = mesh.triangles;
+            int live = 0;
+            for (int i = 0; i < tris.Length / 6; i++)
+                if (tris[i * 6 + 1] != 0 || tris[i * 6 + 2] != 0) live++;
+            return live;
+        }
+
+        [Fact]
+        public void NonLoopingSystemEmitsQuadsThenStops()
+        {
+            HeadlessPlayer.Reset();
+            new GameObject("camera").AddComponent<Camera>();
+            var go = new GameObject("efx");
+            var ps = go.AddComponent<GSSimpleParticleSystem>();
+            ps.loop = false;
+            ps.duration = 0.5f;
+            ps.startLifetime = 0.3f;
+            ps.emit.rate = 20f;
+            ps.Refresh();
+
+            HeadlessPlayer.Run(0.3f);
+            Mesh mesh = go.GetComponent<MeshFilter>().mesh;
+            int live = LiveQuads(mesh);
+            Assert.InRange(live, 2, 6);
+            Assert.Equal(mesh.triangles.Length / 6 * 4, mesh.vertices.Length);
+            Assert.True(ps.IsEmit());
+
+            HeadlessPlayer.Run(0.7f);
+            Assert.False(ps.IsEmit());
+            Assert.Equal(0, LiveQuads(mesh));
+        }
+    }
+}
