@@ -1,0 +1,43 @@
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.Effects
+{
+    // E7: a model fades in through its property block and gets its opaque materials back at the end.
+    [Collection("player")]
+    public class FadeInTests
+    {
+        [Fact]
+        public void ColorFadeRaisesAlphaThenRestoresOpaqueMaterials()
+        {
+            HeadlessPlayer.Reset();
+            ShaderConst.Init();
+            var model = new GameObject("model");
+            var renderer = model.AddComponent<MeshRenderer>();
+            var mat = new Material(Shader.Find("U1/Obj/Standard"));
+            mat.SetOverrideTag("RenderType", "Opaque");
+            mat.SetColor("_Color", new Color(1f, 0f, 0f, 1f));
+            renderer.sharedMaterial = mat;
+
+            var fade = model.AddComponent<ColorFadeInComponent>();
+            Material used = renderer.sharedMaterials[0];
+            Assert.Equal("Transparent", used.GetTag("RenderType", false));
+            Assert.True(used.IsKeywordEnabled("_ALPHABLEND_ON"));
+            fade.EnableMaterial();
+
+            var block = new MaterialPropertyBlock();
+            HeadlessPlayer.Run(0.5f);
+            renderer.GetPropertyBlock(block);
+            Color half = block.GetColor("_Color");
+            Assert.InRange(half.a, 0.4f, 0.6f);
+            Assert.Equal(1f, half.r, 3);
+            Assert.Equal(0f, half.g, 3);
+            Assert.True(fade.IsRunning());
+
+            HeadlessPlayer.Run(0.7f);
+            Assert.False(fade.IsRunning());
+            Assert.Equal("", used.GetTag("RenderType", false));
+            Assert.False(used.IsKeywordEnabled("_ALPHABLEND_ON"));
+        }
+    }
+}
