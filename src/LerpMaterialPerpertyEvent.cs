@@ -75,7 +75,7 @@ public class LerpMaterialPerpertyEvent : BaseMaterialPropertyEvent
                 startValue = endValue;
                 endValue = temp;
                 duration = oriDuration;
-                oriDuration = -1f;
+                type = 1;
             }
         }
 
