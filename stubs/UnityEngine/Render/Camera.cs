@@ -12,7 +12,7 @@ namespace UnityEngine
     {
         float? m_Aspect;
         Matrix4x4? m_Projection, m_WorldToCamera;
-        readonly Dictionary<CameraEvent, List<CommandBuffer>> m_Buffers = new Dictionary<CameraEvent, List<CommandBuffer>>();
+        List<KeyValuePair<CameraEvent, CommandBuffer>> m_Buffers = new List<KeyValuePair<CameraEvent, CommandBuffer>>();  // a list: Instantiate gives a copy its own
 
         public static Camera main
         {
@@ -20,7 +20,6 @@ namespace UnityEngine
         }
         public static Camera current { get; internal set; }
         public static Camera[] allCameras { get { return System.Array.ConvertAll(FindObjectsOfType(typeof(Camera)), o => (Camera)o); } }
-        public static int allCamerasCount { get { return allCameras.Length; } }
 
         public float fieldOfView { get; set; } = 60f;
         public bool orthographic { get; set; }
@@ -29,7 +28,6 @@ namespace UnityEngine
         public float farClipPlane { get; set; } = 1000f;
         public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
-        public int eventMask { get; set; } = -1;
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
         public DepthTextureMode depthTextureMode { get; set; }
@@ -37,8 +35,6 @@ namespace UnityEngine
         public bool allowHDR { get; set; }
         public bool allowMSAA { get; set; } = true;
         public bool useOcclusionCulling { get; set; } = true;
-        public float[] layerCullDistances { get; set; } = new float[32];
-        public bool layerCullSpherical { get; set; }
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
         public Rect pixelRect
         {
@@ -52,7 +48,6 @@ namespace UnityEngine
         public int pixelWidth { get { return (int)pixelRect.width; } }
         public int pixelHeight { get { return (int)pixelRect.height; } }
         public float aspect { get { return m_Aspect ?? (pixelHeight > 0 ? (float)pixelWidth / pixelHeight : 1f); } set { m_Aspect = value; } }
-        public void ResetAspect() { m_Aspect = null; }
 
         public Matrix4x4 projectionMatrix
         {
@@ -109,21 +104,41 @@ namespace UnityEngine
         }
         public Ray ScreenPointToRay(Vector3 position) { return ViewportPointToRay(ScreenToViewportPoint(position)); }
 
-        public void Render() { }
-        public void RenderWithShader(Shader shader, string replacementTag) { }
-        public Shader replacementShader { get; private set; }
-        public void SetReplacementShader(Shader shader, string replacementTag) { replacementShader = shader; }
-        public void ResetReplacementShader() { replacementShader = null; }
-
-        public void AddCommandBuffer(CameraEvent evt, CommandBuffer buffer)
+        RenderTexture m_Source;
+        /// <summary>Draws nothing; runs the camera's scripts' render messages as Unity does around a render.</summary>
+        public void Render()
         {
-            if (!m_Buffers.TryGetValue(evt, out var l)) m_Buffers[evt] = l = new List<CommandBuffer>();
-            l.Add(buffer);
+            current = this;
+            m_Source = m_Source ?? new RenderTexture(pixelWidth, pixelHeight, 24);
+            foreach (var b in GetComponents<MonoBehaviour>())
+            {
+                if (!b.isActiveAndEnabled) continue;
+                HeadlessPlayer.CallMessage(b, "OnPreRender", null);
+                var m = b.GetType().GetMethod("OnRenderImage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+                if (m != null)
+                    try { m.Invoke(b, new object[] { m_Source, targetTexture }); }
+                    catch (System.Reflection.TargetInvocationException e) { Debug.LogException(e.InnerException ?? e, b); }
+                HeadlessPlayer.CallMessage(b, "OnPostRender", null);
+            }
+            current = null;
         }
-        public void RemoveCommandBuffer(CameraEvent evt, CommandBuffer buffer) { if (m_Buffers.TryGetValue(evt, out var l)) l.Remove(buffer); }
-        public void RemoveCommandBuffers(CameraEvent evt) { m_Buffers.Remove(evt); }
+        // Each frame, after the scripts' updates, the enabled cameras render in depth order.
+#pragma warning disable CA2255 // the stand-in hooks itself in when the engine assembly loads
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void HookFrame()
+        {
+            HeadlessPlayer.onFrameEnd += () =>
+            {
+                var cams = allCameras;
+                System.Array.Sort(cams, (a, b) => a.depth.CompareTo(b.depth));
+                foreach (var c in cams) if (c) c.Render();
+            };
+        }
+#pragma warning restore CA2255
+        public void RenderWithShader(Shader shader, string replacementTag) { }
+
+        public void AddCommandBuffer(CameraEvent evt, CommandBuffer buffer) { m_Buffers.Add(new KeyValuePair<CameraEvent, CommandBuffer>(evt, buffer)); }
         public void RemoveAllCommandBuffers() { m_Buffers.Clear(); }
-        public CommandBuffer[] GetCommandBuffers(CameraEvent evt) { return m_Buffers.TryGetValue(evt, out var l) ? l.ToArray() : new CommandBuffer[0]; }
-        public int commandBufferCount { get { int n = 0; foreach (var l in m_Buffers.Values) n += l.Count; return n; } }
+        public CommandBuffer[] GetCommandBuffers(CameraEvent evt) { return m_Buffers.FindAll(b => b.Key == evt).ConvertAll(b => b.Value).ToArray(); }
     }
 }

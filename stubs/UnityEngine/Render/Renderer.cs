@@ -51,7 +51,6 @@ namespace UnityEngine
             return m_Materials[i];
         }
 
-        public bool HasPropertyBlock() { return m_Block != null && !m_Block.isEmpty; }
         public void SetPropertyBlock(MaterialPropertyBlock properties)
         {
             if (properties == null) { m_Block = null; return; }
@@ -78,21 +77,18 @@ namespace UnityEngine
         internal static Bounds WorldBounds(Bounds local, Transform t)
         {
             var m = t.localToWorldMatrix;
-            var b = new Bounds(m.MultiplyPoint3x4(local.center), Vector3.zero);
             var e = local.extents;
+            var corners = new Vector3[8];
             for (int i = 0; i < 8; i++)
-                b.Encapsulate(m.MultiplyPoint3x4(local.center + new Vector3((i & 1) == 0 ? -e.x : e.x, (i & 2) == 0 ? -e.y : e.y, (i & 4) == 0 ? -e.z : e.z)));
-            return b;
+                corners[i] = m.MultiplyPoint3x4(local.center + new Vector3((i & 1) == 0 ? -e.x : e.x, (i & 2) == 0 ? -e.y : e.y, (i & 4) == 0 ? -e.z : e.z));
+            return Mesh.Enclose(corners);
         }
     }
 
     public class SkinnedMeshRenderer : Renderer
     {
         public Mesh sharedMesh { get; set; }
-        public Transform rootBone { get; set; }
         public Transform[] bones { get; set; } = new Transform[0];
-        public Bounds localBounds { get; set; }
         public override Bounds bounds { get { return sharedMesh != null ? MeshRenderer.WorldBounds(sharedMesh.bounds, transform) : base.bounds; } }
-        public void BakeMesh(Mesh mesh) { if (sharedMesh != null) mesh.CopyFrom(sharedMesh); }
     }
 }
