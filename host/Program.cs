@@ -24,6 +24,19 @@ public static class Program
         int errors = 0;
         Application.logMessageReceived += (msg, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors++; };
 
+        // The rest of the main scene that the start looks up: the UI root with its camera and debug label
+        // (U1SceneObjs, UIResUpdate, FPSPrinter); the prefabs and word tables ship in the output's Resources.
+        Resources.rootPath = System.IO.Path.Combine(AppContext.BaseDirectory, "Resources");
+        var uiRoot = new GameObject("u1_uiroot");
+        var uiCamera = new GameObject("uiCamera");
+        uiCamera.AddComponent<Camera>();
+        uiCamera.transform.SetParent(uiRoot.transform);
+        var dbgInfo = new GameObject("ui_dbginfo");
+        dbgInfo.transform.SetParent(uiRoot.transform);
+        var fpsLabel = new GameObject("txt_fps");
+        fpsLabel.AddComponent<UnityEngine.UI.Text>();
+        fpsLabel.transform.SetParent(dbgInfo.transform);
+
         var main = new GameObject("u1main");
         var start = typeof(FSMInst).Assembly.GetType("U1Main");
         if (start != null) main.AddComponent(start);

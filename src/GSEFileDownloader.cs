@@ -193,11 +193,7 @@ public class GSEFileDownloader
         }
 
         fd.mState = fd.mainErrorCode == 0 ? State.Done : State.Error;
-        if (fd.mainErrorCode != 0)
-        {
-            GSELogBase.LogErr("GSEFileDownloader " + fd.mUrl + " error " + fd.mainErrorCode + "/" + fd.subErrorCode + " " + fd.errorMsg);
-        }
-        else if (fd.OnDownloadEndRecord != null)
+        if (fd.mainErrorCode == 0 && fd.OnDownloadEndRecord != null)
         {
             fd.OnDownloadEndRecord();
         }
