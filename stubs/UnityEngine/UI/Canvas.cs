@@ -27,7 +27,6 @@ namespace UnityEngine
         public int sortingOrder { get; set; }
         public int sortingLayerID { get; set; }
         public string sortingLayerName { get; set; } = "Default";
-        public bool pixelPerfect { get; set; }
         public float referencePixelsPerUnit { get; set; } = 100f;
         float m_ScaleFactor = 1f;
         public float scaleFactor { get { return m_ScaleFactor; } set { m_ScaleFactor = value > 0 ? value : m_ScaleFactor; } }
@@ -41,7 +40,6 @@ namespace UnityEngine
                 return root;
             }
         }
-        public Rect pixelRect { get { return new Rect(0, 0, Screen.width, Screen.height); } }
 
         /// <summary>Lays the root canvases out on the screen, runs the layout, clipping and graphic rebuilds, then raises willRenderCanvases.</summary>
         public static void ForceUpdateCanvases()
@@ -104,8 +102,6 @@ namespace UnityEngine
         Material m_Material;
 
         public bool cull { get; set; }
-        public bool cullTransparentMesh { get; set; }
-        public bool hasMoved { get { return false; } }
         public int materialCount { get; set; }
         public int absoluteDepth { get; internal set; }
         public Rect clipRect { get; private set; }
@@ -114,7 +110,6 @@ namespace UnityEngine
         public void SetColor(Color color) { m_Color = color; }
         public Color GetColor() { return m_Color; }
         public void SetAlpha(float alpha) { m_Color.a = alpha; }
-        public float GetAlpha() { return m_Color.a; }
         public void SetMaterial(Material material, int index) { m_Material = material; materialCount = Mathf.Max(materialCount, index + 1); }
         public void SetMaterial(Material material, Texture texture) { m_Material = material; materialCount = 1; }
         public Material GetMaterial() { return m_Material; }

@@ -18,7 +18,6 @@ namespace UnityEngine
         public int advance;
         public int glyphWidth;
         public int glyphHeight;
-        public int bearing;
         public int minX;
         public int maxX;
         public int minY;
@@ -41,17 +40,13 @@ namespace UnityEngine
         public string[] fontNames { get; set; }
         public bool dynamic { get; private set; }
         public int fontSize { get; private set; } = 16;
-        public int lineHeight { get { return Mathf.CeilToInt(fontSize * 1.15f); } }
-        public int ascent { get { return (int)Math.Round(fontSize * 0.8f); } }
 
         public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return CreateDynamicFontFromOSFont(new[] { fontname }, size); }
         public static Font CreateDynamicFontFromOSFont(string[] fontnames, int size)
         {
             return new Font(fontnames != null && fontnames.Length > 0 ? fontnames[0] : "") { fontNames = fontnames, dynamic = true, fontSize = size };
         }
-        public static string[] GetOSInstalledFontNames() { return new[] { "Arial" }; }
 
-        public bool HasCharacter(char c) { return true; }
         public void RequestCharactersInTexture(string characters) { RequestCharactersInTexture(characters, 0, FontStyle.Normal); }
         public void RequestCharactersInTexture(string characters, int size) { RequestCharactersInTexture(characters, size, FontStyle.Normal); }
         public void RequestCharactersInTexture(string characters, int size, FontStyle style)
@@ -79,7 +74,6 @@ namespace UnityEngine
                 uvBottomLeft = new Vector2(u, v), uvBottomRight = new Vector2(u + d, v), uvTopRight = new Vector2(u + d, v + d), uvTopLeft = new Vector2(u, v + d),
             };
         }
-        internal static void RaiseTextureRebuilt(Font f) { textureRebuilt?.Invoke(f); }
     }
 
     /// <summary>3D text: keeps what it is given.</summary>

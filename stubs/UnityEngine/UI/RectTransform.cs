@@ -105,7 +105,6 @@ namespace UnityEngine
             GetLocalCorners(fourCornersArray);
             for (int i = 0; i < 4; i++) fourCornersArray[i] = TransformPoint(fourCornersArray[i]);
         }
-        public void ForceUpdateRectTransforms() { }
 
         // Applies a change of size, anchors or pivot, keeping the anchored positions below, and tells the UI components
         // whose rect changed size.

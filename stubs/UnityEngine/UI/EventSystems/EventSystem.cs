@@ -15,10 +15,6 @@ namespace UnityEngine.EventSystems
             set { int i = s_Systems.IndexOf(value); if (i > 0) { s_Systems.RemoveAt(i); s_Systems.Insert(0, value); } }
         }
 
-        public bool sendNavigationEvents = true;
-        public int pixelDragThreshold = 10;
-        public GameObject firstSelectedGameObject;
-        public BaseInputModule currentInputModule { get { return GetComponent<BaseInputModule>(); } }
         public GameObject currentSelectedGameObject { get { return m_CurrentSelected; } }
         public bool alreadySelecting { get; private set; }
 
@@ -52,20 +48,9 @@ namespace UnityEngine.EventSystems
             });
         }
 
-        public bool IsPointerOverGameObject() { return IsPointerOverGameObject(-1); }
-        public bool IsPointerOverGameObject(int pointerId)
-        {
-            var data = new PointerEventData(this) { pointerId = pointerId, position = Input.mousePosition };
-            var results = new List<RaycastResult>();
-            RaycastAll(data, results);
-            return results.Count > 0;
-        }
-
         protected override void OnEnable() { base.OnEnable(); s_Systems.Add(this); }
         protected override void OnDisable() { s_Systems.Remove(this); base.OnDisable(); }
     }
-
-    public abstract class BaseInputModule : UIBehaviour { }
 
     public abstract class BaseRaycaster : UIBehaviour
     {

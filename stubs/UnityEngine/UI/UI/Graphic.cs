@@ -146,7 +146,6 @@ namespace UnityEngine.UI
             m_ColorTween = ColorTween(cr, start, targetColor, duration, ignoreTimeScale);
             StartCoroutine(m_ColorTween);
         }
-        public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { CrossFadeColor(new Color(1f, 1f, 1f, alpha), duration, ignoreTimeScale, true, false); }
         IEnumerator ColorTween(CanvasRenderer cr, Color from, Color to, float duration, bool ignoreTimeScale)
         {
             float elapsed = 0f;

@@ -8,8 +8,6 @@ namespace UnityEngine.UI
     [RequireComponent(typeof(Canvas))]
     public class GraphicRaycaster : BaseRaycaster
     {
-        public bool ignoreReversedGraphics = true;
-
         Canvas canvas { get { return GetComponent<Canvas>(); } }
         public override int sortOrderPriority { get { return canvas != null && canvas.renderMode == RenderMode.ScreenSpaceOverlay ? canvas.sortingOrder : base.sortOrderPriority; } }
         public override int renderOrderPriority { get { return canvas != null && canvas.renderMode == RenderMode.ScreenSpaceOverlay ? canvas.rootCanvas.sortingOrder : base.renderOrderPriority; } }
@@ -38,7 +36,7 @@ namespace UnityEngine.UI
                 resultAppendList.Add(new RaycastResult
                 {
                     gameObject = g.gameObject, module = this, distance = 0, index = resultAppendList.Count, depth = i,
-                    sortingLayer = c.sortingLayerID, sortingOrder = c.sortingOrder, screenPosition = eventData.position,
+                    sortingOrder = c.sortingOrder,
                 });
             }
         }

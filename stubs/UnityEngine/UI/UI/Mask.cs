@@ -8,13 +8,10 @@ namespace UnityEngine.UI
     [RequireComponent(typeof(RectTransform))]
     public class Mask : UIBehaviour, ICanvasRaycastFilter, IMaterialModifier
     {
-        [SerializeField] bool m_ShowMaskGraphic = true;
         Graphic m_Graphic;
 
         public RectTransform rectTransform { get { return transform as RectTransform; } }
-        public bool showMaskGraphic { get { return m_ShowMaskGraphic; } set { m_ShowMaskGraphic = value; if (graphic != null) graphic.SetMaterialDirty(); } }
         public Graphic graphic { get { return m_Graphic != null ? m_Graphic : (m_Graphic = GetComponent<Graphic>()); } }
-        public virtual bool MaskEnabled() { return IsActive() && graphic != null; }
 
         protected override void OnEnable() { base.OnEnable(); NotifyChildren(); }
         protected override void OnDisable() { base.OnDisable(); NotifyChildren(); }

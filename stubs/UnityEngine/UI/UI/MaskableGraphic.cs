@@ -18,15 +18,11 @@ namespace UnityEngine.UI
 
     public abstract class MaskableGraphic : Graphic, IClippable, IMaskable, IMaterialModifier
     {
-        [Serializable] public class CullStateChangedEvent : UnityEvent<bool> { }
-
         [SerializeField] bool m_Maskable = true;
-        [SerializeField] CullStateChangedEvent m_OnCullStateChanged = new CullStateChangedEvent();
         [NonSerialized] protected bool m_ShouldRecalculateStencil = true;
         [NonSerialized] protected Material m_MaskMaterial;
         [NonSerialized] RectMask2D m_ParentMask;
 
-        public CullStateChangedEvent onCullStateChanged { get { return m_OnCullStateChanged; } set { m_OnCullStateChanged = value; } }
         public bool maskable { get { return m_Maskable; } set { if (value == m_Maskable) return; m_Maskable = value; m_ShouldRecalculateStencil = true; SetMaterialDirty(); } }
 
         public virtual Material GetModifiedMaterial(Material baseMaterial) { return baseMaterial; }
@@ -38,7 +34,6 @@ namespace UnityEngine.UI
             var cr = canvasRenderer;
             if (cr == null || cr.cull == cull) return;
             cr.cull = cull;
-            m_OnCullStateChanged.Invoke(cull);
             SetVerticesDirty();
         }
         public virtual void SetClipRect(Rect clipRect, bool validRect)

@@ -9,18 +9,10 @@ namespace UnityEngine.UI
 {
     public class Selectable : UIBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler, ISelectHandler, IDeselectHandler
     {
-        public enum Transition { None = 0, ColorTint = 1, SpriteSwap = 2, Animation = 3 }
-
         static readonly List<Selectable> s_List = new List<Selectable>();
         public static List<Selectable> allSelectables { get { return s_List; } }
 
         [SerializeField] bool m_Interactable = true;
-        [SerializeField] Graphic m_TargetGraphic;
-        [SerializeField] Transition m_Transition = Transition.ColorTint;
-
-        public Transition transition { get { return m_Transition; } set { m_Transition = value; } }
-        public Graphic targetGraphic { get { return m_TargetGraphic; } set { m_TargetGraphic = value; } }
-        public Image image { get { return m_TargetGraphic as Image; } set { m_TargetGraphic = value; } }
         public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
         protected bool isPointerInside { get; private set; }
         protected bool isPointerDown { get; private set; }
@@ -73,8 +65,6 @@ namespace UnityEngine.UI
             dir = rect.rect.center + Vector2.Scale(rect.rect.size, dir * 0.5f);
             return dir;
         }
-        public virtual Selectable FindSelectableOnLeft() { return FindSelectable(transform.rotation * new Vector3(-1f, 0f, 0f)); }
-        public virtual Selectable FindSelectableOnRight() { return FindSelectable(transform.rotation * Vector3.right); }
         public virtual Selectable FindSelectableOnUp() { return FindSelectable(transform.rotation * Vector3.up); }
         public virtual Selectable FindSelectableOnDown() { return FindSelectable(transform.rotation * Vector3.down); }
 

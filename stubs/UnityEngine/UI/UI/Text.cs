@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 namespace UnityEngine.UI
 {
     public enum HorizontalWrapMode { Wrap = 0, Overflow = 1 }
-    public enum VerticalWrapMode { Truncate = 0, Overflow = 1 }
 
     public class Text : MaskableGraphic, ILayoutElement
     {
@@ -16,10 +15,8 @@ namespace UnityEngine.UI
         [SerializeField] TextAnchor m_Alignment = TextAnchor.UpperLeft;
         [SerializeField] bool m_RichText = true;
         [SerializeField] bool m_BestFit;
-        [SerializeField] int m_MinSize = 10;
         [SerializeField] int m_MaxSize = 40;
         [SerializeField] HorizontalWrapMode m_HorizontalOverflow;
-        [SerializeField] VerticalWrapMode m_VerticalOverflow;
         [SerializeField] float m_LineSpacing = 1f;
 
         protected Text() { useLegacyMeshGeneration = false; }
@@ -40,13 +37,9 @@ namespace UnityEngine.UI
         public int fontSize { get { return m_FontSize; } set { if (m_FontSize == value) return; m_FontSize = value; SetVerticesDirty(); SetLayoutDirty(); } }
         public FontStyle fontStyle { get { return m_FontStyle; } set { m_FontStyle = value; SetVerticesDirty(); SetLayoutDirty(); } }
         public TextAnchor alignment { get { return m_Alignment; } set { m_Alignment = value; SetVerticesDirty(); } }
-        public bool alignByGeometry { get; set; }
-        public bool supportRichText { get { return m_RichText; } set { m_RichText = value; SetVerticesDirty(); SetLayoutDirty(); } }
         public bool resizeTextForBestFit { get { return m_BestFit; } set { m_BestFit = value; SetVerticesDirty(); SetLayoutDirty(); } }
-        public int resizeTextMinSize { get { return m_MinSize; } set { m_MinSize = value; SetVerticesDirty(); } }
         public int resizeTextMaxSize { get { return m_MaxSize; } set { m_MaxSize = value; SetVerticesDirty(); } }
         public HorizontalWrapMode horizontalOverflow { get { return m_HorizontalOverflow; } set { m_HorizontalOverflow = value; SetVerticesDirty(); SetLayoutDirty(); } }
-        public VerticalWrapMode verticalOverflow { get { return m_VerticalOverflow; } set { m_VerticalOverflow = value; SetVerticesDirty(); SetLayoutDirty(); } }
         public float lineSpacing { get { return m_LineSpacing; } set { m_LineSpacing = value; SetVerticesDirty(); SetLayoutDirty(); } }
         public override Texture mainTexture { get { return font != null && font.material != null ? font.material.mainTexture : null; } }
 

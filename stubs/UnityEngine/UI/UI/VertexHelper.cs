@@ -12,10 +12,6 @@ namespace UnityEngine.UI
         public Color32 color;
         public Vector2 uv0;
         public Vector2 uv1;
-        public Vector2 uv2;
-        public Vector2 uv3;
-
-        public static UIVertex simpleVert = new UIVertex { position = Vector3.zero, normal = new Vector3(0f, 0f, -1f), tangent = new Vector4(1f, 0f, 0f, -1f), color = new Color32(255, 255, 255, 255) };
     }
 
     public class VertexHelper : IDisposable
@@ -40,24 +36,10 @@ namespace UnityEngine.UI
         public void AddVert(Vector3 position, Color32 color, Vector2 uv0) { AddVert(position, color, uv0, Vector2.zero, new Vector3(0f, 0f, -1f), new Vector4(1f, 0f, 0f, -1f)); }
         public void AddVert(UIVertex v) { m_Verts.Add(v); }
         public void AddTriangle(int idx0, int idx1, int idx2) { m_Indices.Add(idx0); m_Indices.Add(idx1); m_Indices.Add(idx2); }
-        public void AddUIVertexQuad(UIVertex[] verts)
-        {
-            int start = currentVertCount;
-            for (int i = 0; i < 4; i++) AddVert(verts[i]);
-            AddTriangle(start, start + 1, start + 2);
-            AddTriangle(start + 2, start + 3, start);
-        }
         public void AddUIVertexStream(List<UIVertex> verts, List<int> indices)
         {
             if (verts != null) m_Verts.AddRange(verts);
             if (indices != null) m_Indices.AddRange(indices);
-        }
-        public void AddUIVertexTriangleStream(List<UIVertex> verts)
-        {
-            if (verts == null) return;
-            int start = m_Verts.Count;
-            m_Verts.AddRange(verts);
-            for (int i = 0; i < verts.Count; i++) m_Indices.Add(start + i);
         }
         public void GetUIVertexStream(List<UIVertex> stream)
         {
