@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using LuaInterface;
-using U1G;
 
 
 namespace WELLANO
@@ -28,10 +27,10 @@ namespace WELLANO
             
             downloadAndUnZipMgr.Start();
 
-			if (U1G.WELLANOGameInit.GetGameChannel() == "herog")
+			if (U1G.GSEGameInit.GetGameChannel() == "herog")
 			{
-				U1G.U1ReportMgr.reportUpdateGameBdc(204, true, 0);
-				U1G.U1ReportMgr.reportUpdateGameBdc(211, true, 0);
+				U1ReportMgr.reportUpdateGameBdc(204, true, 0);
+				U1ReportMgr.reportUpdateGameBdc(211, true, 0);
 			}
         }
 
@@ -45,18 +44,18 @@ namespace WELLANO
                 if (ErrorCode != 0)
                 {
                     GSEG.ResUpdateMgr.InternalSendMessageToCallback(ResUpdatorEvent.RUE_DOWNLOAD_FAIL, (int)(downloadAndUnZipMgr.mFd.mReadSize + downloadAndUnZipMgr.totalDownloadByte), 0);
-					if (U1G.WELLANOGameInit.GetGameChannel() == "herog")
+					if (U1G.GSEGameInit.GetGameChannel() == "herog")
 					{
-						U1G.U1ReportMgr.reportUpdateGameBdc(212, false, GetTime());
+						U1ReportMgr.reportUpdateGameBdc(212, false, GetTime());
 					}
                 }
                 else
                 {
                     GSEG.ResUpdateMgr.InternalSendMessageToCallback(ResUpdatorEvent.RUE_DOWNLOAD_SUCCESS);
                     
-					if (U1G.WELLANOGameInit.GetGameChannel() == "herog")
+					if (U1G.GSEGameInit.GetGameChannel() == "herog")
 					{
-						U1G.U1ReportMgr.reportUpdateGameBdc(212, true, GetTime());
+						U1ReportMgr.reportUpdateGameBdc(212, true, GetTime());
 					}
                 }
                 DoFinish();
