@@ -10,10 +10,8 @@ namespace Game.Tests.UI
     [Collection("player")]
     public class PageViewTests
     {
-        [Fact]
-        public void DragTurnsToNextPageAndEasesThere()
+        static (ScrollRect, UIPageView) MakeView()
         {
-            HeadlessPlayer.Reset();
             var view = new GameObject("page_view", typeof(RectTransform));
             var viewRt = (RectTransform)view.transform;
             viewRt.sizeDelta = new Vector2(100, 100);
@@ -27,6 +25,15 @@ namespace Game.Tests.UI
             scroll.content = contentRt;
             scroll.vertical = false;
             var pageView = view.AddComponent<UIPageView>();
+            return (scroll, pageView);
+        }
+
+        [Fact]
+        public void DragTurnsToNextPageAndEasesThere()
+        {
+            HeadlessPlayer.Reset();
+            var (scroll, pageView) = MakeView();
+            var contentRt = scroll.content;
             var changes = new List<(int, int)>();
             pageView.OnPageChanged = (count, index) => changes.Add((count, index));
 
@@ -44,6 +51,35 @@ namespace Game.Tests.UI
             HeadlessPlayer.Run(3f);
             Assert.Equal(0.5f, scroll.horizontalNormalizedPosition, 2);
             Assert.Equal(-100f, contentRt.anchoredPosition.x, 0);
+        }
+    
+        // The page dots: one toggle per page, only one on; turning one on scrolls to its page.
+        [Fact]
+        public void DotsAreExclusiveAndTurnThePage()
+        {
+            HeadlessPlayer.Reset();
+            var (scroll, pageView) = MakeView();
+            var group = new GameObject("dots", typeof(RectTransform)).AddComponent<ToggleGroup>();
+            var prefab = new GameObject("dot", typeof(RectTransform));
+            prefab.SetActive(false);
+            var prefabToggle = prefab.AddComponent<Toggle>();
+            prefabToggle.group = group;
+            var markGo = new GameObject("mark");
+            markGo.SetActive(false);
+            var mark = markGo.AddComponent<UIPageMark>();
+            mark.pageView = pageView;
+            mark.toggleGroup = group;
+            mark.togglePrefab = prefabToggle;
+            markGo.SetActive(true);
+
+            HeadlessPlayer.Run(0.5f);
+            Assert.Equal(new[] { "toggle_1", "toggle_2", "toggle_3" }, mark.toggleList.ConvertAll(t => t.name));
+            Assert.Equal(new[] { true, false, false }, mark.toggleList.ConvertAll(t => t.isOn));
+
+            mark.toggleList[2].OnPointerClick(new PointerEventData(null));
+            Assert.Equal(new[] { false, false, true }, mark.toggleList.ConvertAll(t => t.isOn));
+            HeadlessPlayer.Run(3f);
+            Assert.Equal(1f, scroll.horizontalNormalizedPosition, 2);
         }
     }
 }
