@@ -4,9 +4,10 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I15: the guide mask blocks raycasts everywhere but the hole over its target, and hands the hole to its material.
+    // I15: raycast filters. The guide mask blocks raycasts everywhere but the hole over its target, and hands the hole
+    // to its material.
     [Collection("player")]
-    public class GuideMaskTests
+    public class RaycastFilterTests
     {
         [Fact]
         public void HoleFollowsTargetOnCameraCanvas()
@@ -57,6 +58,28 @@ namespace Game.Tests.UI
             Assert.True(mask.TargetChange);
             HeadlessPlayer.Tick(1f / 30);
             Assert.False(mask.TargetChange);
+        }
+    
+        // A mesh button counts a hit only inside its mask polygon.
+        [Fact]
+        public void MeshButtonHitsOnlyInsidePolygon()
+        {
+            HeadlessPlayer.Reset();
+            var go = new GameObject("mesh_btn", typeof(RectTransform));
+            ((RectTransform)go.transform).sizeDelta = new Vector2(200, 200);
+            go.transform.position = new Vector3(500, 300, 0);
+            var image = go.AddComponent<Image>();
+            image.sprite = Sprite.Create(new Texture2D(4, 4), new Rect(0, 0, 4, 4), new Vector2(0.5f, 0.5f));
+            var mask = new GameObject("mask").AddComponent<MeshMask>();
+            mask.transform.SetParent(go.transform, false);
+            mask.vertices.AddRange(new[] { new Vector2(-100, -100), new Vector2(100, -100), new Vector2(-100, 100) });
+            var button = go.AddComponent<MeshButton>();
+            button.mask = mask;
+
+            Assert.True(button.IsRaycastLocationValid(new Vector2(500 - 50, 300 - 50), null));
+            Assert.False(button.IsRaycastLocationValid(new Vector2(500 + 50, 300 + 50), null));
+            mask.vertices = null;
+            Assert.True(button.IsRaycastLocationValid(new Vector2(500 + 50, 300 + 50), null));
         }
     }
 }
