@@ -93,7 +93,7 @@ namespace UnityEngine
         public bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera) { return blocksRaycasts; }
     }
 
-    /// <summary>Keeps what a Graphic hands to it: colour, alpha, material, the vertices of its mesh and the clip rect.</summary>
+    /// <summary>Keeps what a Graphic hands to it: colour, material, the vertices of its mesh, the clip rect and culling.</summary>
     public sealed class CanvasRenderer : Component
     {
         Color m_Color = Color.white;
@@ -102,18 +102,14 @@ namespace UnityEngine
         Material m_Material;
 
         public bool cull { get; set; }
-        public int materialCount { get; set; }
-        public int absoluteDepth { get; internal set; }
         public Rect clipRect { get; private set; }
         public bool hasRectClipping { get; private set; }
 
         public void SetColor(Color color) { m_Color = color; }
         public Color GetColor() { return m_Color; }
         public void SetAlpha(float alpha) { m_Color.a = alpha; }
-        public void SetMaterial(Material material, int index) { m_Material = material; materialCount = Mathf.Max(materialCount, index + 1); }
-        public void SetMaterial(Material material, Texture texture) { m_Material = material; materialCount = 1; }
+        public void SetMaterial(Material material, int index) { m_Material = material; }
         public Material GetMaterial() { return m_Material; }
-        public Material GetMaterial(int index) { return m_Material; }
         public void EnableRectClipping(Rect rect) { clipRect = rect; hasRectClipping = true; }
         public void DisableRectClipping() { hasRectClipping = false; }
         public void Clear() { m_Vertices.Clear(); m_Indices.Clear(); }

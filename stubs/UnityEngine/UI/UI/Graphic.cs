@@ -47,7 +47,6 @@ namespace UnityEngine.UI
             }
         }
         public CanvasRenderer canvasRenderer { get { return GetComponent<CanvasRenderer>(); } }
-        public int depth { get { return canvas != null ? canvasRenderer.absoluteDepth : -1; } }
         public virtual Material material { get { return m_Material != null ? m_Material : defaultMaterial; } set { if (m_Material == value) return; m_Material = value; SetMaterialDirty(); } }
         public virtual Material materialForRendering
         {
