@@ -1,5 +1,5 @@
-// Part of the headless stand-in for the Unity engine: Selectable (interactable, pointer state, spatial navigation
-// between the enabled selectables) and Button (onClick on a click or a submit).
+// Part of the headless stand-in for the Unity engine: Selectable (interactable, selection, spatial navigation between
+// the enabled selectables) and Button (onClick on a click).
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
@@ -7,16 +7,13 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    public class Selectable : UIBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler, ISelectHandler, IDeselectHandler
+    public class Selectable : UIBehaviour
     {
         static readonly List<Selectable> s_List = new List<Selectable>();
         public static List<Selectable> allSelectables { get { return s_List; } }
 
         [SerializeField] bool m_Interactable = true;
         public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
-        protected bool isPointerInside { get; private set; }
-        protected bool isPointerDown { get; private set; }
-        protected bool hasSelection { get; private set; }
 
         public virtual bool IsInteractable()
         {
@@ -30,7 +27,7 @@ namespace UnityEngine.UI
         }
 
         protected override void OnEnable() { base.OnEnable(); s_List.Add(this); }
-        protected override void OnDisable() { s_List.Remove(this); isPointerDown = isPointerInside = hasSelection = false; base.OnDisable(); }
+        protected override void OnDisable() { s_List.Remove(this); base.OnDisable(); }
 
         public virtual void Select()
         {
@@ -67,29 +64,18 @@ namespace UnityEngine.UI
         }
         public virtual Selectable FindSelectableOnUp() { return FindSelectable(transform.rotation * Vector3.up); }
         public virtual Selectable FindSelectableOnDown() { return FindSelectable(transform.rotation * Vector3.down); }
-
-        public virtual void OnPointerDown(PointerEventData eventData)
-        {
-            if (eventData.button != PointerEventData.InputButton.Left) return;
-            if (IsInteractable() && EventSystem.current != null) EventSystem.current.SetSelectedGameObject(gameObject, eventData);
-            isPointerDown = true;
-        }
-        public virtual void OnPointerUp(PointerEventData eventData) { if (eventData.button == PointerEventData.InputButton.Left) isPointerDown = false; }
-        public virtual void OnPointerEnter(PointerEventData eventData) { isPointerInside = true; }
-        public virtual void OnPointerExit(PointerEventData eventData) { isPointerInside = false; }
-        public virtual void OnSelect(BaseEventData eventData) { hasSelection = true; }
-        public virtual void OnDeselect(BaseEventData eventData) { hasSelection = false; }
     }
 
-    public class Button : Selectable, IPointerClickHandler, ISubmitHandler
+    public class Button : Selectable, IPointerClickHandler
     {
         [Serializable] public class ButtonClickedEvent : UnityEvent { }
 
         [SerializeField] ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
         public ButtonClickedEvent onClick { get { return m_OnClick; } set { m_OnClick = value; } }
 
-        void Press() { if (IsActive() && IsInteractable()) m_OnClick.Invoke(); }
-        public virtual void OnPointerClick(PointerEventData eventData) { if (eventData.button == PointerEventData.InputButton.Left) Press(); }
-        public virtual void OnSubmit(BaseEventData eventData) { Press(); }
+        public virtual void OnPointerClick(PointerEventData eventData)
+        {
+            if (eventData.button == PointerEventData.InputButton.Left && IsActive() && IsInteractable()) m_OnClick.Invoke();
+        }
     }
 }
