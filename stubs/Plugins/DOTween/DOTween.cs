@@ -77,7 +77,13 @@ namespace DG.Tweening
         internal static void Update(DOTweenComponent from, float dt)
         {
             if (from != s_Component) return;
-            foreach (var t in s_Tweens.ToArray()) if (t.active && !t.isSequenced) t.Advance(dt);
+            foreach (var t in s_Tweens.ToArray())
+            {
+                if (!t.active || t.isSequenced) continue;
+                // A tween whose target fails (destroyed, say) is killed, and the others run on.
+                try { t.Advance(dt); }
+                catch (System.Exception e) { Debug.LogWarning("DOTween: a tween failed and was killed: " + e.Message); Remove(t); }
+            }
         }
         internal static void Destroyed(DOTweenComponent from)
         {
