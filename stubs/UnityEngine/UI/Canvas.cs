@@ -1,6 +1,7 @@
 // Part of the headless stand-in for the Unity engine: Canvas, CanvasGroup, CanvasRenderer and RenderMode.
-// Nothing is drawn. Each frame's end (HeadlessPlayer.onFrameEnd) sizes the root canvases to the screen, as Unity's
-// canvas does, and then raises Canvas.willRenderCanvases.
+// Nothing is drawn. At each frame's end (HeadlessPlayer.onFrameEnd) the canvas update sizes the root canvases to the
+// screen, as Unity's canvas does, lays out the layout groups, clips to the rect masks, rebuilds the changed graphics,
+// and then raises Canvas.willRenderCanvases.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -13,10 +14,8 @@ namespace UnityEngine
         public delegate void WillRenderCanvases();
         public static event WillRenderCanvases willRenderCanvases;
 
-        static readonly List<Canvas> s_Canvases = new List<Canvas>();
-
         static Canvas() { HeadlessPlayer.onFrameEnd += ForceUpdateCanvases; }
-        Canvas() { lock (s_Canvases) s_Canvases.Add(this); }
+        Canvas() { }
         /// <summary>Makes sure the canvas update runs at each frame's end (the UI parts that need it call this).</summary>
         internal static void Hook() { }
 
@@ -44,9 +43,7 @@ namespace UnityEngine
         /// <summary>Lays the root canvases out on the screen, runs the layout, clipping and graphic rebuilds, then raises willRenderCanvases.</summary>
         public static void ForceUpdateCanvases()
         {
-            Canvas[] all;
-            lock (s_Canvases) { s_Canvases.RemoveAll(c => c.m_Destroyed); all = s_Canvases.ToArray(); }
-            foreach (var c in all) if (c.isActiveAndEnabled && c.isRootCanvas) c.FitToScreen();
+            foreach (var c in FindObjectsOfType<Canvas>()) if (c.isActiveAndEnabled && c.isRootCanvas) c.FitToScreen();
             UI.LayoutGroup.RebuildAll(null);
             UI.RectMask2D.PerformAllClipping();
             UI.Graphic.RebuildDirty();
