@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using LuaInterface;
+using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
 namespace Game.Tests.Lua
@@ -69,14 +71,19 @@ namespace Game.Tests.Lua
         }
 
         [Fact]
-        public void QueuedLuaCallbacksRunOnRunAll()
+        public void EventRelayQueuesLuaListenerUntilRunAll()
         {
-            mgr.DoString("count = 0 function inc() count = count + 1 end");
-            LuaDelegateColletor.AddLuaFunc(mgr.GetLuaFunction("inc"));
-            LuaDelegateColletor.AddLuaFunc(mgr.GetLuaFunction("inc"));
-            Assert.Equal(0.0, mgr.DoString("return count")[0]);
+            LuaEventHandlerWrap.Register(mgr.GetL());
+            GameObject go = new GameObject("relay");
+            LuaEventHandler handler = go.AddComponent<LuaEventHandler>();
+            mgr.DoString("function listen(h) h.onPointClick = function(e) clicked = e end end");
+            mgr.GetLuaFunction("listen").Call(handler);
+            PointerEventData data = new PointerEventData(null);
+            handler.OnPointerClick(data);
+            Assert.Null(mgr.DoString("return clicked")[0]);
             LuaDelegateColletor.RunAll();
-            Assert.Equal(2.0, mgr.DoString("return count")[0]);
+            Assert.Same(data, mgr.DoString("return clicked")[0]);
+            UnityEngine.Object.DestroyImmediate(go);
         }
 
         [Fact]
