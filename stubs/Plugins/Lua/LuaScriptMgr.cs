@@ -157,6 +157,9 @@ return lib, class
         InitPkg();
     }
 
+    /// <summary>
+    /// Opens the script package, in LuaScriptMgr.Pkg.cs (in the build once LuaPkg.cs is).
+    /// </summary>
     partial void InitPkg();
 
     public IntPtr GetL()
@@ -303,9 +306,7 @@ return lib, class
     public static void OnGameRestart()
     {
         LuaDelegateColletor.ClearAll();
-#if LUA_BINDER
-        LuaBinder.wrapList.Clear();
-#endif
+        ClearWraps();
         if (lua != null)
         {
             IntPtr L = lua.L;
@@ -336,10 +337,15 @@ return lib, class
     /// </summary>
     static void Bind(IntPtr L, string name)
     {
-#if LUA_BINDER
-        LuaBinder.Bind(L, name);
-#endif
+        BindWrap(L, name);
     }
+
+    /// <summary>
+    /// LuaBinder.Bind, in LuaScriptMgr.Binder.cs (in the build once LuaBinder.cs is).
+    /// </summary>
+    static partial void BindWrap(IntPtr L, string name);
+
+    static partial void ClearWraps();
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     static int BindFunction(IntPtr L)
