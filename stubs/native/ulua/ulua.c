@@ -201,11 +201,6 @@ ULUA_API void gse_ffi_register_csharp(int funcid, void *func)
         ffi_funcs[funcid] = func;
 }
 
-ULUA_API void *gse_ffi_get_csharp(int funcid)
-{
-    return funcid >= 0 && funcid < ULUA_MAX_FFI ? ffi_funcs[funcid] : NULL;
-}
-
 ULUA_API void ulua_openlibs(lua_State *L)
 {
     luaL_newmetatable(L, "gse_pinned_array");
