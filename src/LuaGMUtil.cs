@@ -4,10 +4,8 @@ using UnityEngine.SceneManagement;
 using System.Linq;
 
 using Object = UnityEngine.Object;
-using ILRuntime.CLR.Method;
 using LuaInterface;
-using battle;
-using GSEG;
+using static GSEG;
 public class LuaGMUtil
 {
     private static IntPtr testarr;
