@@ -33,6 +33,10 @@ namespace Game.Tests.Lua
             Assert.Contains("stack traceback:", e.Message);
             // the state goes on after an error
             Assert.Equal(3.0, mgr.DoString("return 1 + 2")[0]);
+            // a function kept past a restart is refused, not called on the closed state
+            LuaFunction add = mgr.GetLuaFunction("Calc.add");
+            LuaScriptMgr.OnGameRestart();
+            Assert.Throws<LuaScriptException>(() => add.Call(1, 2));
         }
 
         [Fact]

@@ -17,6 +17,7 @@ namespace LuaInterface
 
         protected IntPtr L;
         protected int reference;
+        LuaState state = LuaScriptMgr.lua;
 
         public LuaFunction(int reference, IntPtr L)
         {
@@ -40,6 +41,10 @@ namespace LuaInterface
         /// </summary>
         public int BeginPCall()
         {
+            if (state == null || state != LuaScriptMgr.lua)
+            {
+                throw new LuaScriptException("the Lua state of this function has been closed", string.Empty);
+            }
             int oldTop = LuaDLL.lua_gettop(L);
             LuaDLL.ulua_pushtraceback(L);
             Push(L);
@@ -77,7 +82,7 @@ namespace LuaInterface
 
         public void Dispose()
         {
-            if (reference > 0 && LuaScriptMgr.lua != null && LuaScriptMgr.lua.L == L)
+            if (reference > 0 && state != null && state == LuaScriptMgr.lua)
             {
                 LuaDLL.luaL_unref(L, LuaDLL.LUA_REGISTRYINDEX, reference);
             }
