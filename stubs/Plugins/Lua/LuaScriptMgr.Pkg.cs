@@ -23,6 +23,7 @@ public partial class LuaScriptMgr
         string root = Application.streamingAssetsPath;
         if (!string.IsNullOrEmpty(root) && Directory.Exists(root))
         {
+            root = Path.GetFullPath(root);
             luaPkg.AddExceptFileForLinux(root, root.Replace("\\", "/").TrimEnd('/') + "/");
         }
 
