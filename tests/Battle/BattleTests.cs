@@ -127,5 +127,59 @@ namespace Game.Tests.Battle
                 Assert.Equal(5, a.GetCurTarget().netID);
             }
         }
+    
+
+        [Fact]
+        public void B3_AttributeIsBaseTimesMultiplierClampedAndCarriesCurrentHp()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                // HP_MAX (4) = base 204 x (1 + mul 104 / 10000); HP (1) is capped by HP_MAX and follows its growth
+                CSAttrContainer.DictCalcGroupSet(BattleFixture.HP_MAX, 204, 104);
+                CSAttrContainer.DictAttr2BaseSet(204, BattleFixture.HP_MAX);
+                CSAttrContainer.DictAttr2BaseSet(104, BattleFixture.HP_MAX);
+                CSAttrContainer.DictMax2CurSet(BattleFixture.HP_MAX, BattleFixture.HP);
+                CSAttrContainer.DictMaxSet(BattleFixture.HP, BattleFixture.HP_MAX);
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit u = f.AddUnit(1, 100, 1, 0, 0, new Dictionary<int, double> {
+                    { BattleFixture.HP, 80 }, { BattleFixture.HP_MAX, 100 }, { 204, 100 } });
+
+                u.AttrContainer.SetVal(104, 5000);
+                Assert.Equal(150, u.AttrContainer.GetVal(BattleFixture.HP_MAX));
+                Assert.Equal(130, u.AttrContainer.GetVal(BattleFixture.HP));
+
+                u.AttrContainer.SetVal(BattleFixture.HP, 999);
+                Assert.Equal(150, u.AttrContainer.GetVal(BattleFixture.HP));
+                u.AttrContainer.SetVal(BattleFixture.HP, -5);
+                Assert.Equal(0, u.AttrContainer.GetVal(BattleFixture.HP));
+            }
+        }
+    
+
+        [Fact]
+        public void B7_MoverGoesRoundAStandingUnitAndTeleports()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit a = f.AddUnit(1, 100, 1, -5, 0, Speed(4));
+                f.AddUnit(2, 100, 1, 0, 0);
+                f.Tick(1.0 / 15, 1);
+
+                a.Movement.MoveToPos(new CSPoint2D(5, 0));
+                double closest = 99;
+                for (int i = 0; i < 60; i++)
+                {
+                    f.Tick(1.0 / 15, 1);
+                    closest = System.Math.Min(closest, a.GetCurPos().Length());
+                }
+                Assert.InRange(closest, 0.95, 1.2);     // kept the two radii apart from the standing unit
+                Assert.InRange(a.GetCurPos().x, 4.9, 5.1);
+
+                a.Movement.TeleportToPos(0, 8);
+                f.Tick(1.0 / 15, 1);
+                Assert.Equal(8, a.GetCurPos().y);
+            }
+        }
     }
 }

@@ -164,18 +164,19 @@ ULUA_API float navRaycast(int index, float posBeginX, float posBeginY, float pos
     return FLT_MAX;
 }
 
-/* Pushes the point (x, z) with radius r out of the obstacle. */
-static void obstacle_push(const nav_obstacle *o, float *x, float *z, float r)
+/* Pushes the point (x, z) with radius r, heading (hx, hz), out of the obstacle; out of a cylinder
+ * met head-on it is pushed a little sideways, so that it slides round instead of stopping. */
+static void obstacle_push(const nav_obstacle *o, float *x, float *z, float r, float headx, float headz)
 {
     float cx, cz, lx, lz, hx, hz, c = 1, s = 0;
     if (o->type == OBSTACLE_CYLINDER) {
         float dx = *x - o->pos[0], dz = *z - o->pos[2], d = sqrtf(dx * dx + dz * dz), min = o->radius + r;
         if (d >= min)
             return;
-        if (d < 1e-6f) {
-            dx = 1;
-            dz = 0;
-            d = 1;
+        if (d < 1e-6f || fabsf(dx * headz - dz * headx) < 0.05f * d) {
+            dx -= headz * 0.2f * (d > 1e-6f ? d : 1);
+            dz += headx * 0.2f * (d > 1e-6f ? d : 1);
+            d = sqrtf(dx * dx + dz * dz);
         }
         *x = o->pos[0] + dx / d * min;
         *z = o->pos[2] + dz / d * min;
@@ -228,7 +229,7 @@ static void agent_step(nav_mesh *n, nav_agent *a, float dt)
     a->pos[1] = a->target[1];
     for (i = 0; i < NAV_MAX_OBSTACLES; i++)
         if (n->obstacles[i].used)
-            obstacle_push(&n->obstacles[i], &a->pos[0], &a->pos[2], a->radius);
+            obstacle_push(&n->obstacles[i], &a->pos[0], &a->pos[2], a->radius, dx / d, dz / d);
 }
 
 ULUA_API void navUpdate(float dt)
