@@ -34,6 +34,13 @@ namespace Game.Tests.Battle
                     u[10][1] = 2
                     U[id] = u
                 end
+                function PinField(id, team)
+                    local u = {}
+                    for _, slot in ipairs({ 1, 6, 10 }) do u[slot] = gse_pin_array(slot, sizes[slot]) end
+                    u[1][52] = team
+                    u[10][1] = 2
+                    U[id] = u
+                end
                 -- the events of one unit's queue whose code is given, each as a list of its fields
                 function Events(id, code)
                     local q, out, i = U[id][10], {}, 2
@@ -155,6 +162,7 @@ namespace Game.Tests.Battle
         public void Dispose()
         {
             CSGameObjMgr.OnGameRestart();
+            CSAttrContainer.DictResetAll();
             CSCGameDB.GetInstance().OnGameRestart();
             LuaScriptMgr.OnGameRestart();
         }

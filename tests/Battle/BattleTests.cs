@@ -181,5 +181,40 @@ namespace Game.Tests.Battle
                 Assert.Equal(8, a.GetCurPos().y);
             }
         }
+    
+
+        [Fact]
+        public void B8_SpellFieldHurtsEnemiesAroundItWhileItLivesThenGoes()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                // buff 600: ticks every 200 ms (trigger 1), effect 1 deals 100% attack to enemies within 3 of the field
+                AddBuffDesc(600, 0, 1, 1, 1, 10000);
+                CSCBuffSDesc buff = CSCGameDB.GetInstance().GetBuffSDesc(600);
+                buff.interval = 200;
+                buff.range_type = 1;
+                buff.range_param1 = 3;
+                buff.target_filter = 128 | 4;
+                buff.armor_eff_mods = new CSArmorEffectMod[0];
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit caster = f.AddUnit(1, 100, 1, -8, 0, new Dictionary<int, double> { { BattleFixture.ATK, 5 } });
+                f.AddUnit(2, 100, 2, 1, 0, new Dictionary<int, double> { { BattleFixture.HP, 100 }, { BattleFixture.HP_MAX, 100 } });
+                f.AddUnit(3, 100, 2, 6, 0, new Dictionary<int, double> { { BattleFixture.HP, 100 }, { BattleFixture.HP_MAX, 100 } });
+
+                caster.SummonCtrl.SummonSpellField(new List<int> { 600 }, 1.0, new CSPoint2D(0, 0), new CSPoint2D(1, 0), false, 0, 0, 0);
+                Assert.Equal(1, f.EventCount(1, 987866));
+                f.lua.DoString("PinField(900, 1)");
+                caster.SummonCtrl.SpellFieldPinTableFromLua(1, 900);
+
+                f.Tick(1.0 / 15, 8);
+                Assert.Single(f.mgr.SpellFieldMgr.GetSpellFiledInCircle(new CSPoint2D(1, 1), 2));
+                Assert.True(f.Attr(2, BattleFixture.HP) < 100);
+                Assert.Equal(100, f.Attr(3, BattleFixture.HP));
+
+                f.Tick(1.0 / 15, 15);
+                Assert.Equal(1, f.EventCount(1, 987867));
+                Assert.Empty(f.mgr.SpellFieldMgr.GetSpellFiledInCircle(new CSPoint2D(1, 1), 2));
+            }
+        }
     }
 }
