@@ -216,5 +216,30 @@ namespace Game.Tests.Battle
                 Assert.Empty(f.mgr.SpellFieldMgr.GetSpellFiledInCircle(new CSPoint2D(1, 1), 2));
             }
         }
+    
+
+        [Fact]
+        public void B9_PlayerModifierChangesItsOwnCopyOfADescriptor()
+        {
+            AddBuffDesc(700, 1000, 2, 2, 0, BattleFixture.MSPD, 5);
+            try
+            {
+                CSPlayerGameDBModifier modifier = new CSPlayerGameDBModifier();
+                modifier.ModifyBuffSDesc(700, "max_layer", 1, 0, 0);
+                modifier.ModifyBuffSDesc(700, "duration", 0, 5000, 0);
+
+                CSCBuffSDesc mine = modifier.GetBuffSDesc(700);
+                Assert.Equal(3, mine.max_layer);
+                Assert.Equal(1500, mine.duration);
+                Assert.Equal(BattleFixture.MSPD, mine.effects[0].param1);
+                CSCBuffSDesc shared = CSCGameDB.GetInstance().GetBuffSDesc(700);
+                Assert.Equal(2, shared.max_layer);
+                Assert.Equal(1000, shared.duration);
+            }
+            finally
+            {
+                CSCGameDB.GetInstance().OnGameRestart();
+            }
+        }
     }
 }
