@@ -241,5 +241,35 @@ namespace Game.Tests.Battle
                 CSCGameDB.GetInstance().OnGameRestart();
             }
         }
+    
+
+        [Fact]
+        public void B10_BattleLogWritesItsFileAndCheckerFlagsAMismatchWithTheServer()
+        {
+            bool was = CSCLog.s_OpenCSLog;
+            CSCLog.s_OpenCSLog = true;
+            CSCLog log = new CSCLog();
+            try
+            {
+                log.SetConf("42");
+                log.EnableLog(true);
+                log.OpenLog(1);
+                log.SetCheckMode((int)CSE_INFOCHECK_ACTION.CSE_INFOCHECK_CHECK);
+                log.LogBtl("unit {0} hp {1}", 3, 50);
+                log.AddCheckInfoResOne(1, "unit {0} hp {1}");
+                Assert.Null(log.GetCheckError());
+                log.LogBtl("frame end");
+                log.AddCheckInfoResOne(2, "frame END");
+                Assert.Contains("frame end, frame END", log.GetCheckError());
+                string file = log.logFileName;
+                log.CloseLog();
+                Assert.Contains("unit 3 hp 50", System.IO.File.ReadAllText(file));
+                System.IO.File.Delete(file);
+            }
+            finally
+            {
+                CSCLog.s_OpenCSLog = was;
+            }
+        }
     }
 }
