@@ -6,8 +6,6 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
-    public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
-    public enum AnimatorUpdateMode { Normal = 0, AnimatePhysics = 1, UnscaledTime = 2 }
 
     public class AnimatorControllerParameter
     {
@@ -30,13 +28,11 @@ namespace UnityEngine
     public struct AnimatorStateInfo
     {
         internal int m_Hash;
-        internal float m_Length, m_NormalizedTime, m_Speed;
+        internal float m_Length, m_NormalizedTime;
         public int fullPathHash { get { return m_Hash; } }
         public int shortNameHash { get { return m_Hash; } }
-        [System.Obsolete] public int nameHash { get { return m_Hash; } }
         public float normalizedTime { get { return m_NormalizedTime; } }
         public float length { get { return m_Length; } }
-        public float speed { get { return m_Speed; } }
         public bool IsName(string name) { return Animator.StringToHash(name) == m_Hash; }
     }
 
@@ -54,9 +50,6 @@ namespace UnityEngine
 
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public float speed { get { return m_Speed; } set { Rebase(); m_Speed = value; } }
-        public bool applyRootMotion { get; set; }
-        public AnimatorCullingMode cullingMode { get; set; }
-        public AnimatorUpdateMode updateMode { get; set; }
         public bool isInitialized { get { return runtimeAnimatorController != null; } }
         public AnimatorControllerParameter[] parameters { get { return runtimeAnimatorController != null ? runtimeAnimatorController.parameters : new AnimatorControllerParameter[0]; } }
         public int parameterCount { get { return parameters.Length; } }
@@ -95,7 +88,6 @@ namespace UnityEngine
         public void ResetTrigger(string name) { Values[StringToHash(name)] = false; }
         public void ResetTrigger(int id) { Values[id] = false; }
         public void SetLayerWeight(int layerIndex, float weight) { Values[-1 - layerIndex] = weight; }
-        public float GetLayerWeight(int layerIndex) { return Values.TryGetValue(-1 - layerIndex, out var w) ? (float)w : (layerIndex == 0 ? 1f : 0f); }
 
         public void Play(string stateName) { Play(StringToHash(stateName), -1, 0f); }
         public void Play(string stateName, int layer) { Play(StringToHash(stateName), layer, 0f); }
@@ -109,16 +101,11 @@ namespace UnityEngine
             m_Stamp = Time.time;
         }
         public void CrossFade(string stateName, float transitionDuration) { Play(stateName); }
-        public void CrossFade(string stateName, float transitionDuration, int layer) { Play(stateName, layer); }
-        public void CrossFade(string stateName, float transitionDuration, int layer, float normalizedTime) { Play(stateName, layer, normalizedTime); }
-        public void CrossFade(int stateHashName, float transitionDuration, int layer, float normalizedTime) { Play(stateHashName, layer, normalizedTime); }
-        public void CrossFadeInFixedTime(string stateName, float transitionDuration) { Play(stateName); }
-        public void Update(float deltaTime) { Rebase(); float len = Clip(m_State); if (len > 0f) m_Normalized += deltaTime * m_Speed / len; }
         public void Rebind() { Values.Clear(); m_State = 0; m_Normalized = 0f; m_Stamp = Time.time; }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
-            return new AnimatorStateInfo { m_Hash = m_State, m_Length = Clip(m_State), m_NormalizedTime = Normalized(), m_Speed = m_Speed };
+            return new AnimatorStateInfo { m_Hash = m_State, m_Length = Clip(m_State), m_NormalizedTime = Normalized() };
         }
         float Normalized()
         {
