@@ -271,5 +271,25 @@ namespace Game.Tests.Battle
                 CSCLog.s_OpenCSLog = was;
             }
         }
+    
+
+        [Fact]
+        public void B11_QueryFacadeAnswersForTheCurrentBattleAndDefaultsForUnknownUnits()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                BattleFixture.AddUnitDesc(100, 0.5);
+                f.AddUnit(1, 100, 2, 3, 4);
+                LuaUtil.SetCurrentRaceID(BattleFixture.RaceID);
+
+                CSPoint2D pos = BattleLogicUtil.GetUnitCurPos(1);
+                Assert.Equal(3, pos.x);
+                Assert.Equal(4, pos.y);
+                Assert.Equal(2, BattleLogicUtil.GetUnitTeamIdx(1));
+                Assert.False(BattleLogicUtil.UnitDead(1));
+                Assert.Equal(0, BattleLogicUtil.GetUnitCurPos(99).x);
+                Assert.Null(BattleLogicUtil.GetUnit(99));
+            }
+        }
     }
 }
