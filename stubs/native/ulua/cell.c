@@ -55,7 +55,7 @@ static long cell_of(double v)
 
 static unsigned bucket_of(long cx, long cy)
 {
-    return (unsigned)((unsigned long)(cx * 73856093L) ^ (unsigned long)(cy * 19349663L)) % CELL_BUCKETS;
+    return (unsigned)(((unsigned long)cx * 73856093UL) ^ ((unsigned long)cy * 19349663UL)) % CELL_BUCKETS;
 }
 
 static void bucket_link(cell_grid *g, cell_unit *u)
