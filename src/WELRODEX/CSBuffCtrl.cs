@@ -16,7 +16,6 @@ namespace WELRODEX
         }
 
         private Dictionary<int, CSBUCBuffInst> mBuffs = new Dictionary<int, CSBUCBuffInst>();
-        private List<CSBUCBuffInst> mTmpList = new List<CSBUCBuffInst>();
         private List<SkillBreakLink> mSkillBreakLinks = new List<SkillBreakLink>();
 
         public int AddBuff(int buffID, double time, CSBattleObj caster, int casterNetID, int skillID, int layer, int removeOnCasterDead = 0, int removeOnSkillBreak = 0)
@@ -45,6 +44,11 @@ namespace WELRODEX
                 rootCaster = (caster as CSSpellfield).owner;
             }
             inst.Begin(buffID, caster, owner, time, rootCaster, skillID, layer, removeOnCasterDead);
+            if (isNew && !inst.IsActive())
+            {
+                mBuffs.Remove(buffID);
+                return -1;
+            }
             if (!CheckEnded(inst))
             {
                 return -1;
@@ -103,28 +107,32 @@ namespace WELRODEX
             }
         }
 
+        // 驱散：只清除 can_clear 的buff
         public void ClearBuff()
         {
-            mTmpList.Clear();
-            mTmpList.AddRange(mBuffs.Values);
-            for (int i = 0; i < mTmpList.Count; i++)
+            // 效果可能在遍历中增删buff，遍历副本
+            List<CSBUCBuffInst> list = new List<CSBUCBuffInst>(mBuffs.Values);
+            for (int i = 0; i < list.Count; i++)
             {
-                mTmpList[i].End(0);
-                CheckEnded(mTmpList[i]);
+                if (list[i].IsActive() && list[i].GetBuffSDesc().can_clear > 0)
+                {
+                    list[i].End(0);
+                    CheckEnded(list[i]);
+                }
             }
         }
 
         // 剩余时间为负的buff是永久的，保留
         public void ClearNoForerverBuff()
         {
-            mTmpList.Clear();
-            mTmpList.AddRange(mBuffs.Values);
-            for (int i = 0; i < mTmpList.Count; i++)
+            // 效果可能在遍历中增删buff，遍历副本
+            List<CSBUCBuffInst> list = new List<CSBUCBuffInst>(mBuffs.Values);
+            for (int i = 0; i < list.Count; i++)
             {
-                if (mTmpList[i].GetBuffLeftTime() >= 0)
+                if (list[i].GetBuffLeftTime() >= 0)
                 {
-                    mTmpList[i].End(0);
-                    CheckEnded(mTmpList[i]);
+                    list[i].End(0);
+                    CheckEnded(list[i]);
                 }
             }
         }
@@ -147,12 +155,12 @@ namespace WELRODEX
 
         public void ManualUpdate(double deltaTime)
         {
-            mTmpList.Clear();
-            mTmpList.AddRange(mBuffs.Values);
-            for (int i = 0; i < mTmpList.Count; i++)
+            // 效果可能在遍历中增删buff，遍历副本
+            List<CSBUCBuffInst> list = new List<CSBUCBuffInst>(mBuffs.Values);
+            for (int i = 0; i < list.Count; i++)
             {
-                mTmpList[i].Update(deltaTime);
-                CheckEnded(mTmpList[i]);
+                list[i].Update(deltaTime);
+                CheckEnded(list[i]);
             }
         }
 

@@ -41,7 +41,7 @@ namespace Game.Tests.Battle
                     u[10][1] = 2
                     U[id] = u
                 end
-                -- the events of one unit's queue whose code is given, each as a list of its fields
+                -- how many times the code stands in one unit's event queue
                 function Events(id, code)
                     local q, out, i = U[id][10], {}, 2
                     while i < q[1] do
