@@ -251,6 +251,7 @@ namespace Game.Tests.Battle
             CSCLog log = new CSCLog();
             try
             {
+                GSEFileUtil.Init();
                 log.SetConf("42");
                 log.EnableLog(true);
                 log.OpenLog(1);
