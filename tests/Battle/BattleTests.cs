@@ -292,5 +292,78 @@ namespace Game.Tests.Battle
                 Assert.Null(BattleLogicUtil.GetUnit(99));
             }
         }
+    
+
+        [Fact]
+        public void BuffRemovalRules_LayersForeverBuffsAndDispel()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                AddBuffDesc(501, 1000, 3, 2, 0, BattleFixture.MSPD, 1);
+                AddBuffDesc(502, -1, 1, 2, 0, BattleFixture.ATK, 1);      // negative duration: never runs out
+                AddBuffDesc(503, 1000, 1, 2, 0, BattleFixture.DEF, 1);
+                CSCGameDB.GetInstance().GetBuffSDesc(503).can_clear = 1;
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit u = f.AddUnit(1, 100, 1, 0, 0);
+                u.BuffCtrl.AddBuff(501, 0, u, 1, 0, 3);
+                u.BuffCtrl.AddBuff(502, 0, u, 1, 0, 1);
+                u.BuffCtrl.AddBuff(503, 0, u, 1, 0, 1);
+
+                u.BuffCtrl.RemoveBuff(501, 2);
+                Assert.Equal(1, u.BuffCtrl.GetBuffLayer(501));
+                u.BuffCtrl.ClearBuff();                                     // dispels only what can be cleared
+                Assert.True(u.BuffCtrl.HasBuff(501));
+                Assert.False(u.BuffCtrl.HasBuff(503));
+                u.BuffCtrl.ClearNoForerverBuff();
+                Assert.False(u.BuffCtrl.HasBuff(501));
+                Assert.True(u.BuffCtrl.HasBuff(502));
+                Assert.Equal(1, f.Attr(1, BattleFixture.ATK));
+                f.Tick(1.0 / 15, 30);
+                Assert.True(u.BuffCtrl.HasBuff(502));
+                u.BuffCtrl.RemoveBuffImmediately(502);
+                Assert.Equal(0, f.Attr(1, BattleFixture.ATK));
+                Assert.Equal(0.0, f.lua.DoString("return U[1][6][1]")[0]);
+            }
+        }
+
+        [Fact]
+        public void StageAreas_RectAndSectorFindOnlyUnitsInsideThem()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit a = f.AddUnit(1, 100, 1, 0, 0);
+                f.AddUnit(2, 100, 2, 3, 0);      // ahead
+                f.AddUnit(3, 100, 2, 3, 2);      // ahead, off to the side
+                f.AddUnit(4, 100, 2, -3, 0);     // behind
+                f.AddUnit(5, 100, 2, 1, 3);      // near, but wide of the facing
+                CSCSkillStageDesc stage = new CSCSkillStageDesc();
+                stage.target_filter = 128 | 4;
+                int count;
+
+                stage.range_type = 2;            // rect 2 wide, 8 long, centred ahead
+                stage.range_param1 = 2;
+                stage.range_param2 = 8;
+                CSBattleUnit[] found = CSSkillTargetProc.FindTargetBySkillWithStage(out count, stage, a, a, new CSPoint2D(4, 0), new CSPoint2D(1, 0));
+                Assert.Equal(new[] { 2 }, Ids(found, count));
+
+                stage.range_type = 3;            // sector of radius 5, 90 degrees, facing +x
+                stage.range_param1 = 5;
+                stage.range_param2 = 90;
+                found = CSSkillTargetProc.FindTargetBySkillWithStage(out count, stage, a, a, new CSPoint2D(0, 0), new CSPoint2D(1, 0));
+                Assert.Equal(new[] { 2, 3 }, Ids(found, count));
+            }
+        }
+
+        static int[] Ids(CSBattleUnit[] units, int count)
+        {
+            int[] ids = new int[count];
+            for (int i = 0; i < count; i++)
+            {
+                ids[i] = units[i].netID;
+            }
+            System.Array.Sort(ids);
+            return ids;
+        }
     }
 }
