@@ -170,20 +170,32 @@ namespace WELRODEX
             mSkillBreakLinks.Clear();
         }
 
+        // 技能被打断时移除它加的这类buff；技能结束（打断后也会结束）时不再跟踪
         internal override void OnMessage(int msg, object param)
         {
-            if (msg != CSConst.CSBUMSG_SKILL_BREAK)
+            int skillID;
+            if (msg == CSConst.CSBUMSG_SKILL_BREAK)
+            {
+                skillID = (param as CSBUCMsgParamSkillBreak).skillID;
+            }
+            else if (msg == CSConst.CSBUMSG_ATTACK_END && param is CSBUCMsgAttackBegin)
+            {
+                skillID = (param as CSBUCMsgAttackBegin).skillID;
+            }
+            else
             {
                 return;
             }
-            int skillID = (param as CSBUCMsgParamSkillBreak).skillID;
             for (int i = mSkillBreakLinks.Count - 1; i >= 0; i--)
             {
                 SkillBreakLink link = mSkillBreakLinks[i];
                 if (link.skillID == skillID)
                 {
                     mSkillBreakLinks.RemoveAt(i);
-                    link.target.RemoveBuffImmediately(link.buffID);
+                    if (msg == CSConst.CSBUMSG_SKILL_BREAK)
+                    {
+                        link.target.RemoveBuffImmediately(link.buffID);
+                    }
                 }
             }
         }
