@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using WELLANO;
-using U3D_Render;
 using UnityEngine;
 using U1;
 

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using XLuaTest;
-using CatLib;
-using U1Exts;
 
 /// <summary>
 /// buff表现组件

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using BansheeGz.BGSpline.Curve;
 using UnityEngine;
-using XLuaTest;
 
 /// <summary>
 /// 相机控制，相对上次方便了许多，在莫件情况下需要向对其处理，位置同步和抖动问题是相机么要的问题

@@ -1,4 +1,3 @@
-using GCloud.GSDK.GSELog;
 using UnityEngine;
 
 public class BGCUCompCache : GSEMonoBehaviour

@@ -1,7 +1,5 @@
-using GSEG;
 using UnityEngine;
 using System.Collections.Generic;
-using SLua;
 using System;
 using WELRODEX;
 using UnityEngine.Rendering;

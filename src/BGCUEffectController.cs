@@ -1,9 +1,5 @@
-using BG;
-using GSEG;
 using System;
 using UnityEngine;
-using SLua;
-using CLU;
 
 public class BGCUEffectEventHandler : BGCUBaseEvent
 {

@@ -6,7 +6,6 @@
  * sprite's OnUpdate, which issues its draw. OnGameRestart empties the lookup, so the next
  * GetRenderer call rebuilds it.
  */
-using GameBase;
 using pmjo.FastDecals;
 using System.Collections.Generic;
 using UnityEngine;

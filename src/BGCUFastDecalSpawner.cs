@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using pmjo.FastDecals;
-using GameBase;
 
 [AddComponentMenu("GS Fast Decals/Fast Decal Spawner")]
 public class BGCUFastDecalSpawner : MonoBehaviour

@@ -11,7 +11,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using pmjo.FastDecals;
-using GameBase;
 
 [ExecuteInEditMode]
 [AddComponentMenu("GS Fast Decals/Fast Decal Sprite")]

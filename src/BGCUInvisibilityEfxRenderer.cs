@@ -1,5 +1,4 @@
 using System;
-using NoToLuaAttribute = XLua.NoToLuaAttribute;
 using UnityEngine;
 using UnityEngine.Rendering;
 

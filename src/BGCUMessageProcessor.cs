@@ -1,4 +1,3 @@
-using GSEPush;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using GSGame;
 using System;
 using UnityEngine;
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using WELRODEX;
-using U1Logic;
-using SimpSkillSys;
 
 public class SkillTemplate
 {
