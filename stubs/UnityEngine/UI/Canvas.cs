@@ -1,6 +1,7 @@
 // Part of the headless stand-in for the Unity engine: Canvas, CanvasGroup, CanvasRenderer and RenderMode.
-// Nothing is drawn. Each frame's end (HeadlessPlayer.onFrameEnd) sizes the root canvases to the screen, as Unity's
-// canvas does, and then raises Canvas.willRenderCanvases.
+// Nothing is drawn. At each frame's end (HeadlessPlayer.onFrameEnd) the canvas update sizes the root canvases to the
+// screen, as Unity's canvas does, lays out the layout groups, clips to the rect masks, rebuilds the changed graphics,
+// and then raises Canvas.willRenderCanvases.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -13,10 +14,8 @@ namespace UnityEngine
         public delegate void WillRenderCanvases();
         public static event WillRenderCanvases willRenderCanvases;
 
-        static readonly List<Canvas> s_Canvases = new List<Canvas>();
-
         static Canvas() { HeadlessPlayer.onFrameEnd += ForceUpdateCanvases; }
-        Canvas() { lock (s_Canvases) s_Canvases.Add(this); }
+        Canvas() { }
         /// <summary>Makes sure the canvas update runs at each frame's end (the UI parts that need it call this).</summary>
         internal static void Hook() { }
 
@@ -27,7 +26,6 @@ namespace UnityEngine
         public int sortingOrder { get; set; }
         public int sortingLayerID { get; set; }
         public string sortingLayerName { get; set; } = "Default";
-        public bool pixelPerfect { get; set; }
         public float referencePixelsPerUnit { get; set; } = 100f;
         float m_ScaleFactor = 1f;
         public float scaleFactor { get { return m_ScaleFactor; } set { m_ScaleFactor = value > 0 ? value : m_ScaleFactor; } }
@@ -41,14 +39,11 @@ namespace UnityEngine
                 return root;
             }
         }
-        public Rect pixelRect { get { return new Rect(0, 0, Screen.width, Screen.height); } }
 
         /// <summary>Lays the root canvases out on the screen, runs the layout, clipping and graphic rebuilds, then raises willRenderCanvases.</summary>
         public static void ForceUpdateCanvases()
         {
-            Canvas[] all;
-            lock (s_Canvases) { s_Canvases.RemoveAll(c => c.m_Destroyed); all = s_Canvases.ToArray(); }
-            foreach (var c in all) if (c.isActiveAndEnabled && c.isRootCanvas) c.FitToScreen();
+            foreach (var c in FindObjectsOfType<Canvas>()) if (c.isActiveAndEnabled && c.isRootCanvas) c.FitToScreen();
             UI.LayoutGroup.RebuildAll(null);
             UI.RectMask2D.PerformAllClipping();
             UI.Graphic.RebuildDirty();
@@ -95,7 +90,7 @@ namespace UnityEngine
         public bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera) { return blocksRaycasts; }
     }
 
-    /// <summary>Keeps what a Graphic hands to it: colour, alpha, material, the vertices of its mesh and the clip rect.</summary>
+    /// <summary>Keeps what a Graphic hands to it: colour, material, the vertices of its mesh, the clip rect and culling.</summary>
     public sealed class CanvasRenderer : Component
     {
         Color m_Color = Color.white;
@@ -104,21 +99,14 @@ namespace UnityEngine
         Material m_Material;
 
         public bool cull { get; set; }
-        public bool cullTransparentMesh { get; set; }
-        public bool hasMoved { get { return false; } }
-        public int materialCount { get; set; }
-        public int absoluteDepth { get; internal set; }
         public Rect clipRect { get; private set; }
         public bool hasRectClipping { get; private set; }
 
         public void SetColor(Color color) { m_Color = color; }
         public Color GetColor() { return m_Color; }
         public void SetAlpha(float alpha) { m_Color.a = alpha; }
-        public float GetAlpha() { return m_Color.a; }
-        public void SetMaterial(Material material, int index) { m_Material = material; materialCount = Mathf.Max(materialCount, index + 1); }
-        public void SetMaterial(Material material, Texture texture) { m_Material = material; materialCount = 1; }
+        public void SetMaterial(Material material, int index) { m_Material = material; }
         public Material GetMaterial() { return m_Material; }
-        public Material GetMaterial(int index) { return m_Material; }
         public void EnableRectClipping(Rect rect) { clipRect = rect; hasRectClipping = true; }
         public void DisableRectClipping() { hasRectClipping = false; }
         public void Clear() { m_Vertices.Clear(); m_Indices.Clear(); }
