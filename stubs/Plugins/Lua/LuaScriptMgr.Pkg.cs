@@ -1,7 +1,8 @@
 /*
  * Stand-in for the Lua framework's LuaScriptMgr, its script files: Start opens the script
  * package (LuaPkg: the archive through GSEFileSystem, and the loose .lua files under
- * Application.streamingAssetsPath), DoFile runs a script from it, and require finds scripts there.
+ * Application.streamingAssetsPath, then the obb and patch folders, whose copies win), DoFile runs a
+ * script from it, and require finds scripts there.
  */
 using System;
 using System.IO;
@@ -20,11 +21,16 @@ public partial class LuaScriptMgr
         {
             luaPkg.LoadPkg(IntPtr.Size == 8 ? LuaPkg.LuaPkg64Name : LuaPkg.LuaPkgName);
         }
-        string root = Application.streamingAssetsPath;
-        if (!string.IsNullOrEmpty(root) && Directory.Exists(root))
+        // Loose scripts: the package's, then the obb's and the patch's (GSEFileSystem's order), so
+        // that a script the update brought replaces the package's.
+        string[] roots = { Application.streamingAssetsPath, GSEFileUtil.IsInit ? GSEFileUtil.GetObbDataPath() : null, GSEFileUtil.IsInit ? GSEFileUtil.GetPatchPath() : null };
+        foreach (string folder in roots)
         {
-            root = Path.GetFullPath(root);
-            luaPkg.AddExceptFileForLinux(root, root.Replace("\\", "/").TrimEnd('/') + "/");
+            if (!string.IsNullOrEmpty(folder) && Directory.Exists(folder))
+            {
+                string root = Path.GetFullPath(folder);
+                luaPkg.AddExceptFileForLinux(root, root.Replace("\\", "/").TrimEnd('/') + "/");
+            }
         }
 
         // package.loaders[2] = Loader, ahead of the file system loaders
