@@ -3,7 +3,8 @@
  * every folder path ends with '/', since callers append file names to it directly:
  *   writable = persistentDataPath/, patch = writable/patch/, tmp = writable/tmp/,
  *   obb = writable/obb/, streaming assets = streamingAssetsPath/, data = dataPath/.
- * Readers return null (or -1 for a size) when the file is missing, and accept a null path.
+ * Readers return null (-1 for a size, "" for an MD5) when the file is missing, and accept a null
+ * path.
  */
 using System;
 using System.IO;
