@@ -24,19 +24,7 @@ public static class Program
         int errors = 0;
         Application.logMessageReceived += (msg, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors++; };
 
-        // The rest of the main scene that the start looks up: the UI root with its camera and debug label
-        // (U1SceneObjs, UIResUpdate, FPSPrinter); the prefabs and word tables ship in the output's Resources.
-        Resources.rootPath = System.IO.Path.Combine(AppContext.BaseDirectory, "Resources");
-        var uiRoot = new GameObject("u1_uiroot");
-        var uiCamera = new GameObject("uiCamera");
-        uiCamera.AddComponent<Camera>();
-        uiCamera.transform.SetParent(uiRoot.transform);
-        var dbgInfo = new GameObject("ui_dbginfo");
-        dbgInfo.transform.SetParent(uiRoot.transform);
-        var fpsLabel = new GameObject("txt_fps");
-        fpsLabel.AddComponent<UnityEngine.UI.Text>();
-        fpsLabel.transform.SetParent(dbgInfo.transform);
-
+        MakeScene();
         var main = new GameObject("u1main");
         var start = typeof(FSMInst).Assembly.GetType("U1Main");
         if (start != null) main.AddComponent(start);
@@ -48,5 +36,23 @@ public static class Program
         foreach (var go in UnityEngine.SceneManagement.SceneManager.GetActiveScene().GetRootGameObjects()) objects += go.GetComponentsInChildren<Transform>(true).Length;
         Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "host: ran {0} frames ({1:0.0} s game time); {2} objects in the scene; {3} errors logged", ran, Time.time, objects, errors));
         return 0;
+    }
+
+    /// <summary>
+    /// The rest of the main scene that the start looks up: the UI root with its camera and debug label
+    /// (U1SceneObjs, UIResUpdate, FPSPrinter); the prefabs and word tables ship in the output's Resources.
+    /// </summary>
+    public static void MakeScene()
+    {
+        Resources.rootPath = System.IO.Path.Combine(AppContext.BaseDirectory, "Resources");
+        var uiRoot = new GameObject("u1_uiroot");
+        var uiCamera = new GameObject("uiCamera");
+        uiCamera.AddComponent<Camera>();
+        uiCamera.transform.SetParent(uiRoot.transform);
+        var dbgInfo = new GameObject("ui_dbginfo");
+        dbgInfo.transform.SetParent(uiRoot.transform);
+        var fpsLabel = new GameObject("txt_fps");
+        fpsLabel.AddComponent<UnityEngine.UI.Text>();
+        fpsLabel.transform.SetParent(dbgInfo.transform);
     }
 }

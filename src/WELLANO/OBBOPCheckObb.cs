@@ -12,11 +12,27 @@ using UnityEngine;
 
 namespace WELLANO
 {
-    public class OBBOPCheckObb : OperationBase
+    /// <summary>
+    /// What the obb steps share: the context, the error code their router reads, and no work after
+    /// OnBegin unless a step has some.
+    /// </summary>
+    public abstract class OBBOperation : OperationBase
     {
         public int ErrCode = 0;
         public ResUpdateContext UpdateContext;
 
+        public override float OnUpdate(float deltaTime)
+        {
+            return deltaTime;
+        }
+
+        public override void OnCancel()
+        {
+        }
+    }
+
+    public class OBBOPCheckObb : OBBOperation
+    {
         public OBBOPCheckObb(ResUpdateContext ctx)
         {
             UpdateContext = ctx;
@@ -51,21 +67,10 @@ namespace WELLANO
             }
             DoFinish();
         }
-
-        public override float OnUpdate(float deltaTime)
-        {
-            return deltaTime;
-        }
-
-        public override void OnCancel()
-        {
-        }
     }
 
-    public class OBBOPExtractRes : OperationBase
+    public class OBBOPExtractRes : OBBOperation
     {
-        public int ErrCode = 0;
-        public ResUpdateContext UpdateContext;
         private ThreadPoolTask mTask;
 
         public OBBOPExtractRes(ResUpdateContext ctx)
@@ -115,17 +120,10 @@ namespace WELLANO
             }
             return deltaTime;
         }
-
-        public override void OnCancel()
-        {
-        }
     }
 
-    public class OBBOPDeleteObbFolder : OperationBase
+    public class OBBOPDeleteObbFolder : OBBOperation
     {
-        public int ErrCode = 0;
-        public ResUpdateContext UpdateContext;
-
         public OBBOPDeleteObbFolder(ResUpdateContext ctx)
         {
             UpdateContext = ctx;
@@ -138,22 +136,10 @@ namespace WELLANO
             UpdateContext.validObbZipVersionCode = -1;
             DoFinish();
         }
-
-        public override float OnUpdate(float deltaTime)
-        {
-            return deltaTime;
-        }
-
-        public override void OnCancel()
-        {
-        }
     }
 
-    public class OBBOPCheckPatchVersion : OperationBase
+    public class OBBOPCheckPatchVersion : OBBOperation
     {
-        public int ErrCode = 0;
-        public ResUpdateContext UpdateContext;
-
         public OBBOPCheckPatchVersion(ResUpdateContext ctx)
         {
             UpdateContext = ctx;
@@ -168,22 +154,10 @@ namespace WELLANO
             }
             DoFinish();
         }
-
-        public override float OnUpdate(float deltaTime)
-        {
-            return deltaTime;
-        }
-
-        public override void OnCancel()
-        {
-        }
     }
 
-    public class OBBOPDeletePatchFolder : OperationBase
+    public class OBBOPDeletePatchFolder : OBBOperation
     {
-        public int ErrCode = 0;
-        public ResUpdateContext UpdateContext;
-
         public OBBOPDeletePatchFolder(ResUpdateContext ctx)
         {
             UpdateContext = ctx;
@@ -196,22 +170,10 @@ namespace WELLANO
             UpdateContext.RefreshVerManifest();
             DoFinish();
         }
-
-        public override float OnUpdate(float deltaTime)
-        {
-            return deltaTime;
-        }
-
-        public override void OnCancel()
-        {
-        }
     }
 
-    public class OBBOPFinish : OperationBase
+    public class OBBOPFinish : OBBOperation
     {
-        public int ErrCode = 0;
-        public ResUpdateContext UpdateContext;
-
         public OBBOPFinish(ResUpdateContext ctx)
         {
             UpdateContext = ctx;
@@ -225,15 +187,6 @@ namespace WELLANO
                 GSEG.GSEFileSystem.AddSearchFolderInFront(GSEFileUtil.GetPatchPath());
             }
             DoFinish();
-        }
-
-        public override float OnUpdate(float deltaTime)
-        {
-            return deltaTime;
-        }
-
-        public override void OnCancel()
-        {
         }
     }
 }

@@ -72,16 +72,7 @@ namespace Game.Tests.Startup
             Application.platform = platform;
             Application.persistentDataPath = Path.Combine(root, "persistent");
             Application.streamingAssetsPath = streamingAssets;
-            Resources.rootPath = Path.Combine(AppContext.BaseDirectory, "Resources");
-            var uiRoot = new GameObject("u1_uiroot");
-            var uiCamera = new GameObject("uiCamera");
-            uiCamera.AddComponent<Camera>();
-            uiCamera.transform.SetParent(uiRoot.transform);
-            var dbgInfo = new GameObject("ui_dbginfo");
-            dbgInfo.transform.SetParent(uiRoot.transform);
-            var fpsText = new GameObject("txt_fps");
-            fpsText.AddComponent<UnityEngine.UI.Text>();
-            fpsText.transform.SetParent(dbgInfo.transform);
+            Program.MakeScene();
             // U1G.Init runs once per process; a test's fresh scene is looked up again.
             U1SceneObjs.Init();
         }
