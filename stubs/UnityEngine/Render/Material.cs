@@ -10,7 +10,7 @@ namespace UnityEngine
         internal MaterialProperties m_Props = new MaterialProperties();
         List<string> m_Keywords = new List<string>();
         Dictionary<string, string> m_Tags = new Dictionary<string, string>();
-        Dictionary<string, ComputeBuffer> m_Buffers = new Dictionary<string, ComputeBuffer>();
+        Dictionary<int, ComputeBuffer> m_Buffers = new Dictionary<int, ComputeBuffer>();
 
         public Material(Shader shader) { m_Shader = shader; name = shader != null ? shader.name : ""; }
         public Material(Material source) { m_Shader = source.m_Shader; name = source.name; CopyPropertiesFromMaterial(source); }
@@ -45,7 +45,8 @@ namespace UnityEngine
         public Texture GetTexture(int id) { return m_Props.Get<Texture>(id); }
         public void SetTextureOffset(string name, Vector2 value) { m_Props.Set(name + "_ST.offset", value); }
         public void SetTextureScale(string name, Vector2 value) { m_Props.Set(name + "_ST.scale", value); }
-        public void SetBuffer(string name, ComputeBuffer value) { m_Buffers[name] = value; }
+        public void SetBuffer(string name, ComputeBuffer value) { m_Buffers[Shader.PropertyToID(name)] = value; }
+        public void SetBuffer(int id, ComputeBuffer value) { m_Buffers[id] = value; }
 
         public void EnableKeyword(string keyword) { if (!m_Keywords.Contains(keyword)) m_Keywords.Add(keyword); }
         public void DisableKeyword(string keyword) { m_Keywords.Remove(keyword); }
@@ -59,7 +60,7 @@ namespace UnityEngine
             m_Props = mat.m_Props.Clone();
             m_Keywords = new List<string>(mat.m_Keywords);
             m_Tags = new Dictionary<string, string>(mat.m_Tags);
-            m_Buffers = new Dictionary<string, ComputeBuffer>(mat.m_Buffers);
+            m_Buffers = new Dictionary<int, ComputeBuffer>(mat.m_Buffers);
             m_RenderQueue = mat.m_RenderQueue;
             enableInstancing = mat.enableInstancing;
         }

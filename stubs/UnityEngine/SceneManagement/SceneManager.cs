@@ -14,6 +14,11 @@ namespace UnityEngine.SceneManagement
         public int buildIndex { get { return m_Handle; } }
         public bool isLoaded { get { return m_Name != null; } }
         public bool IsValid() { return m_Name != null; }
+        public int rootCount { get { return GetRootGameObjects().Length; } }
+        public static bool operator ==(Scene a, Scene b) { return a.m_Handle == b.m_Handle && a.m_Name == b.m_Name; }
+        public static bool operator !=(Scene a, Scene b) { return !(a == b); }
+        public override bool Equals(object o) { return o is Scene s && s == this; }
+        public override int GetHashCode() { return m_Handle; }
         public GameObject[] GetRootGameObjects()
         {
             return GameObject.AllLive().FindAll(g => g.transform.parent == null).ToArray();
