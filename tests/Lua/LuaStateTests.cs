@@ -75,6 +75,33 @@ namespace Game.Tests.Lua
         }
 
         [Fact]
+        public void ScriptFillsDescriptorThatCSharpReadsBack()
+        {
+            CSCUnitSDescWrap.Register(mgr.GetL());
+            CSCGameDBWrap.Register(mgr.GetL());
+            try
+            {
+                object[] r = mgr.DoString(@"
+                    local d = CSCUnitSDesc.New()
+                    d.id = 1001
+                    d.radius = 0.5
+                    d.skills = { 11, 12, 13 }
+                    local db = CSCGameDB.GetInstance()
+                    db:AddUnitSDesc(d.id, d)
+                    return db:GetUnitSDesc(1001) == d, pcall(function() d.no_such_field = 1 end)");
+                CSCUnitSDesc desc = CSCGameDB.GetInstance().GetUnitSDesc(1001);
+                Assert.Equal(0.5, desc.radius);
+                Assert.Equal(new[] { 11, 12, 13 }, desc.skills);
+                Assert.Equal(true, r[0]);
+                Assert.Equal(false, r[1]);
+            }
+            finally
+            {
+                CSCGameDB.GetInstance().OnGameRestart();
+            }
+        }
+
+        [Fact]
         public void EventRelayQueuesLuaListenerUntilRunAll()
         {
             LuaEventHandlerWrap.Register(mgr.GetL());
