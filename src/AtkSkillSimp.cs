@@ -258,6 +258,7 @@ internal class STCurveShootAttack : SkillInstBase
 
     public override void OnEnd()
     {
+        base.OnEnd();
         if(this.weaponCtrl != null && this.tempWeaponTime <= 0)
         {
             this.weaponCtrl.HideTempWeapon();

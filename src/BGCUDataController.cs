@@ -1340,7 +1340,7 @@ public class BGCUDataController : BGCUCompElement
     {
         if (mBattleUnit != null && mBattleUnit.IsActive)
         {
-            return mBattleUnit.StateCtrl.HasState((State)state);
+            return mBattleUnit.StateCtrl.HasState(state);
         }
 
         return false;

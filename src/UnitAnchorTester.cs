@@ -23,7 +23,7 @@ public class UnitAnchorTester : MonoBehaviour
             return;
         foreach (var anchor in anchors)
         {
-            var at = Utility.GetSubObjectTransform(anchor, unit.transform);
+            var at = LuaUtil.GetAnchorPoint(unit.transform, anchor);
             if (at == null)
                 GSELogBase.LogInfo(string.Format("object:{0} don't have anchor point:\"{1}\"", unit.name, anchor), "red");
         }
