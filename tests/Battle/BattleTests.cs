@@ -127,5 +127,243 @@ namespace Game.Tests.Battle
                 Assert.Equal(5, a.GetCurTarget().netID);
             }
         }
+    
+
+        [Fact]
+        public void B3_AttributeIsBaseTimesMultiplierClampedAndCarriesCurrentHp()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                // HP_MAX (4) = base 204 x (1 + mul 104 / 10000); HP (1) is capped by HP_MAX and follows its growth
+                CSAttrContainer.DictCalcGroupSet(BattleFixture.HP_MAX, 204, 104);
+                CSAttrContainer.DictAttr2BaseSet(204, BattleFixture.HP_MAX);
+                CSAttrContainer.DictAttr2BaseSet(104, BattleFixture.HP_MAX);
+                CSAttrContainer.DictMax2CurSet(BattleFixture.HP_MAX, BattleFixture.HP);
+                CSAttrContainer.DictMaxSet(BattleFixture.HP, BattleFixture.HP_MAX);
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit u = f.AddUnit(1, 100, 1, 0, 0, new Dictionary<int, double> {
+                    { BattleFixture.HP, 80 }, { BattleFixture.HP_MAX, 100 }, { 204, 100 } });
+
+                u.AttrContainer.SetVal(104, 5000);
+                Assert.Equal(150, u.AttrContainer.GetVal(BattleFixture.HP_MAX));
+                Assert.Equal(130, u.AttrContainer.GetVal(BattleFixture.HP));
+
+                u.AttrContainer.SetVal(BattleFixture.HP, 999);
+                Assert.Equal(150, u.AttrContainer.GetVal(BattleFixture.HP));
+                u.AttrContainer.SetVal(BattleFixture.HP, -5);
+                Assert.Equal(0, u.AttrContainer.GetVal(BattleFixture.HP));
+            }
+        }
+    
+
+        [Fact]
+        public void B7_MoverGoesRoundAStandingUnitAndTeleports()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit a = f.AddUnit(1, 100, 1, -5, 0, Speed(4));
+                f.AddUnit(2, 100, 1, 0, 0);
+                f.Tick(1.0 / 15, 1);
+
+                a.Movement.MoveToPos(new CSPoint2D(5, 0));
+                double closest = 99;
+                for (int i = 0; i < 60; i++)
+                {
+                    f.Tick(1.0 / 15, 1);
+                    closest = System.Math.Min(closest, a.GetCurPos().Length());
+                }
+                Assert.InRange(closest, 0.95, 1.2);     // kept the two radii apart from the standing unit
+                Assert.InRange(a.GetCurPos().x, 4.9, 5.1);
+
+                a.Movement.TeleportToPos(0, 8);
+                f.Tick(1.0 / 15, 1);
+                Assert.Equal(8, a.GetCurPos().y);
+            }
+        }
+    
+
+        [Fact]
+        public void B8_SpellFieldHurtsEnemiesAroundItWhileItLivesThenGoes()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                // buff 600: ticks every 200 ms (trigger 1), effect 1 deals 100% attack to enemies within 3 of the field
+                AddBuffDesc(600, 0, 1, 1, 1, 10000);
+                CSCBuffSDesc buff = CSCGameDB.GetInstance().GetBuffSDesc(600);
+                buff.interval = 200;
+                buff.range_type = 1;
+                buff.range_param1 = 3;
+                buff.target_filter = 128 | 4;
+                buff.armor_eff_mods = new CSArmorEffectMod[0];
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit caster = f.AddUnit(1, 100, 1, -8, 0, new Dictionary<int, double> { { BattleFixture.ATK, 5 } });
+                f.AddUnit(2, 100, 2, 1, 0, new Dictionary<int, double> { { BattleFixture.HP, 100 }, { BattleFixture.HP_MAX, 100 } });
+                f.AddUnit(3, 100, 2, 6, 0, new Dictionary<int, double> { { BattleFixture.HP, 100 }, { BattleFixture.HP_MAX, 100 } });
+
+                caster.SummonCtrl.SummonSpellField(new List<int> { 600 }, 1.0, new CSPoint2D(0, 0), new CSPoint2D(1, 0), false, 0, 0, 0);
+                Assert.Equal(1, f.EventCount(1, 987866));
+                f.lua.DoString("PinField(900, 1)");
+                caster.SummonCtrl.SpellFieldPinTableFromLua(1, 900);
+
+                f.Tick(1.0 / 15, 8);
+                Assert.Single(f.mgr.SpellFieldMgr.GetSpellFiledInCircle(new CSPoint2D(1, 1), 2));
+                Assert.True(f.Attr(2, BattleFixture.HP) < 100);
+                Assert.Equal(100, f.Attr(3, BattleFixture.HP));
+
+                f.Tick(1.0 / 15, 15);
+                Assert.Equal(1, f.EventCount(1, 987867));
+                Assert.Empty(f.mgr.SpellFieldMgr.GetSpellFiledInCircle(new CSPoint2D(1, 1), 2));
+            }
+        }
+    
+
+        [Fact]
+        public void B9_PlayerModifierChangesItsOwnCopyOfADescriptor()
+        {
+            AddBuffDesc(700, 1000, 2, 2, 0, BattleFixture.MSPD, 5);
+            try
+            {
+                CSPlayerGameDBModifier modifier = new CSPlayerGameDBModifier();
+                modifier.ModifyBuffSDesc(700, "max_layer", 1, 0, 0);
+                modifier.ModifyBuffSDesc(700, "duration", 0, 5000, 0);
+
+                CSCBuffSDesc mine = modifier.GetBuffSDesc(700);
+                Assert.Equal(3, mine.max_layer);
+                Assert.Equal(1500, mine.duration);
+                Assert.Equal(BattleFixture.MSPD, mine.effects[0].param1);
+                CSCBuffSDesc shared = CSCGameDB.GetInstance().GetBuffSDesc(700);
+                Assert.Equal(2, shared.max_layer);
+                Assert.Equal(1000, shared.duration);
+            }
+            finally
+            {
+                CSCGameDB.GetInstance().OnGameRestart();
+            }
+        }
+    
+
+        [Fact]
+        public void B10_BattleLogWritesItsFileAndCheckerFlagsAMismatchWithTheServer()
+        {
+            bool was = CSCLog.s_OpenCSLog;
+            CSCLog.s_OpenCSLog = true;
+            CSCLog log = new CSCLog();
+            try
+            {
+                GSEFileUtil.Init();
+                log.SetConf("42");
+                log.EnableLog(true);
+                log.OpenLog(1);
+                log.SetCheckMode((int)CSE_INFOCHECK_ACTION.CSE_INFOCHECK_CHECK);
+                log.LogBtl("unit {0} hp {1}", 3, 50);
+                log.AddCheckInfoResOne(1, "unit {0} hp {1}");
+                Assert.Null(log.GetCheckError());
+                log.LogBtl("frame end");
+                log.AddCheckInfoResOne(2, "frame END");
+                Assert.Contains("frame end, frame END", log.GetCheckError());
+                string file = log.logFileName;
+                log.CloseLog();
+                Assert.Contains("unit 3 hp 50", System.IO.File.ReadAllText(file));
+                System.IO.File.Delete(file);
+            }
+            finally
+            {
+                CSCLog.s_OpenCSLog = was;
+            }
+        }
+    
+
+        [Fact]
+        public void B11_QueryFacadeAnswersForTheCurrentBattleAndDefaultsForUnknownUnits()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                BattleFixture.AddUnitDesc(100, 0.5);
+                f.AddUnit(1, 100, 2, 3, 4);
+                LuaUtil.SetCurrentRaceID(BattleFixture.RaceID);
+
+                CSPoint2D pos = BattleLogicUtil.GetUnitCurPos(1);
+                Assert.Equal(3, pos.x);
+                Assert.Equal(4, pos.y);
+                Assert.Equal(2, BattleLogicUtil.GetUnitTeamIdx(1));
+                Assert.False(BattleLogicUtil.UnitDead(1));
+                Assert.Equal(0, BattleLogicUtil.GetUnitCurPos(99).x);
+                Assert.Null(BattleLogicUtil.GetUnit(99));
+            }
+        }
+    
+
+        [Fact]
+        public void BuffRemovalRules_LayersForeverBuffsAndDispel()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                AddBuffDesc(501, 1000, 3, 2, 0, BattleFixture.MSPD, 1);
+                AddBuffDesc(502, -1, 1, 2, 0, BattleFixture.ATK, 1);      // negative duration: never runs out
+                AddBuffDesc(503, 1000, 1, 2, 0, BattleFixture.DEF, 1);
+                CSCGameDB.GetInstance().GetBuffSDesc(503).can_clear = 1;
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit u = f.AddUnit(1, 100, 1, 0, 0);
+                u.BuffCtrl.AddBuff(501, 0, u, 1, 0, 3);
+                u.BuffCtrl.AddBuff(502, 0, u, 1, 0, 1);
+                u.BuffCtrl.AddBuff(503, 0, u, 1, 0, 1);
+
+                u.BuffCtrl.RemoveBuff(501, 2);
+                Assert.Equal(1, u.BuffCtrl.GetBuffLayer(501));
+                u.BuffCtrl.ClearBuff();                                     // dispels only what can be cleared
+                Assert.True(u.BuffCtrl.HasBuff(501));
+                Assert.False(u.BuffCtrl.HasBuff(503));
+                u.BuffCtrl.ClearNoForerverBuff();
+                Assert.False(u.BuffCtrl.HasBuff(501));
+                Assert.True(u.BuffCtrl.HasBuff(502));
+                Assert.Equal(1, f.Attr(1, BattleFixture.ATK));
+                f.Tick(1.0 / 15, 30);
+                Assert.True(u.BuffCtrl.HasBuff(502));
+                u.BuffCtrl.RemoveBuffImmediately(502);
+                Assert.Equal(0, f.Attr(1, BattleFixture.ATK));
+                Assert.Equal(0.0, f.lua.DoString("return U[1][6][1]")[0]);
+            }
+        }
+
+        [Fact]
+        public void StageAreas_RectAndSectorFindOnlyUnitsInsideThem()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit a = f.AddUnit(1, 100, 1, 0, 0);
+                f.AddUnit(2, 100, 2, 3, 0);      // ahead
+                f.AddUnit(3, 100, 2, 3, 2);      // ahead, off to the side
+                f.AddUnit(4, 100, 2, -3, 0);     // behind
+                f.AddUnit(5, 100, 2, 1, 3);      // near, but wide of the facing
+                CSCSkillStageDesc stage = new CSCSkillStageDesc();
+                stage.target_filter = 128 | 4;
+                int count;
+
+                stage.range_type = 2;            // rect 2 wide, 8 long, centred ahead
+                stage.range_param1 = 2;
+                stage.range_param2 = 8;
+                CSBattleUnit[] found = CSSkillTargetProc.FindTargetBySkillWithStage(out count, stage, a, a, new CSPoint2D(4, 0), new CSPoint2D(1, 0));
+                Assert.Equal(new[] { 2 }, Ids(found, count));
+
+                stage.range_type = 3;            // sector of radius 5, 90 degrees, facing +x
+                stage.range_param1 = 5;
+                stage.range_param2 = 90;
+                found = CSSkillTargetProc.FindTargetBySkillWithStage(out count, stage, a, a, new CSPoint2D(0, 0), new CSPoint2D(1, 0));
+                Assert.Equal(new[] { 2, 3 }, Ids(found, count));
+            }
+        }
+
+        static int[] Ids(CSBattleUnit[] units, int count)
+        {
+            int[] ids = new int[count];
+            for (int i = 0; i < count; i++)
+            {
+                ids[i] = units[i].netID;
+            }
+            System.Array.Sort(ids);
+            return ids;
+        }
     }
 }
