@@ -327,6 +327,28 @@ namespace Game.Tests.Battle
         }
 
         [Fact]
+        public void StiffnessThatASkillPutsOnItsTargetEndsWhenTheSkillIsBroken()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                AddBuffDesc(1, 0, 1, 2, 0, BattleFixture.DEF, 0);            // the stiffness buff
+                BattleFixture.AddSkillDesc(1000, 3, 1, 11, 1, 10000);
+                CSCSkillSDesc skill = CSCGameDB.GetInstance().GetSkillSDesc(1000);
+                skill.attacktime = 3;
+                skill.stiffness_time = 5;
+                CSCGameDB.GetInstance().GetSkillStageDesc(100001).prepare_time = 2000;
+                BattleFixture.AddUnitDesc(100, 0.5, 1000);
+                CSBattleUnit a = f.AddUnit(1, 100, 1, 0, 0);
+                CSBattleUnit b = f.AddUnit(2, 100, 2, 2, 0, new Dictionary<int, double> { { BattleFixture.HP, 50 }, { BattleFixture.HP_MAX, 50 } });
+
+                f.Tick(1.0 / 15, 2);
+                Assert.True(b.BuffCtrl.HasBuff(1));
+                a.SkillInstPool.BreakAll();
+                Assert.False(b.BuffCtrl.HasBuff(1));
+            }
+        }
+
+        [Fact]
         public void StageAreas_RectAndSectorFindOnlyUnitsInsideThem()
         {
             using (BattleFixture f = new BattleFixture())
