@@ -19,6 +19,7 @@ namespace Game.Tests.Battle
 
         public BattleFixture()
         {
+            GSEG.Init();
             CSDataUtil.SetMapCenter(0, 0, 1000, 1000);
             CSCSceneDesc scene = new CSCSceneDesc();
             scene.id = 1;
