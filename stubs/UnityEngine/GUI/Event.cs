@@ -1,4 +1,4 @@
-// Headless stand-in for the Unity engine: the immediate-mode GUI's input event and the cursor. No device: the host or a
+// Headless stand-in for the Unity engine: the immediate-mode GUI's input event. No device: the host or a
 // test sets Event.current; until then it is an event that matches nothing.
 namespace UnityEngine
 {
@@ -12,10 +12,5 @@ namespace UnityEngine
         public Vector2 mousePosition { get; set; }
         public KeyCode keyCode { get; set; }
         public bool isMouse { get { return type == EventType.MouseDown || type == EventType.MouseUp || type == EventType.MouseMove || type == EventType.MouseDrag || type == EventType.ScrollWheel; } }
-    }
-
-    public static class Cursor
-    {
-        public static bool visible { get; set; } = true;
     }
 }
