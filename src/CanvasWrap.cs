@@ -24,12 +24,10 @@ public class CanvasWrap
 			new LuaField("sortingOrder", get_sortingOrder, set_sortingOrder),
 			new LuaField("sortingLayerID", get_sortingLayerID, set_sortingLayerID),
 			new LuaField("sortingLayerName", get_sortingLayerName, set_sortingLayerName),
-			new LuaField("pixelPerfect", get_pixelPerfect, set_pixelPerfect),
 			new LuaField("referencePixelsPerUnit", get_referencePixelsPerUnit, set_referencePixelsPerUnit),
 			new LuaField("scaleFactor", get_scaleFactor, set_scaleFactor),
 			new LuaField("isRootCanvas", get_isRootCanvas, null),
 			new LuaField("rootCanvas", get_rootCanvas, null),
-			new LuaField("pixelRect", get_pixelRect, null),
 		};
 
 		LuaScriptMgr.RegisterLib(L, "UnityEngine.Canvas", typeof(UnityEngine.Canvas), regs, fields, typeof(UnityEngine.Behaviour));
@@ -386,54 +384,6 @@ public class CanvasWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_pixelPerfect(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.Canvas obj = (UnityEngine.Canvas)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name pixelPerfect");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index pixelPerfect on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.pixelPerfect);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_pixelPerfect(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.Canvas obj = (UnityEngine.Canvas)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name pixelPerfect");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index pixelPerfect on a nil value");
-			}
-		}
-
-		obj.pixelPerfect = LuaScriptMgr.GetBoolean(L, 3);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int get_referencePixelsPerUnit(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
@@ -574,30 +524,6 @@ public class CanvasWrap
 		}
 
 		LuaScriptMgr.Push(L, obj.rootCanvas);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_pixelRect(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.Canvas obj = (UnityEngine.Canvas)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name pixelRect");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index pixelRect on a nil value");
-			}
-		}
-
-		LuaScriptMgr.PushValue(L, obj.pixelRect);
 		return 1;
 	}
 

@@ -10,8 +10,6 @@ public class FontWrap
 		LuaMethod[] regs = new LuaMethod[]
 		{
 			new LuaMethod("CreateDynamicFontFromOSFont", CreateDynamicFontFromOSFont),
-			new LuaMethod("GetOSInstalledFontNames", GetOSInstalledFontNames),
-			new LuaMethod("HasCharacter", HasCharacter),
 			new LuaMethod("RequestCharactersInTexture", RequestCharactersInTexture),
 			new LuaMethod("New", _CreateFont),
 			new LuaMethod("GetClassType", GetClassType),
@@ -24,8 +22,6 @@ public class FontWrap
 			new LuaField("fontNames", get_fontNames, set_fontNames),
 			new LuaField("dynamic", get_dynamic, null),
 			new LuaField("fontSize", get_fontSize, null),
-			new LuaField("lineHeight", get_lineHeight, null),
-			new LuaField("ascent", get_ascent, null),
 		};
 
 		LuaScriptMgr.RegisterLib(L, "UnityEngine.Font", typeof(UnityEngine.Font), regs, fields, typeof(UnityEngine.Object));
@@ -207,54 +203,6 @@ public class FontWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_lineHeight(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.Font obj = (UnityEngine.Font)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name lineHeight");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index lineHeight on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.lineHeight);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_ascent(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.Font obj = (UnityEngine.Font)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name ascent");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index ascent on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.ascent);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int CreateDynamicFontFromOSFont(IntPtr L)
 	{
 		int count = LuaDLL.lua_gettop(L);
@@ -279,26 +227,6 @@ public class FontWrap
 
 		LuaDLL.luaL_error(L, "invalid arguments to method: Font.CreateDynamicFontFromOSFont");
 		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int GetOSInstalledFontNames(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 0);
-		string[] o = UnityEngine.Font.GetOSInstalledFontNames();
-		LuaScriptMgr.PushArray(L, o);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int HasCharacter(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.Font obj = (UnityEngine.Font)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Font");
-		char arg0 = (char)LuaScriptMgr.GetNumber(L, 2);
-		bool o = obj.HasCharacter(arg0);
-		LuaScriptMgr.Push(L, o);
-		return 1;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

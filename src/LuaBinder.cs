@@ -1,6 +1,5 @@
 using LuaInterface;
 using System.Collections.Generic;
-using c3d2f9cf260809cb3da8e70fb80acc4b;
 using U1;
 public static class LuaBinder{
 	public static List<string> wrapList = new List<string>();

@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using CSCDll;
+using static CSCDll;
 using WELRODEX;
 
 public static class LuaObjectUtil

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using AppGameCommon;
 
 /// <summary>
 /// Lua脚本通过C# API ,来调用C#代码

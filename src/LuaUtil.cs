@@ -9,7 +9,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Rendering;
 using U1;
-using U1G;
+using static U1G;
 using PriroTia;
 
 using DG.Tweening;

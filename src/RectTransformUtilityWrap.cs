@@ -11,8 +11,6 @@ public class RectTransformUtilityWrap
 		{
 			new LuaMethod("RectangleContainsScreenPoint", RectangleContainsScreenPoint),
 			new LuaMethod("WorldToScreenPoint", WorldToScreenPoint),
-			new LuaMethod("PixelAdjustPoint", PixelAdjustPoint),
-			new LuaMethod("PixelAdjustRect", PixelAdjustRect),
 			new LuaMethod("New", _CreateRectTransformUtility),
 			new LuaMethod("GetClassType", GetClassType),
 		};
@@ -74,29 +72,6 @@ public class RectTransformUtilityWrap
 		UnityEngine.Vector3 arg1 = LuaScriptMgr.GetVector3(L, 2);
 		UnityEngine.Vector2 o = UnityEngine.RectTransformUtility.WorldToScreenPoint(arg0, arg1);
 		LuaScriptMgr.Push(L, o);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int PixelAdjustPoint(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 3);
-		UnityEngine.Vector2 arg0 = LuaScriptMgr.GetVector2(L, 1);
-		UnityEngine.Transform arg1 = (UnityEngine.Transform)LuaScriptMgr.GetUnityObject(L, 2, typeof(UnityEngine.Transform));
-		UnityEngine.Canvas arg2 = (UnityEngine.Canvas)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.Canvas));
-		UnityEngine.Vector2 o = UnityEngine.RectTransformUtility.PixelAdjustPoint(arg0, arg1, arg2);
-		LuaScriptMgr.Push(L, o);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int PixelAdjustRect(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.RectTransform arg0 = (UnityEngine.RectTransform)LuaScriptMgr.GetUnityObject(L, 1, typeof(UnityEngine.RectTransform));
-		UnityEngine.Canvas arg1 = (UnityEngine.Canvas)LuaScriptMgr.GetUnityObject(L, 2, typeof(UnityEngine.Canvas));
-		UnityEngine.Rect o = UnityEngine.RectTransformUtility.PixelAdjustRect(arg0, arg1);
-		LuaScriptMgr.PushValue(L, o);
 		return 1;
 	}
 }

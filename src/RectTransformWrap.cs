@@ -13,7 +13,6 @@ public class RectTransformWrap
 			new LuaMethod("SetSizeWithCurrentAnchors", SetSizeWithCurrentAnchors),
 			new LuaMethod("GetLocalCorners", GetLocalCorners),
 			new LuaMethod("GetWorldCorners", GetWorldCorners),
-			new LuaMethod("ForceUpdateRectTransforms", ForceUpdateRectTransforms),
 			new LuaMethod("New", _CreateRectTransform),
 			new LuaMethod("GetClassType", GetClassType),
 			new LuaMethod("__eq", Lua_Eq),
@@ -497,15 +496,6 @@ public class RectTransformWrap
 		UnityEngine.RectTransform obj = (UnityEngine.RectTransform)LuaScriptMgr.GetUnityObjectSelf(L, 1, "RectTransform");
 		UnityEngine.Vector3[] arg0 = LuaScriptMgr.GetArrayObject<UnityEngine.Vector3>(L, 2);
 		obj.GetWorldCorners(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int ForceUpdateRectTransforms(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 1);
-		UnityEngine.RectTransform obj = (UnityEngine.RectTransform)LuaScriptMgr.GetUnityObjectSelf(L, 1, "RectTransform");
-		obj.ForceUpdateRectTransforms();
 		return 0;
 	}
 

@@ -10,7 +10,6 @@ public class UnityEngine_EventSystems_UIBehaviourWrap
 		LuaMethod[] regs = new LuaMethod[]
 		{
 			new LuaMethod("IsActive", IsActive),
-			new LuaMethod("IsDestroyed", IsDestroyed),
 			new LuaMethod("New", _CreateUIBehaviour),
 			new LuaMethod("GetClassType", GetClassType),
 			new LuaMethod("__eq", Lua_Eq),
@@ -43,16 +42,6 @@ public class UnityEngine_EventSystems_UIBehaviourWrap
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		UnityEngine.EventSystems.UIBehaviour obj = (UnityEngine.EventSystems.UIBehaviour)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIBehaviour");
 		bool o = obj.IsActive();
-		LuaScriptMgr.Push(L, o);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int IsDestroyed(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 1);
-		UnityEngine.EventSystems.UIBehaviour obj = (UnityEngine.EventSystems.UIBehaviour)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIBehaviour");
-		bool o = obj.IsDestroyed();
 		LuaScriptMgr.Push(L, o);
 		return 1;
 	}

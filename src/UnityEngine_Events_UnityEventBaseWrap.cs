@@ -10,7 +10,6 @@ public class UnityEngine_Events_UnityEventBaseWrap
 		LuaMethod[] regs = new LuaMethod[]
 		{
 			new LuaMethod("RemoveAllListeners", RemoveAllListeners),
-			new LuaMethod("GetPersistentEventCount", GetPersistentEventCount),
 			new LuaMethod("New", _CreateUnityEventBase),
 			new LuaMethod("GetClassType", GetClassType),
 		};
@@ -43,15 +42,5 @@ public class UnityEngine_Events_UnityEventBaseWrap
 		UnityEngine.Events.UnityEventBase obj = (UnityEngine.Events.UnityEventBase)LuaScriptMgr.GetNetObjectSelf(L, 1, "UnityEventBase");
 		obj.RemoveAllListeners();
 		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int GetPersistentEventCount(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 1);
-		UnityEngine.Events.UnityEventBase obj = (UnityEngine.Events.UnityEventBase)LuaScriptMgr.GetNetObjectSelf(L, 1, "UnityEventBase");
-		int o = obj.GetPersistentEventCount();
-		LuaScriptMgr.Push(L, o);
-		return 1;
 	}
 }

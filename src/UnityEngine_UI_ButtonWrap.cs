@@ -10,7 +10,6 @@ public class UnityEngine_UI_ButtonWrap
 		LuaMethod[] regs = new LuaMethod[]
 		{
 			new LuaMethod("OnPointerClick", OnPointerClick),
-			new LuaMethod("OnSubmit", OnSubmit),
 			new LuaMethod("New", _CreateButton),
 			new LuaMethod("GetClassType", GetClassType),
 			new LuaMethod("__eq", Lua_Eq),
@@ -95,16 +94,6 @@ public class UnityEngine_UI_ButtonWrap
 		UnityEngine.UI.Button obj = (UnityEngine.UI.Button)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Button");
 		UnityEngine.EventSystems.PointerEventData arg0 = (UnityEngine.EventSystems.PointerEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.PointerEventData));
 		obj.OnPointerClick(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnSubmit(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.Button obj = (UnityEngine.UI.Button)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Button");
-		UnityEngine.EventSystems.BaseEventData arg0 = (UnityEngine.EventSystems.BaseEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.BaseEventData));
-		obj.OnSubmit(arg0);
 		return 0;
 	}
 

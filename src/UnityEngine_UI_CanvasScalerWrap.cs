@@ -20,7 +20,6 @@ public class UnityEngine_UI_CanvasScalerWrap
 			new LuaField("referencePixelsPerUnit", get_referencePixelsPerUnit, set_referencePixelsPerUnit),
 			new LuaField("scaleFactor", get_scaleFactor, set_scaleFactor),
 			new LuaField("referenceResolution", get_referenceResolution, set_referenceResolution),
-			new LuaField("screenMatchMode", get_screenMatchMode, set_screenMatchMode),
 			new LuaField("matchWidthOrHeight", get_matchWidthOrHeight, set_matchWidthOrHeight),
 		};
 
@@ -232,54 +231,6 @@ public class UnityEngine_UI_CanvasScalerWrap
 		}
 
 		obj.referenceResolution = LuaScriptMgr.GetVector2(L, 3);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_screenMatchMode(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.CanvasScaler obj = (UnityEngine.UI.CanvasScaler)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name screenMatchMode");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index screenMatchMode on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.screenMatchMode);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_screenMatchMode(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.CanvasScaler obj = (UnityEngine.UI.CanvasScaler)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name screenMatchMode");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index screenMatchMode on a nil value");
-			}
-		}
-
-		obj.screenMatchMode = (UnityEngine.UI.CanvasScaler.ScreenMatchMode)LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.UI.CanvasScaler.ScreenMatchMode));
 		return 0;
 	}
 

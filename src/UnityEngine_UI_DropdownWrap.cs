@@ -11,7 +11,6 @@ public class UnityEngine_UI_DropdownWrap
 		{
 			new LuaMethod("RefreshShownValue", RefreshShownValue),
 			new LuaMethod("AddOptions", AddOptions),
-			new LuaMethod("ClearOptions", ClearOptions),
 			new LuaMethod("New", _CreateDropdown),
 			new LuaMethod("GetClassType", GetClassType),
 			new LuaMethod("__eq", Lua_Eq),
@@ -20,8 +19,6 @@ public class UnityEngine_UI_DropdownWrap
 		LuaField[] fields = new LuaField[]
 		{
 			new LuaField("captionText", get_captionText, set_captionText),
-			new LuaField("captionImage", get_captionImage, set_captionImage),
-			new LuaField("itemText", get_itemText, set_itemText),
 			new LuaField("options", get_options, set_options),
 			new LuaField("onValueChanged", get_onValueChanged, set_onValueChanged),
 			new LuaField("value", get_value, set_value),
@@ -91,102 +88,6 @@ public class UnityEngine_UI_DropdownWrap
 		}
 
 		obj.captionText = (UnityEngine.UI.Text)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.UI.Text));
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_captionImage(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Dropdown obj = (UnityEngine.UI.Dropdown)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name captionImage");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index captionImage on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.captionImage);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_captionImage(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Dropdown obj = (UnityEngine.UI.Dropdown)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name captionImage");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index captionImage on a nil value");
-			}
-		}
-
-		obj.captionImage = (UnityEngine.UI.Image)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.UI.Image));
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_itemText(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Dropdown obj = (UnityEngine.UI.Dropdown)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name itemText");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index itemText on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.itemText);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_itemText(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Dropdown obj = (UnityEngine.UI.Dropdown)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name itemText");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index itemText on a nil value");
-			}
-		}
-
-		obj.itemText = (UnityEngine.UI.Text)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.UI.Text));
 		return 0;
 	}
 
@@ -365,15 +266,6 @@ public class UnityEngine_UI_DropdownWrap
 		}
 
 		LuaDLL.luaL_error(L, "invalid arguments to method: Dropdown.AddOptions");
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int ClearOptions(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 1);
-		UnityEngine.UI.Dropdown obj = (UnityEngine.UI.Dropdown)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Dropdown");
-		obj.ClearOptions();
 		return 0;
 	}
 

@@ -17,7 +17,6 @@ public class UnityEngine_UI_GraphicRaycasterWrap
 
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("ignoreReversedGraphics", get_ignoreReversedGraphics, set_ignoreReversedGraphics),
 			new LuaField("sortOrderPriority", get_sortOrderPriority, null),
 			new LuaField("renderOrderPriority", get_renderOrderPriority, null),
 			new LuaField("eventCamera", get_eventCamera, null),
@@ -40,54 +39,6 @@ public class UnityEngine_UI_GraphicRaycasterWrap
 	{
 		LuaScriptMgr.Push(L, classType);
 		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_ignoreReversedGraphics(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.GraphicRaycaster obj = (UnityEngine.UI.GraphicRaycaster)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name ignoreReversedGraphics");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index ignoreReversedGraphics on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.ignoreReversedGraphics);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_ignoreReversedGraphics(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.GraphicRaycaster obj = (UnityEngine.UI.GraphicRaycaster)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name ignoreReversedGraphics");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index ignoreReversedGraphics on a nil value");
-			}
-		}
-
-		obj.ignoreReversedGraphics = LuaScriptMgr.GetBoolean(L, 3);
-		return 0;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

@@ -19,7 +19,6 @@ public class UnityEngine_UI_GraphicWrap
 			new LuaMethod("PixelAdjustPoint", PixelAdjustPoint),
 			new LuaMethod("Raycast", Raycast),
 			new LuaMethod("CrossFadeColor", CrossFadeColor),
-			new LuaMethod("CrossFadeAlpha", CrossFadeAlpha),
 			new LuaMethod("New", _CreateGraphic),
 			new LuaMethod("GetClassType", GetClassType),
 			new LuaMethod("__eq", Lua_Eq),
@@ -34,7 +33,6 @@ public class UnityEngine_UI_GraphicWrap
 			new LuaField("rectTransform", get_rectTransform, null),
 			new LuaField("canvas", get_canvas, null),
 			new LuaField("canvasRenderer", get_canvasRenderer, null),
-			new LuaField("depth", get_depth, null),
 			new LuaField("material", get_material, set_material),
 			new LuaField("materialForRendering", get_materialForRendering, null),
 			new LuaField("mainTexture", get_mainTexture, null),
@@ -257,30 +255,6 @@ public class UnityEngine_UI_GraphicWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_depth(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Graphic obj = (UnityEngine.UI.Graphic)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name depth");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index depth on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.depth);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int get_material(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
@@ -493,18 +467,6 @@ public class UnityEngine_UI_GraphicWrap
 		}
 
 		LuaDLL.luaL_error(L, "invalid arguments to method: Graphic.CrossFadeColor");
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int CrossFadeAlpha(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 4);
-		UnityEngine.UI.Graphic obj = (UnityEngine.UI.Graphic)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Graphic");
-		float arg0 = (float)LuaScriptMgr.GetNumber(L, 2);
-		float arg1 = (float)LuaScriptMgr.GetNumber(L, 3);
-		bool arg2 = LuaScriptMgr.GetBoolean(L, 4);
-		obj.CrossFadeAlpha(arg0, arg1, arg2);
 		return 0;
 	}
 

@@ -20,8 +20,6 @@ public class UnityEngine_UI_GridLayoutGroupWrap
 
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("startCorner", get_startCorner, set_startCorner),
-			new LuaField("startAxis", get_startAxis, set_startAxis),
 			new LuaField("cellSize", get_cellSize, set_cellSize),
 			new LuaField("spacing", get_spacing, set_spacing),
 			new LuaField("constraint", get_constraint, set_constraint),
@@ -45,102 +43,6 @@ public class UnityEngine_UI_GridLayoutGroupWrap
 	{
 		LuaScriptMgr.Push(L, classType);
 		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_startCorner(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.GridLayoutGroup obj = (UnityEngine.UI.GridLayoutGroup)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name startCorner");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index startCorner on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.startCorner);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_startCorner(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.GridLayoutGroup obj = (UnityEngine.UI.GridLayoutGroup)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name startCorner");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index startCorner on a nil value");
-			}
-		}
-
-		obj.startCorner = (UnityEngine.UI.GridLayoutGroup.Corner)LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.UI.GridLayoutGroup.Corner));
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_startAxis(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.GridLayoutGroup obj = (UnityEngine.UI.GridLayoutGroup)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name startAxis");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index startAxis on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.startAxis);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_startAxis(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.GridLayoutGroup obj = (UnityEngine.UI.GridLayoutGroup)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name startAxis");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index startAxis on a nil value");
-			}
-		}
-
-		obj.startAxis = (UnityEngine.UI.GridLayoutGroup.Axis)LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.UI.GridLayoutGroup.Axis));
-		return 0;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

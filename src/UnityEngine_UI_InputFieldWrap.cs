@@ -9,12 +9,7 @@ public class UnityEngine_UI_InputFieldWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
-			new LuaMethod("ActivateInputField", ActivateInputField),
-			new LuaMethod("DeactivateInputField", DeactivateInputField),
-			new LuaMethod("OnSelect", OnSelect),
-			new LuaMethod("OnDeselect", OnDeselect),
 			new LuaMethod("OnUpdateSelected", OnUpdateSelected),
-			new LuaMethod("OnSubmit", OnSubmit),
 			new LuaMethod("New", _CreateInputField),
 			new LuaMethod("GetClassType", GetClassType),
 			new LuaMethod("__eq", Lua_Eq),
@@ -22,13 +17,7 @@ public class UnityEngine_UI_InputFieldWrap
 
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("textComponent", get_textComponent, set_textComponent),
-			new LuaField("placeholder", get_placeholder, set_placeholder),
-			new LuaField("contentType", get_contentType, set_contentType),
-			new LuaField("characterLimit", get_characterLimit, set_characterLimit),
-			new LuaField("onEndEdit", get_onEndEdit, set_onEndEdit),
 			new LuaField("onValueChanged", get_onValueChanged, set_onValueChanged),
-			new LuaField("isFocused", get_isFocused, null),
 			new LuaField("text", get_text, set_text),
 		};
 
@@ -49,246 +38,6 @@ public class UnityEngine_UI_InputFieldWrap
 	{
 		LuaScriptMgr.Push(L, classType);
 		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_textComponent(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name textComponent");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index textComponent on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.textComponent);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_textComponent(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name textComponent");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index textComponent on a nil value");
-			}
-		}
-
-		obj.textComponent = (UnityEngine.UI.Text)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.UI.Text));
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_placeholder(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name placeholder");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index placeholder on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.placeholder);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_placeholder(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name placeholder");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index placeholder on a nil value");
-			}
-		}
-
-		obj.placeholder = (UnityEngine.UI.Graphic)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.UI.Graphic));
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_contentType(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name contentType");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index contentType on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.contentType);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_contentType(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name contentType");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index contentType on a nil value");
-			}
-		}
-
-		obj.contentType = (UnityEngine.UI.InputField.ContentType)LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.UI.InputField.ContentType));
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_characterLimit(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name characterLimit");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index characterLimit on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.characterLimit);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_characterLimit(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name characterLimit");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index characterLimit on a nil value");
-			}
-		}
-
-		obj.characterLimit = (int)LuaScriptMgr.GetNumber(L, 3);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_onEndEdit(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name onEndEdit");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index onEndEdit on a nil value");
-			}
-		}
-
-		LuaScriptMgr.PushObject(L, obj.onEndEdit);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_onEndEdit(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name onEndEdit");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index onEndEdit on a nil value");
-			}
-		}
-
-		obj.onEndEdit = (UnityEngine.UI.InputField.SubmitEvent)LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.UI.InputField.SubmitEvent));
-		return 0;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -340,30 +89,6 @@ public class UnityEngine_UI_InputFieldWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_isFocused(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name isFocused");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index isFocused on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.isFocused);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int get_text(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
@@ -412,60 +137,12 @@ public class UnityEngine_UI_InputFieldWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int ActivateInputField(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)LuaScriptMgr.GetUnityObjectSelf(L, 1, "InputField");
-		obj.ActivateInputField();
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int DeactivateInputField(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 1);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)LuaScriptMgr.GetUnityObjectSelf(L, 1, "InputField");
-		obj.DeactivateInputField();
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnSelect(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)LuaScriptMgr.GetUnityObjectSelf(L, 1, "InputField");
-		UnityEngine.EventSystems.BaseEventData arg0 = (UnityEngine.EventSystems.BaseEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.BaseEventData));
-		obj.OnSelect(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnDeselect(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)LuaScriptMgr.GetUnityObjectSelf(L, 1, "InputField");
-		UnityEngine.EventSystems.BaseEventData arg0 = (UnityEngine.EventSystems.BaseEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.BaseEventData));
-		obj.OnDeselect(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int OnUpdateSelected(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
 		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)LuaScriptMgr.GetUnityObjectSelf(L, 1, "InputField");
 		UnityEngine.EventSystems.BaseEventData arg0 = (UnityEngine.EventSystems.BaseEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.BaseEventData));
 		obj.OnUpdateSelected(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnSubmit(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.InputField obj = (UnityEngine.UI.InputField)LuaScriptMgr.GetUnityObjectSelf(L, 1, "InputField");
-		UnityEngine.EventSystems.BaseEventData arg0 = (UnityEngine.EventSystems.BaseEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.BaseEventData));
-		obj.OnSubmit(arg0);
 		return 0;
 	}
 

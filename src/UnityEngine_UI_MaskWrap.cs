@@ -9,7 +9,6 @@ public class UnityEngine_UI_MaskWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
-			new LuaMethod("MaskEnabled", MaskEnabled),
 			new LuaMethod("IsRaycastLocationValid", IsRaycastLocationValid),
 			new LuaMethod("GetModifiedMaterial", GetModifiedMaterial),
 			new LuaMethod("New", _CreateMask),
@@ -20,7 +19,6 @@ public class UnityEngine_UI_MaskWrap
 		LuaField[] fields = new LuaField[]
 		{
 			new LuaField("rectTransform", get_rectTransform, null),
-			new LuaField("showMaskGraphic", get_showMaskGraphic, set_showMaskGraphic),
 			new LuaField("graphic", get_graphic, null),
 		};
 
@@ -68,54 +66,6 @@ public class UnityEngine_UI_MaskWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_showMaskGraphic(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Mask obj = (UnityEngine.UI.Mask)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name showMaskGraphic");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index showMaskGraphic on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.showMaskGraphic);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_showMaskGraphic(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Mask obj = (UnityEngine.UI.Mask)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name showMaskGraphic");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index showMaskGraphic on a nil value");
-			}
-		}
-
-		obj.showMaskGraphic = LuaScriptMgr.GetBoolean(L, 3);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int get_graphic(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
@@ -136,16 +86,6 @@ public class UnityEngine_UI_MaskWrap
 		}
 
 		LuaScriptMgr.Push(L, obj.graphic);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int MaskEnabled(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 1);
-		UnityEngine.UI.Mask obj = (UnityEngine.UI.Mask)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Mask");
-		bool o = obj.MaskEnabled();
-		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 

@@ -21,7 +21,6 @@ public class UnityEngine_UI_MaskableGraphicWrap
 
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("onCullStateChanged", get_onCullStateChanged, set_onCullStateChanged),
 			new LuaField("maskable", get_maskable, set_maskable),
 		};
 
@@ -40,54 +39,6 @@ public class UnityEngine_UI_MaskableGraphicWrap
 	{
 		LuaScriptMgr.Push(L, classType);
 		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_onCullStateChanged(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.MaskableGraphic obj = (UnityEngine.UI.MaskableGraphic)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name onCullStateChanged");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index onCullStateChanged on a nil value");
-			}
-		}
-
-		LuaScriptMgr.PushObject(L, obj.onCullStateChanged);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_onCullStateChanged(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.MaskableGraphic obj = (UnityEngine.UI.MaskableGraphic)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name onCullStateChanged");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index onCullStateChanged on a nil value");
-			}
-		}
-
-		obj.onCullStateChanged = (UnityEngine.UI.MaskableGraphic.CullStateChangedEvent)LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.UI.MaskableGraphic.CullStateChangedEvent));
-		return 0;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

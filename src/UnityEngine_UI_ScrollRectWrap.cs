@@ -10,11 +10,9 @@ public class UnityEngine_UI_ScrollRectWrap
 		LuaMethod[] regs = new LuaMethod[]
 		{
 			new LuaMethod("StopMovement", StopMovement),
-			new LuaMethod("OnInitializePotentialDrag", OnInitializePotentialDrag),
 			new LuaMethod("OnBeginDrag", OnBeginDrag),
 			new LuaMethod("OnEndDrag", OnEndDrag),
 			new LuaMethod("OnDrag", OnDrag),
-			new LuaMethod("OnScroll", OnScroll),
 			new LuaMethod("New", _CreateScrollRect),
 			new LuaMethod("GetClassType", GetClassType),
 			new LuaMethod("__eq", Lua_Eq),
@@ -25,11 +23,7 @@ public class UnityEngine_UI_ScrollRectWrap
 			new LuaField("content", get_content, set_content),
 			new LuaField("horizontal", get_horizontal, set_horizontal),
 			new LuaField("vertical", get_vertical, set_vertical),
-			new LuaField("movementType", get_movementType, set_movementType),
-			new LuaField("elasticity", get_elasticity, set_elasticity),
 			new LuaField("inertia", get_inertia, set_inertia),
-			new LuaField("decelerationRate", get_decelerationRate, set_decelerationRate),
-			new LuaField("scrollSensitivity", get_scrollSensitivity, set_scrollSensitivity),
 			new LuaField("viewport", get_viewport, set_viewport),
 			new LuaField("onValueChanged", get_onValueChanged, set_onValueChanged),
 			new LuaField("velocity", get_velocity, set_velocity),
@@ -202,102 +196,6 @@ public class UnityEngine_UI_ScrollRectWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_movementType(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.ScrollRect obj = (UnityEngine.UI.ScrollRect)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name movementType");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index movementType on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.movementType);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_movementType(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.ScrollRect obj = (UnityEngine.UI.ScrollRect)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name movementType");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index movementType on a nil value");
-			}
-		}
-
-		obj.movementType = (UnityEngine.UI.ScrollRect.MovementType)LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.UI.ScrollRect.MovementType));
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_elasticity(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.ScrollRect obj = (UnityEngine.UI.ScrollRect)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name elasticity");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index elasticity on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.elasticity);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_elasticity(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.ScrollRect obj = (UnityEngine.UI.ScrollRect)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name elasticity");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index elasticity on a nil value");
-			}
-		}
-
-		obj.elasticity = (float)LuaScriptMgr.GetNumber(L, 3);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int get_inertia(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
@@ -342,102 +240,6 @@ public class UnityEngine_UI_ScrollRectWrap
 		}
 
 		obj.inertia = LuaScriptMgr.GetBoolean(L, 3);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_decelerationRate(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.ScrollRect obj = (UnityEngine.UI.ScrollRect)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name decelerationRate");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index decelerationRate on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.decelerationRate);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_decelerationRate(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.ScrollRect obj = (UnityEngine.UI.ScrollRect)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name decelerationRate");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index decelerationRate on a nil value");
-			}
-		}
-
-		obj.decelerationRate = (float)LuaScriptMgr.GetNumber(L, 3);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_scrollSensitivity(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.ScrollRect obj = (UnityEngine.UI.ScrollRect)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name scrollSensitivity");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index scrollSensitivity on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.scrollSensitivity);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_scrollSensitivity(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.ScrollRect obj = (UnityEngine.UI.ScrollRect)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name scrollSensitivity");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index scrollSensitivity on a nil value");
-			}
-		}
-
-		obj.scrollSensitivity = (float)LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 
@@ -739,16 +541,6 @@ public class UnityEngine_UI_ScrollRectWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnInitializePotentialDrag(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.ScrollRect obj = (UnityEngine.UI.ScrollRect)LuaScriptMgr.GetUnityObjectSelf(L, 1, "ScrollRect");
-		UnityEngine.EventSystems.PointerEventData arg0 = (UnityEngine.EventSystems.PointerEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.PointerEventData));
-		obj.OnInitializePotentialDrag(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int OnBeginDrag(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
@@ -775,16 +567,6 @@ public class UnityEngine_UI_ScrollRectWrap
 		UnityEngine.UI.ScrollRect obj = (UnityEngine.UI.ScrollRect)LuaScriptMgr.GetUnityObjectSelf(L, 1, "ScrollRect");
 		UnityEngine.EventSystems.PointerEventData arg0 = (UnityEngine.EventSystems.PointerEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.PointerEventData));
 		obj.OnDrag(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnScroll(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.ScrollRect obj = (UnityEngine.UI.ScrollRect)LuaScriptMgr.GetUnityObjectSelf(L, 1, "ScrollRect");
-		UnityEngine.EventSystems.PointerEventData arg0 = (UnityEngine.EventSystems.PointerEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.PointerEventData));
-		obj.OnScroll(arg0);
 		return 0;
 	}
 

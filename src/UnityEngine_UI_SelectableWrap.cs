@@ -12,16 +12,8 @@ public class UnityEngine_UI_SelectableWrap
 			new LuaMethod("IsInteractable", IsInteractable),
 			new LuaMethod("Select", Select),
 			new LuaMethod("FindSelectable", FindSelectable),
-			new LuaMethod("FindSelectableOnLeft", FindSelectableOnLeft),
-			new LuaMethod("FindSelectableOnRight", FindSelectableOnRight),
 			new LuaMethod("FindSelectableOnUp", FindSelectableOnUp),
 			new LuaMethod("FindSelectableOnDown", FindSelectableOnDown),
-			new LuaMethod("OnPointerDown", OnPointerDown),
-			new LuaMethod("OnPointerUp", OnPointerUp),
-			new LuaMethod("OnPointerEnter", OnPointerEnter),
-			new LuaMethod("OnPointerExit", OnPointerExit),
-			new LuaMethod("OnSelect", OnSelect),
-			new LuaMethod("OnDeselect", OnDeselect),
 			new LuaMethod("New", _CreateSelectable),
 			new LuaMethod("GetClassType", GetClassType),
 			new LuaMethod("__eq", Lua_Eq),
@@ -30,9 +22,6 @@ public class UnityEngine_UI_SelectableWrap
 		LuaField[] fields = new LuaField[]
 		{
 			new LuaField("allSelectables", get_allSelectables, null),
-			new LuaField("transition", get_transition, set_transition),
-			new LuaField("targetGraphic", get_targetGraphic, set_targetGraphic),
-			new LuaField("image", get_image, set_image),
 			new LuaField("interactable", get_interactable, set_interactable),
 		};
 
@@ -60,150 +49,6 @@ public class UnityEngine_UI_SelectableWrap
 	{
 		LuaScriptMgr.PushObject(L, UnityEngine.UI.Selectable.allSelectables);
 		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_transition(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name transition");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index transition on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.transition);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_transition(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name transition");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index transition on a nil value");
-			}
-		}
-
-		obj.transition = (UnityEngine.UI.Selectable.Transition)LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.UI.Selectable.Transition));
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_targetGraphic(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name targetGraphic");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index targetGraphic on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.targetGraphic);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_targetGraphic(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name targetGraphic");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index targetGraphic on a nil value");
-			}
-		}
-
-		obj.targetGraphic = (UnityEngine.UI.Graphic)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.UI.Graphic));
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_image(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name image");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index image on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.image);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_image(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name image");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index image on a nil value");
-			}
-		}
-
-		obj.image = (UnityEngine.UI.Image)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.UI.Image));
-		return 0;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -285,26 +130,6 @@ public class UnityEngine_UI_SelectableWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int FindSelectableOnLeft(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 1);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Selectable");
-		UnityEngine.UI.Selectable o = obj.FindSelectableOnLeft();
-		LuaScriptMgr.Push(L, o);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int FindSelectableOnRight(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 1);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Selectable");
-		UnityEngine.UI.Selectable o = obj.FindSelectableOnRight();
-		LuaScriptMgr.Push(L, o);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int FindSelectableOnUp(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
@@ -322,66 +147,6 @@ public class UnityEngine_UI_SelectableWrap
 		UnityEngine.UI.Selectable o = obj.FindSelectableOnDown();
 		LuaScriptMgr.Push(L, o);
 		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnPointerDown(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Selectable");
-		UnityEngine.EventSystems.PointerEventData arg0 = (UnityEngine.EventSystems.PointerEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.PointerEventData));
-		obj.OnPointerDown(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnPointerUp(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Selectable");
-		UnityEngine.EventSystems.PointerEventData arg0 = (UnityEngine.EventSystems.PointerEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.PointerEventData));
-		obj.OnPointerUp(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnPointerEnter(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Selectable");
-		UnityEngine.EventSystems.PointerEventData arg0 = (UnityEngine.EventSystems.PointerEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.PointerEventData));
-		obj.OnPointerEnter(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnPointerExit(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Selectable");
-		UnityEngine.EventSystems.PointerEventData arg0 = (UnityEngine.EventSystems.PointerEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.PointerEventData));
-		obj.OnPointerExit(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnSelect(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Selectable");
-		UnityEngine.EventSystems.BaseEventData arg0 = (UnityEngine.EventSystems.BaseEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.BaseEventData));
-		obj.OnSelect(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnDeselect(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.Selectable obj = (UnityEngine.UI.Selectable)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Selectable");
-		UnityEngine.EventSystems.BaseEventData arg0 = (UnityEngine.EventSystems.BaseEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.BaseEventData));
-		obj.OnDeselect(arg0);
-		return 0;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

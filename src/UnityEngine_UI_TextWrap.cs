@@ -24,13 +24,9 @@ public class UnityEngine_UI_TextWrap
 			new LuaField("fontSize", get_fontSize, set_fontSize),
 			new LuaField("fontStyle", get_fontStyle, set_fontStyle),
 			new LuaField("alignment", get_alignment, set_alignment),
-			new LuaField("alignByGeometry", get_alignByGeometry, set_alignByGeometry),
-			new LuaField("supportRichText", get_supportRichText, set_supportRichText),
 			new LuaField("resizeTextForBestFit", get_resizeTextForBestFit, set_resizeTextForBestFit),
-			new LuaField("resizeTextMinSize", get_resizeTextMinSize, set_resizeTextMinSize),
 			new LuaField("resizeTextMaxSize", get_resizeTextMaxSize, set_resizeTextMaxSize),
 			new LuaField("horizontalOverflow", get_horizontalOverflow, set_horizontalOverflow),
-			new LuaField("verticalOverflow", get_verticalOverflow, set_verticalOverflow),
 			new LuaField("lineSpacing", get_lineSpacing, set_lineSpacing),
 			new LuaField("mainTexture", get_mainTexture, null),
 			new LuaField("minWidth", get_minWidth, null),
@@ -300,102 +296,6 @@ public class UnityEngine_UI_TextWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_alignByGeometry(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Text obj = (UnityEngine.UI.Text)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name alignByGeometry");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index alignByGeometry on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.alignByGeometry);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_alignByGeometry(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Text obj = (UnityEngine.UI.Text)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name alignByGeometry");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index alignByGeometry on a nil value");
-			}
-		}
-
-		obj.alignByGeometry = LuaScriptMgr.GetBoolean(L, 3);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_supportRichText(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Text obj = (UnityEngine.UI.Text)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name supportRichText");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index supportRichText on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.supportRichText);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_supportRichText(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Text obj = (UnityEngine.UI.Text)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name supportRichText");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index supportRichText on a nil value");
-			}
-		}
-
-		obj.supportRichText = LuaScriptMgr.GetBoolean(L, 3);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int get_resizeTextForBestFit(IntPtr L)
 	{
 		object o = LuaScriptMgr.GetLuaObject(L, 1);
@@ -440,54 +340,6 @@ public class UnityEngine_UI_TextWrap
 		}
 
 		obj.resizeTextForBestFit = LuaScriptMgr.GetBoolean(L, 3);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_resizeTextMinSize(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Text obj = (UnityEngine.UI.Text)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name resizeTextMinSize");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index resizeTextMinSize on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.resizeTextMinSize);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_resizeTextMinSize(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Text obj = (UnityEngine.UI.Text)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name resizeTextMinSize");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index resizeTextMinSize on a nil value");
-			}
-		}
-
-		obj.resizeTextMinSize = (int)LuaScriptMgr.GetNumber(L, 3);
 		return 0;
 	}
 
@@ -584,54 +436,6 @@ public class UnityEngine_UI_TextWrap
 		}
 
 		obj.horizontalOverflow = (UnityEngine.UI.HorizontalWrapMode)LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.UI.HorizontalWrapMode));
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_verticalOverflow(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Text obj = (UnityEngine.UI.Text)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name verticalOverflow");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index verticalOverflow on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.verticalOverflow);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_verticalOverflow(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Text obj = (UnityEngine.UI.Text)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name verticalOverflow");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index verticalOverflow on a nil value");
-			}
-		}
-
-		obj.verticalOverflow = (UnityEngine.UI.VerticalWrapMode)LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.UI.VerticalWrapMode));
 		return 0;
 	}
 

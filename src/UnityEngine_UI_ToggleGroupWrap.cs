@@ -13,8 +13,6 @@ public class UnityEngine_UI_ToggleGroupWrap
 			new LuaMethod("UnregisterToggle", UnregisterToggle),
 			new LuaMethod("RegisterToggle", RegisterToggle),
 			new LuaMethod("AnyTogglesOn", AnyTogglesOn),
-			new LuaMethod("ActiveToggles", ActiveToggles),
-			new LuaMethod("SetAllTogglesOff", SetAllTogglesOff),
 			new LuaMethod("New", _CreateToggleGroup),
 			new LuaMethod("GetClassType", GetClassType),
 			new LuaMethod("__eq", Lua_Eq),
@@ -146,25 +144,6 @@ public class UnityEngine_UI_ToggleGroupWrap
 		bool o = obj.AnyTogglesOn();
 		LuaScriptMgr.Push(L, o);
 		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int ActiveToggles(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 1);
-		UnityEngine.UI.ToggleGroup obj = (UnityEngine.UI.ToggleGroup)LuaScriptMgr.GetUnityObjectSelf(L, 1, "ToggleGroup");
-		System.Collections.Generic.IEnumerable<UnityEngine.UI.Toggle> o = obj.ActiveToggles();
-		LuaScriptMgr.PushObject(L, o);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int SetAllTogglesOff(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 1);
-		UnityEngine.UI.ToggleGroup obj = (UnityEngine.UI.ToggleGroup)LuaScriptMgr.GetUnityObjectSelf(L, 1, "ToggleGroup");
-		obj.SetAllTogglesOff();
-		return 0;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

@@ -11,7 +11,6 @@ public class UnityEngine_UI_ToggleWrap
 		{
 			new LuaMethod("SetIsOnWithoutNotify", SetIsOnWithoutNotify),
 			new LuaMethod("OnPointerClick", OnPointerClick),
-			new LuaMethod("OnSubmit", OnSubmit),
 			new LuaMethod("New", _CreateToggle),
 			new LuaMethod("GetClassType", GetClassType),
 			new LuaMethod("__eq", Lua_Eq),
@@ -19,7 +18,6 @@ public class UnityEngine_UI_ToggleWrap
 
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("toggleTransition", get_toggleTransition, set_toggleTransition),
 			new LuaField("graphic", get_graphic, set_graphic),
 			new LuaField("onValueChanged", get_onValueChanged, set_onValueChanged),
 			new LuaField("group", get_group, set_group),
@@ -43,54 +41,6 @@ public class UnityEngine_UI_ToggleWrap
 	{
 		LuaScriptMgr.Push(L, classType);
 		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_toggleTransition(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Toggle obj = (UnityEngine.UI.Toggle)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name toggleTransition");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index toggleTransition on a nil value");
-			}
-		}
-
-		LuaScriptMgr.Push(L, obj.toggleTransition);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_toggleTransition(IntPtr L)
-	{
-		object o = LuaScriptMgr.GetLuaObject(L, 1);
-		UnityEngine.UI.Toggle obj = (UnityEngine.UI.Toggle)o;
-
-		if (obj == null)
-		{
-			LuaTypes types = LuaDLL.lua_type(L, 1);
-
-			if (types == LuaTypes.LUA_TTABLE)
-			{
-				LuaDLL.luaL_error(L, "unknown member name toggleTransition");
-			}
-			else
-			{
-				LuaDLL.luaL_error(L, "attempt to index toggleTransition on a nil value");
-			}
-		}
-
-		obj.toggleTransition = (UnityEngine.UI.Toggle.ToggleTransition)LuaScriptMgr.GetNetObject(L, 3, typeof(UnityEngine.UI.Toggle.ToggleTransition));
-		return 0;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -302,16 +252,6 @@ public class UnityEngine_UI_ToggleWrap
 		UnityEngine.UI.Toggle obj = (UnityEngine.UI.Toggle)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Toggle");
 		UnityEngine.EventSystems.PointerEventData arg0 = (UnityEngine.EventSystems.PointerEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.PointerEventData));
 		obj.OnPointerClick(arg0);
-		return 0;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int OnSubmit(IntPtr L)
-	{
-		LuaScriptMgr.CheckArgsCount(L, 2);
-		UnityEngine.UI.Toggle obj = (UnityEngine.UI.Toggle)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Toggle");
-		UnityEngine.EventSystems.BaseEventData arg0 = (UnityEngine.EventSystems.BaseEventData)LuaScriptMgr.GetNetObject(L, 2, typeof(UnityEngine.EventSystems.BaseEventData));
-		obj.OnSubmit(arg0);
 		return 0;
 	}
 

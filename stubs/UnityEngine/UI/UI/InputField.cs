@@ -9,6 +9,7 @@ namespace UnityEngine.UI
     public class InputField : Selectable, IUpdateSelectedHandler
     {
         [Serializable] public class OnChangeEvent : UnityEvent<string> { }
+        [Serializable] public class SubmitEvent : UnityEvent<string> { }
 
         [SerializeField] protected string m_Text = string.Empty;
         [SerializeField] OnChangeEvent m_OnValueChanged = new OnChangeEvent();
