@@ -81,7 +81,7 @@ public static class LuaObjectUtil
                 try {
                     CSCUnitCDesc unitCDesc = compCache.CDataController.unitCDesc;
                     CSCUnitSDesc sDesc = CSCGameDB.GetInstance().GetUnitSDesc(compCache.CDataController.resID);
-                    compCache.CDataController.OnUnitFixedProperty(netID, unitCDesc.fly_height, sDesc.block_radius, unitCDesc.visual_radius, unitCDesc.move_turn_speed, unitCDesc.turn_type);
+                    compCache.CDataController.OnUnitFixedProperty(netID, unitCDesc.fly_height, (float)sDesc.block_radius, unitCDesc.visual_radius, unitCDesc.move_turn_speed, unitCDesc.turn_type);
                 }
                 catch (Exception e) {
                     throw new Exception(compCache.gameObject.name + "" + compCache.gameObject.GetInstanceID());

@@ -2003,7 +2003,7 @@ public class LuaUtil
     //Lua表转换为C#字典
     public static void AddConfigs(LuaInterface.LuaTable configs)
     {
-        BGConfigManager.AddDoubleConfigByLuaTable(configs);
+        U1G.BGConfigManager.AddDoubleConfigByLuaTable(configs);
     }
 
     public static bool PtInFow(float x, float y, float z)
@@ -2136,7 +2136,7 @@ public class LuaUtil
     }
     public static void SetOutCameraOptimize(bool isOpt)
     {
-        BGConfigManager.isOutCameraOpt = isOpt;
+        U1G.BGConfigManager.isOutCameraOpt = isOpt;
     }
 
     public static void SetLogicSpeedScale(float scale)

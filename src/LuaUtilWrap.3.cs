@@ -103,10 +103,10 @@ public partial class LuaUtilWrap
     }
 
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
-    private static int AddWELLANOCameraDetector2MainCamera(IntPtr L)
+    private static int AddGSECameraDetector2MainCamera(IntPtr L)
     {
         LuaScriptMgr.CheckArgsCount(L, 0);
-        LuaUtil.AddWELLANOCameraDetector2MainCamera();
+        LuaUtil.AddGSECameraDetector2MainCamera();
         return 0;
     }
 
