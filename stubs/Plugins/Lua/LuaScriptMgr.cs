@@ -951,6 +951,10 @@ return lib, class
     public static string GetLuaString(IntPtr L, int idx)
     {
         LuaTypes type = LuaDLL.lua_type(L, idx);
+        if (type == LuaTypes.LUA_TNIL)
+        {
+            return null;
+        }
         if (type != LuaTypes.LUA_TSTRING && type != LuaTypes.LUA_TNUMBER)
         {
             throw ArgError(L, idx, "string");
