@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using WELLANO;
-using U3D_Render;
 using UnityEngine;
 using U1;
 
@@ -259,6 +258,7 @@ internal class STCurveShootAttack : SkillInstBase
 
     public override void OnEnd()
     {
+        base.OnEnd();
         if(this.weaponCtrl != null && this.tempWeaponTime <= 0)
         {
             this.weaponCtrl.HideTempWeapon();

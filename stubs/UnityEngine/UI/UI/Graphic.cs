@@ -47,7 +47,6 @@ namespace UnityEngine.UI
             }
         }
         public CanvasRenderer canvasRenderer { get { return GetComponent<CanvasRenderer>(); } }
-        public int depth { get { return canvas != null ? canvasRenderer.absoluteDepth : -1; } }
         public virtual Material material { get { return m_Material != null ? m_Material : defaultMaterial; } set { if (m_Material == value) return; m_Material = value; SetMaterialDirty(); } }
         public virtual Material materialForRendering
         {
@@ -146,7 +145,6 @@ namespace UnityEngine.UI
             m_ColorTween = ColorTween(cr, start, targetColor, duration, ignoreTimeScale);
             StartCoroutine(m_ColorTween);
         }
-        public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { CrossFadeColor(new Color(1f, 1f, 1f, alpha), duration, ignoreTimeScale, true, false); }
         IEnumerator ColorTween(CanvasRenderer cr, Color from, Color to, float duration, bool ignoreTimeScale)
         {
             float elapsed = 0f;
