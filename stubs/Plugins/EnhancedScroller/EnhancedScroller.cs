@@ -80,9 +80,9 @@ namespace EnhancedUI.EnhancedScroller
             set
             {
                 if (loop == value) return;
-                float dataPosition = m_ScrollPosition - (loop ? CopyLength : 0);
+                float position = FirstCopyPosition;
                 loop = value;
-                Reload(dataPosition + (loop ? CopyLength : 0));
+                Reload(position);
             }
         }
 
@@ -122,6 +122,8 @@ namespace EnhancedUI.EnhancedScroller
 
         // The length the content can scroll: its size less the viewport's.
         float ScrollSize { get { return Mathf.Max(0, m_ContentSize - ScrollRectSize); } }
+        // The scroll position taken back into the first copy of the cells in loop mode.
+        float FirstCopyPosition { get { return m_ScrollPosition - (loop ? CopyLength : 0); } }
         // The length of one copy of the cells in loop mode.
         float CopyLength { get { int n = GetNumberOfCells(); return n > 0 && m_CellOffsets.Count > n ? m_CellOffsets[n] - m_CellOffsets[0] : 0; } }
 
@@ -150,7 +152,7 @@ namespace EnhancedUI.EnhancedScroller
         public void SetListItemTotalCount(int count, bool resetPosition)
         {
             m_ItemTotalCount = Mathf.Max(0, count);
-            Reload(resetPosition ? -1 : m_ScrollPosition);
+            Reload(resetPosition ? -1 : FirstCopyPosition);
         }
 
         public int GetNumberOfCells()
@@ -307,7 +309,8 @@ namespace EnhancedUI.EnhancedScroller
             return n > 0 && cellIndex >= 0 ? cellIndex % n : cellIndex;
         }
 
-        // Lays the cells out again and places the views at the given position (a negative one: the start).
+        // Lays the cells out again and places the views at the given position in the first copy (a negative one: the
+        // start); in loop mode the views go to the middle copy.
         void Reload(float position)
         {
             Init();
@@ -332,8 +335,7 @@ namespace EnhancedUI.EnhancedScroller
             {
                 m_Container.sizeDelta = vertical ? new Vector2(0, m_ContentSize) : new Vector2(m_ContentSize, 0);
             }
-            if (position < 0) position = loop ? CopyLength : 0;
-            ScrollPosition = position;
+            ScrollPosition = Mathf.Max(0, position) + (loop ? CopyLength : 0);
         }
 
         // Recycles the views that left the viewport and places views for the cells that entered it.
