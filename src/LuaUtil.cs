@@ -80,6 +80,7 @@ public class LuaUtil
 
         UTF8Encoding utf8WithoutBom= new UTF8Encoding(encoderShouldEmitUTF8Identifier: true);
         //创建默认编码：gb2312(GBK)
+        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
         Encoding gb2312 = Encoding.GetEncoding("GB2312");
 
         try
@@ -1895,7 +1896,7 @@ public class LuaUtil
         return BGObjectPoolManager.Instance.LoadAsset<Shader>(path);
     }
 
-    public static Sprite LoadSprite(string path, bool loadBundle)
+    public static Sprite LoadSprite(string path, bool loadBundle = true)
     {
         return BGObjectPoolManager.Instance.LoadAsset<Sprite>(path, loadBundle);
     }
