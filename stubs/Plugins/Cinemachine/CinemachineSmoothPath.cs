@@ -1,7 +1,4 @@
-/*
- * Stand-in for the Cinemachine plug-in: CinemachineSmoothPath, a camera path through waypoints
- * given in the path's local space.
- */
+// Stand-in for the Cinemachine plug-in (namespace Cinemachine): a path through waypoints given in the path's local space.
 using System;
 using UnityEngine;
 
