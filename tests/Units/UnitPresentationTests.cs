@@ -1,0 +1,115 @@
+using System.Collections.Generic;
+using Game.Tests.Battle;
+using UnityEngine;
+using WELRODEX;
+using Xunit;
+
+namespace Game.Tests.Units
+{
+    // Unit presentation as Lua joins it: the object is registered, GObjInitAsUnit builds its
+    // BGCUCompCache, and U1G.OnUpdate/OnLateUpdate tick it against the battle.
+    [Collection("player")]
+    public class UnitPresentationTests
+    {
+        const int ResID = 101;
+
+        static BattleFixture NewBattle()
+        {
+            HeadlessPlayer.Reset();
+            // U1Main's own piece that U1G.OnUpdate asks for critical errors
+            new GameObject("u1main").AddComponent<UILuaCrashEditorWnd>();
+            BattleFixture f = new BattleFixture();
+            LuaUtil.SetCurrentRaceID(BattleFixture.RaceID);
+            BattleFixture.AddUnitDesc(ResID, 0.5);
+            CSCUnitCDesc c = new CSCUnitCDesc();
+            c.id = ResID;
+            c.scale = 1;
+            c.height = 2;
+            c.res_prefix = "";
+            c.hit_efx = "";
+            c.respath = "";
+            CSCGameDB.GetInstance().AddUnitCDesc(ResID, c);
+            return f;
+        }
+
+        // A descriptor as the table loader gives it: no string left null.
+        static T Row<T>() where T : new()
+        {
+            T row = new T();
+            foreach (System.Reflection.FieldInfo fi in typeof(T).GetFields())
+            {
+                if (fi.FieldType == typeof(string))
+                {
+                    fi.SetValue(row, "");
+                }
+            }
+            return row;
+        }
+
+        static GameObject NewUnitObject(int netID)
+        {
+            GameObject go = new GameObject("unit" + netID);
+            U1G.s_objIDMgr.AddObject(go);
+            LuaObjectUtil.GObjInitAsUnit(go.GetInstanceID(), ResID, netID, 0);
+            return go;
+        }
+
+        static void Frame(BattleFixture f)
+        {
+            f.Tick(1.0 / 15, 1);
+            HeadlessPlayer.Tick(1f / 15);
+            U1G.OnUpdate();
+            U1G.OnLateUpdate();
+        }
+
+        [Fact]
+        public void U1_RegisteredUnitFollowsItsBattleUnit()
+        {
+            using (BattleFixture f = NewBattle())
+            {
+                CSBattleUnit u = f.AddUnit(1, ResID, 1, -5, 3, new Dictionary<int, double> { { BattleFixture.MSPD, 4 }, { BattleFixture.ACC, 100 } });
+                GameObject go = NewUnitObject(1);
+                BGCUCompCache cache = go.GetComponent<BGCUCompCache>();
+                Assert.NotNull(cache.CDataController);
+                Assert.Equal(1, cache.CDataController.netID);
+
+                Frame(f);
+                Assert.Equal(-5f, go.transform.position.x, 1);
+                Assert.Equal(3f, go.transform.position.z, 1);
+
+                u.Movement.MoveToPos(new CSPoint2D(5, 3));
+                for (int i = 0; i < 60; i++)
+                {
+                    Frame(f);
+                }
+                Assert.Equal((float)u.GetCurPos().x, go.transform.position.x, 1);
+                Assert.Equal(5f, go.transform.position.x, 1);
+                Assert.Equal(3f, go.transform.position.z, 1);
+            }
+        }
+
+        [Fact]
+        public void U7_DisappearDeathDisplayHidesTheUnit()
+        {
+            using (BattleFixture f = NewBattle())
+            {
+                CSCUnitEffectCDesc death = Row<CSCUnitEffectCDesc>();
+                death.id = ResID * 100;
+                death.death_reason = 0;
+                death.uefxclass = "Disappear";
+                CSCGameDB.GetInstance().AddUnitEffectCDesc(death.id, death);
+                f.AddUnit(1, ResID, 1, 0, 0);
+                GameObject go = NewUnitObject(1);
+                GameObject body = new GameObject("body");
+                body.transform.SetParent(go.transform);
+                Frame(f);
+                Assert.True(body.activeSelf);
+
+                LuaObjectUtil.StartDeathDisplay(go.GetInstanceID(), 0, 0, 1, 1, 0, 0f, 0, 0);
+                Frame(f);
+                Assert.False(body.activeSelf);
+                Assert.True(go.activeSelf);
+            }
+        }
+    }
+}
