@@ -3,6 +3,12 @@ using UnityEngine;
 
 public class BattleLogicUtil
 {
+    // GetUnitBool 的属性号，同 CSConst.CS_PRO_*
+    public static class EntityType
+    {
+        public const int TYPE_ENTITY_INVISIBLE = CSConst.CS_PRO_INVISIBLE;
+    }
+
     public static int myTeamIdx = 1;
     public static bool battlePaused;
     public static CSPoint2D GetUnitCurPos(int netID)
