@@ -1,8 +1,10 @@
 using Xunit;
 
+// The game's managers and the engine's player loop are process-wide, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Game.Tests
 {
-    // Tests that run the engine's player loop share one scene, so they don't run in parallel.
     [CollectionDefinition("player", DisableParallelization = true)]
     public class PlayerCollection { }
 }

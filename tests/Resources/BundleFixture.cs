@@ -29,9 +29,13 @@ namespace ResourcesTests
             AddBundle("tex", "Prefab/FX/note", "{\"name\":\"note\",\"type\":\"TextAsset\",\"text\":\"hi\"}", false);
             AddBundle("fx_pfb", "Prefab/FX/boom", "{\"name\":\"boom\",\"path\":\"Assets/RawAsset/Prefab/FX/boom.prefab\",\"type\":\"GameObject\"," +
                 "\"children\":[{\"name\":\"spark\",\"position\":{\"x\":0,\"y\":1,\"z\":0}}]}", false);
-            if (GSEG.GSEFileSystem == null)
+            if (GSEG.GSEFileSystem == null || Application.streamingAssetsPath != Root)
             {
+                // other tests may have started the game's managers on their own folder
+                if (GSEG.Scheduler != null)
+                    GSEG.OnGameRestart();
                 Application.streamingAssetsPath = Root;
+                File.Copy(Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "gse_conf"), Path.Combine(Root, "gse_conf"), true);
                 GSEG.Init();
             }
             Restart();
