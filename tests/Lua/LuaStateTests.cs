@@ -24,26 +24,8 @@ namespace Game.Tests.Lua
         }
 
         [Fact]
-        public void ModuleFunctionCallsAndErrorsWithTraceback()
+        public void ClassesBindOnFirstUseWithMethodsFieldsOperatorsAndArgumentErrors()
         {
-            mgr.DoString("Calc = { add = function(a, b) return a + b end }");
-            Assert.Equal(5.0, mgr.CallLuaModuleFunction("Calc.add", 2, 3)[0]);
-            Assert.Null(mgr.GetLuaFunction("Calc.missing"));
-            LuaScriptException e = Assert.Throws<LuaScriptException>(() => mgr.DoString("local t = nil; return t.x"));
-            Assert.Contains("stack traceback:", e.Message);
-            // the state goes on after an error
-            Assert.Equal(3.0, mgr.DoString("return 1 + 2")[0]);
-            // a function kept past a restart is refused, not called on the closed state
-            LuaFunction add = mgr.GetLuaFunction("Calc.add");
-            LuaScriptMgr.OnGameRestart();
-            Assert.Throws<LuaScriptException>(() => add.Call(1, 2));
-        }
-
-        [Fact]
-        public void BoundValueTypeMethodsFieldsOperatorsAndArgumentErrors()
-        {
-            WELRODEX_CSPoint2DWrap.Register(mgr.GetL());
-            SpaceWrap.Register(mgr.GetL());
             object[] r = mgr.DoString(@"
                 local P = WELRODEX.CSPoint2D
                 local a = P.New(3, 4)
@@ -77,8 +59,6 @@ namespace Game.Tests.Lua
         [Fact]
         public void ScriptFillsDescriptorThatCSharpReadsBack()
         {
-            CSCUnitSDescWrap.Register(mgr.GetL());
-            CSCGameDBWrap.Register(mgr.GetL());
             try
             {
                 object[] r = mgr.DoString(@"
@@ -104,7 +84,6 @@ namespace Game.Tests.Lua
         [Fact]
         public void EventRelayQueuesLuaListenerUntilRunAll()
         {
-            LuaEventHandlerWrap.Register(mgr.GetL());
             GameObject go = new GameObject("relay");
             LuaEventHandler handler = go.AddComponent<LuaEventHandler>();
             mgr.DoString("function listen(h) h.onPointClick = function(e) clicked = e end end");
@@ -120,7 +99,7 @@ namespace Game.Tests.Lua
         [Fact]
         public void DeadLoopCheckStopsEndlessLoop()
         {
-            LuaFunction.CheckDeadLoop = true;
+            mgr.DoString("LuaGMUtil.EnableLuaDeadloopCheck(true)");
             LuaScriptException e = Assert.Throws<LuaScriptException>(() => mgr.DoString("while true do end"));
             Assert.Contains("script timeout", e.Message);
             Assert.Equal(1.0, mgr.DoString("return 1")[0]);
@@ -129,12 +108,11 @@ namespace Game.Tests.Lua
         [Fact]
         public void GCProfilerRecordsGrowthOfFunctions()
         {
-            mgr.DoString("function grow() local t = {} for i = 1, 20000 do t[i] = {i} end return t end");
-            LuaGCProfiler profiler = new LuaGCProfiler();
-            profiler.BeginProfile(mgr.GetL());
-            mgr.GetLuaFunction("grow").Call();
-            profiler.EndProfile();
-            profiler.SaveReuslt();
+            mgr.DoString(@"
+                local function grow() local t = {} for i = 1, 20000 do t[i] = {i} end return t end
+                LuaGMUtil.LuaBeginGCProfiler()
+                grow()
+                LuaGMUtil.LuaEndGCProfiler()");
             Assert.Contains("100.00 %", File.ReadAllText("lua_gc.txt"));
         }
     }

@@ -200,12 +200,13 @@ return lib, class
     /// </summary>
     internal static void Call(IntPtr L, int oldTop, int nArgs, int nResults)
     {
-        if (LuaFunction.CheckDeadLoop)
+        bool checkDeadLoop = LuaFunction.CheckDeadLoop;
+        if (checkDeadLoop)
         {
             LuaDeadloopChecker.PostCall(L);
         }
         int status = LuaDLL.lua_pcall(L, nArgs, nResults, oldTop + 1);
-        if (LuaFunction.CheckDeadLoop)
+        if (checkDeadLoop)
         {
             LuaDeadloopChecker.PreCall();
         }
