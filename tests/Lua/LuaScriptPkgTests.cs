@@ -9,11 +9,19 @@ namespace Game.Tests.Lua
     [Collection("Lua")]
     public class LuaScriptPkgTests : IDisposable
     {
-        string folder = Path.Combine(Application.streamingAssetsPath, "LuaTest" + Guid.NewGuid().ToString("N"));
+        // the shipped data folder, whatever folder another test left the engine on
+        string oldStreamingAssets = Application.streamingAssetsPath;
+        string folder = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "LuaTest" + Guid.NewGuid().ToString("N"));
+
+        public LuaScriptPkgTests()
+        {
+            Application.streamingAssetsPath = Path.GetDirectoryName(folder);
+        }
 
         public void Dispose()
         {
             LuaScriptMgr.OnGameRestart();
+            Application.streamingAssetsPath = oldStreamingAssets;
             Directory.Delete(folder, true);
         }
 
