@@ -25,10 +25,8 @@ public static class Program
         Application.logMessageReceived += (msg, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors++; };
 
         MakeScene();
-        var main = new GameObject("u1main");
-        var start = typeof(FSMInst).Assembly.GetType("U1Main");
-        if (start != null) main.AddComponent(start);
-        Console.WriteLine("host: scene has u1main" + (start != null ? " with U1Main" : " (U1Main is not in the build yet)") + "; platform " + Application.platform);
+        new GameObject("u1main").AddComponent<U1Main>();
+        Console.WriteLine("host: scene has u1main with U1Main; platform " + Application.platform);
 
         int ran = 0;
         for (; ran < frames && !Application.quitRequested; ran++) HeadlessPlayer.Tick(1f / fps);

@@ -13,3 +13,4 @@ function U1GameInit.ShowCrashReport()
 end
 
 U1GameInit.started = true
+print("U1/U1Main: the Lua main script runs")
