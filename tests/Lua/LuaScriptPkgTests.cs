@@ -9,7 +9,14 @@ namespace Game.Tests.Lua
     [Collection("Lua")]
     public class LuaScriptPkgTests : IDisposable
     {
-        string folder = Path.Combine(Application.streamingAssetsPath, "LuaTest" + Guid.NewGuid().ToString("N"));
+        static readonly string package = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
+        string folder = Path.Combine(package, "LuaTest" + Guid.NewGuid().ToString("N"));
+
+        public LuaScriptPkgTests()
+        {
+            // other tests point the player at folders of their own
+            Application.streamingAssetsPath = package;
+        }
 
         public void Dispose()
         {

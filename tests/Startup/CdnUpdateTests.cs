@@ -86,11 +86,16 @@ namespace Game.Tests.Startup
                     body = mZip;
                 else if (path == "/cbulog")
                     body = new byte[0];
-                if (body == null)
-                    ctx.Response.StatusCode = 404;
-                else
-                    ctx.Response.OutputStream.Write(body);
-                ctx.Response.Close();
+                // the test may close the server while a late request is answered
+                try
+                {
+                    if (body == null)
+                        ctx.Response.StatusCode = 404;
+                    else
+                        ctx.Response.OutputStream.Write(body);
+                    ctx.Response.Close();
+                }
+                catch (Exception) { return; }
             }
         }
 

@@ -68,6 +68,9 @@ namespace Game.Tests.Startup
     {
         public static void Make(string root, RuntimePlatform platform, string streamingAssets)
         {
+            // managers another test started on its own folder go first
+            if (GSEG.Scheduler != null)
+                GSEG.OnGameRestart();
             HeadlessPlayer.Reset();
             Application.platform = platform;
             Application.persistentDataPath = Path.Combine(root, "persistent");

@@ -35,9 +35,14 @@ namespace Game.Tests.Startup
                     HttpListenerContext ctx;
                     try { ctx = mServer.GetContext(); } catch (Exception) { return; }
                     byte[] body = Encoding.UTF8.GetBytes(mContent);
-                    ctx.Response.ContentLength64 = body.Length;
-                    ctx.Response.OutputStream.Write(body);
-                    ctx.Response.Close();
+                    // the test may close the server while a late request is answered
+                    try
+                    {
+                        ctx.Response.ContentLength64 = body.Length;
+                        ctx.Response.OutputStream.Write(body);
+                        ctx.Response.Close();
+                    }
+                    catch (Exception) { return; }
                 }
             }) { IsBackground = true }.Start();
 
