@@ -39,13 +39,13 @@ public static class DEFINE
 	// value: 2, the method after the front sector (1) that CSBUCSkillInst names
 	public const int CS_ACT_INST_TARGET_TYPE_NEED_SEL_TARGET = 2;
 
-	// unit attribute ids (CSAttrContainer.GetVal / SetVal)
+	// unit attribute ids (CSAttrContainer.GetVal / SetVal), CSGSU2's CSATTR_* as Lua writes them
 	public static class CS_ATTR_TYPE
 	{
-		public const int CS_AKEY_RADIUS = CSConst.CS_PRO_RADIUS;
+		public const int CS_AKEY_RADIUS = CSGSU2.CSATTR_RADIUS;
 
 		// read only by IsTargetInVisionRange
-		public const int CS_AKEY_TARGET_RANGE = CSConst.CS_PRO_VISION_RANGE;
+		public const int CS_AKEY_TARGET_RANGE = CSGSU2.CSATTR_VISION_RANGE;
 
 		// extra range of a ranged unit
 		public const int CS_AKEY_TARGET_RANGE_MIN = CSGSU2.CSATTR_LONG_SKILL_RANGE_ADD;
