@@ -17,6 +17,9 @@ namespace Game.Tests.Behaviac
             return desc;
         }
 
+        // unit attributes Lua keeps up to date (CSGSU2 CSATTR_*)
+        const int TIME_SINCE_LAST_BE_ATTACK = 54, TIME_SINCE_LAST_ATTACK = 62;
+
         static Dictionary<int, double> Speed(double v)
         {
             return new Dictionary<int, double> { { BattleFixture.MSPD, v }, { BattleFixture.ACC, 100 } };
@@ -37,6 +40,34 @@ namespace Game.Tests.Behaviac
                 f.Tick(1.0 / 15, 15);
 
                 Assert.InRange(monster.GetCurPos().x, 2, 8);
+            }
+        }
+
+        [Fact]
+        public void A4_PassiveMonsterChasesOnlyWhileRecentlyInCombat()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                CSCGameDB.GetInstance().InitBehaviac("", false, false, false, false, false, false, 0);
+                CSCUnitSDesc desc = AddAIUnitDesc(100, "NormalRedBTree");
+                desc.is_passive_monster = 1;
+                desc.bt_name_monster_yellow = "NormalYellowBTree";
+                BattleFixture.AddUnitDesc(200, 0.5);
+                Dictionary<int, double> hit = Speed(4);
+                hit[TIME_SINCE_LAST_BE_ATTACK] = 1;
+                hit[TIME_SINCE_LAST_ATTACK] = 100;
+                Dictionary<int, double> calm = Speed(4);
+                calm[TIME_SINCE_LAST_BE_ATTACK] = 100;
+                calm[TIME_SINCE_LAST_ATTACK] = 100;
+                CSBattleUnit hitMonster = f.AddUnit(1, 100, 2, 0, 0, hit);
+                CSBattleUnit calmMonster = f.AddUnit(2, 100, 2, 0, 30, calm);
+                f.AddUnit(3, 200, 1, 8, 0);
+                f.AddUnit(4, 200, 1, 8, 30);
+
+                f.Tick(1.0 / 15, 15);
+
+                Assert.InRange(hitMonster.GetCurPos().x, 2, 8);
+                Assert.InRange(calmMonster.GetCurPos().x, -0.5, 0.5);
             }
         }
     }
