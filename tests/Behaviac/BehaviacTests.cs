@@ -19,6 +19,9 @@ namespace Game.Tests.Behaviac
 
         // unit attributes Lua keeps up to date (CSGSU2 CSATTR_*)
         const int TIME_SINCE_LAST_BE_ATTACK = 54, TIME_SINCE_LAST_ATTACK = 62;
+        const int HeroResID = (int)CSConstDefine.CS_CONSTVAL.HeroUnitID;
+        // event code of CSBUCEventQueue.LuaCSEID_RESET_TARGET_POS
+        const int RESET_TARGET_POS = 987749;
 
         static Dictionary<int, double> Speed(double v)
         {
@@ -40,6 +43,44 @@ namespace Game.Tests.Behaviac
                 f.Tick(1.0 / 15, 15);
 
                 Assert.InRange(monster.GetCurPos().x, 2, 8);
+            }
+        }
+
+        [Fact]
+        public void A1_ReplaceAIRunsTheNamedTreeInstead()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                CSCGameDB.GetInstance().InitBehaviac("", false, false, false, false, false, false, 0);
+                AddAIUnitDesc(100, "NormalRedBTree");
+                BattleFixture.AddUnitDesc(200, 0.5);
+                CSBattleUnit monster = f.AddUnit(1, 100, 2, 0, 0, Speed(4));
+                f.AddUnit(2, 200, 1, 8, 0);
+                CSCSkillStageDesc stage = new CSCSkillStageDesc();
+                stage.bt_name = "NormNPC";      // stops on every tick
+
+                new CSSkillEffectReplaceAI().ApplyBySkill(null, null, monster, new CSPoint2D(0, 0), stage);
+                f.Tick(1.0 / 15, 15);
+
+                Assert.InRange(monster.GetCurPos().x, -0.5, 0.5);
+            }
+        }
+
+        [Fact]
+        public void A2_HeroReachingThePositionLuaSetDropsItOnce()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                CSCGameDB.GetInstance().InitBehaviac("", false, false, false, false, false, false, 0);
+                AddAIUnitDesc(HeroResID, null);
+                CSCGameDB.GetInstance().AddWeaponTypeDesc(1, new CSCWeaponTypeDesc());
+                CSBattleUnit hero = f.AddUnit(1, HeroResID, 1, 0, 0, Speed(4));
+                Assert.True(hero.IsHeroUnit());
+
+                hero.behaviacAI.SetPosTarget(0, 0.3, false);   // within the hero's radius
+                f.Tick(1.0 / 15, 15);
+
+                Assert.Equal(1, f.EventCount(1, RESET_TARGET_POS));
             }
         }
 
