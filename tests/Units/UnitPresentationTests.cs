@@ -20,20 +20,23 @@ namespace Game.Tests.Units
             new GameObject("u1main").AddComponent<UILuaCrashEditorWnd>();
             BattleFixture f = new BattleFixture();
             LuaUtil.SetCurrentRaceID(BattleFixture.RaceID);
-            BattleFixture.AddUnitDesc(ResID, 0.5);
-            CSCUnitCDesc c = new CSCUnitCDesc();
-            c.id = ResID;
-            c.scale = 1;
-            c.height = 2;
-            c.res_prefix = "";
-            c.hit_efx = "";
-            c.respath = "";
-            CSCGameDB.GetInstance().AddUnitCDesc(ResID, c);
+            AddUnitDescs(ResID);
             return f;
         }
 
+        // The battle and presentation descriptors of a plain ground unit.
+        internal static void AddUnitDescs(int resID)
+        {
+            BattleFixture.AddUnitDesc(resID, 0.5);
+            CSCUnitCDesc c = Row<CSCUnitCDesc>();
+            c.id = resID;
+            c.scale = 1;
+            c.height = 2;
+            CSCGameDB.GetInstance().AddUnitCDesc(resID, c);
+        }
+
         // A descriptor as the table loader gives it: no string left null.
-        static T Row<T>() where T : new()
+        internal static T Row<T>() where T : new()
         {
             T row = new T();
             foreach (System.Reflection.FieldInfo fi in typeof(T).GetFields())
@@ -54,7 +57,7 @@ namespace Game.Tests.Units
             return go;
         }
 
-        static void Frame(BattleFixture f)
+        internal static void Frame(BattleFixture f)
         {
             f.Tick(1.0 / 15, 1);
             HeadlessPlayer.Tick(1f / 15);
