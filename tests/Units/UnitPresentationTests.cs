@@ -91,27 +91,57 @@ namespace Game.Tests.Units
             }
         }
 
+        static GameObject DyingUnit(BattleFixture f, string uefxclass, float delay, out GameObject body)
+        {
+            CSCUnitEffectCDesc death = Row<CSCUnitEffectCDesc>();
+            death.id = ResID * 100;
+            death.death_reason = 0;
+            death.uefxclass = uefxclass;
+            death.uefx_delay = delay;
+            CSCGameDB.GetInstance().AddUnitEffectCDesc(death.id, death);
+            f.AddUnit(1, ResID, 1, 0, 0);
+            GameObject go = NewUnitObject(1);
+            body = new GameObject("body");
+            body.transform.SetParent(go.transform);
+            Frame(f);
+            Assert.True(body.activeSelf);
+            return go;
+        }
+
         [Fact]
         public void U7_DisappearDeathDisplayHidesTheUnit()
         {
             using (BattleFixture f = NewBattle())
             {
-                CSCUnitEffectCDesc death = Row<CSCUnitEffectCDesc>();
-                death.id = ResID * 100;
-                death.death_reason = 0;
-                death.uefxclass = "Disappear";
-                CSCGameDB.GetInstance().AddUnitEffectCDesc(death.id, death);
-                f.AddUnit(1, ResID, 1, 0, 0);
-                GameObject go = NewUnitObject(1);
-                GameObject body = new GameObject("body");
-                body.transform.SetParent(go.transform);
-                Frame(f);
-                Assert.True(body.activeSelf);
+                GameObject body;
+                GameObject go = DyingUnit(f, "Disappear", 0, out body);
 
                 LuaObjectUtil.StartDeathDisplay(go.GetInstanceID(), 0, 0, 1, 1, 0, 0f, 0, 0);
                 Frame(f);
                 Assert.False(body.activeSelf);
                 Assert.True(go.activeSelf);
+            }
+        }
+
+        [Fact]
+        public void FadeOutDeathDisplayWithoutFadeTimeHidesTheUnitAfterItsDelay()
+        {
+            using (BattleFixture f = NewBattle())
+            {
+                GameObject body;
+                GameObject go = DyingUnit(f, "FadeOut", 0.5f, out body);
+
+                LuaObjectUtil.StartDeathDisplay(go.GetInstanceID(), 0, 0, 1, 1, 0, 0f, 0, 0);
+                for (int i = 0; i < 5; i++)
+                {
+                    Frame(f);
+                }
+                Assert.True(body.activeSelf);
+                for (int i = 0; i < 4; i++)
+                {
+                    Frame(f);
+                }
+                Assert.False(body.activeSelf);
             }
         }
     }
