@@ -9,7 +9,7 @@ namespace ResourcesTests
     // the bundle manager and the pool on them, as GSEG.Init does.
     static class BundleFixture
     {
-        // One folder for the run: GSEG.Init makes the file system search StreamingAssets once.
+        // One folder for the run.
         public static readonly string Root = Path.Combine(Path.GetTempPath(), "restest_" + Guid.NewGuid().ToString("N"));
 
         static readonly List<string> manifest = new List<string>();
@@ -29,11 +29,9 @@ namespace ResourcesTests
             AddBundle("tex", "Prefab/FX/note", "{\"name\":\"note\",\"type\":\"TextAsset\",\"text\":\"hi\"}", false);
             AddBundle("fx_pfb", "Prefab/FX/boom", "{\"name\":\"boom\",\"path\":\"Assets/RawAsset/Prefab/FX/boom.prefab\",\"type\":\"GameObject\"," +
                 "\"children\":[{\"name\":\"spark\",\"position\":{\"x\":0,\"y\":1,\"z\":0}}]}", false);
-            if (GSEG.GSEFileSystem == null)
-            {
-                Application.streamingAssetsPath = Root;
-                GSEG.Init();
-            }
+            // the game's file system finds the bundles first, as it finds a downloaded patch folder
+            GSEG.Init();
+            GSEG.GSEFileSystem.AddSearchFolderInFront(Root);
             Restart();
         }
 

@@ -19,9 +19,6 @@ namespace Game.Tests.Units
         [Fact]
         public void U9_BulletFliesToItsTargetSpawnsTheHitEffectAndIsRecycled()
         {
-            // the fixture's bundles found first, as a downloaded patch folder is
-            GSEG.Init();
-            GSEG.GSEFileSystem.AddSearchFolderInFront(BundleFixture.Root);
             BundleFixture.Start();
             BundleFixture.AddBundle("bullet_pfb", "Prefab/FX/bullet", "{\"name\":\"bullet\",\"type\":\"GameObject\"}");
             // U1Main's own piece that U1G.OnUpdate asks for critical errors

@@ -34,9 +34,6 @@ namespace Game.Tests.Units
         [Fact]
         public void U8_ShootSkillFiresTheAttackTriggerAndABullet()
         {
-            // the fixture's bundles found first, as a downloaded patch folder is
-            GSEG.Init();
-            GSEG.GSEFileSystem.AddSearchFolderInFront(BundleFixture.Root);
             BundleFixture.Start();
             BundleFixture.AddBundle("bullet_pfb", "Prefab/FX/bullet", "{\"name\":\"bullet\",\"type\":\"GameObject\"}");
             new GameObject("u1main").AddComponent<UILuaCrashEditorWnd>();
