@@ -144,5 +144,32 @@ namespace Game.Tests.Units
                 Assert.False(body.activeSelf);
             }
         }
+
+        [Fact]
+        public void U13_FakeShadowDrawsOneBlobUnderTheUnitEachFrame()
+        {
+            using (BattleFixture f = NewBattle())
+            {
+                FastDecalsRenderer decals = new GameObject("decals").AddComponent<FastDecalsRenderer>();
+                new GameObject("shadows").AddComponent<BGCUFakeShadowGlobalCtrl>();
+                f.AddUnit(1, ResID, 1, 2, 3);
+                GameObject go = NewUnitObject(1);
+                Frame(f);
+                Assert.NotEqual(Time.frameCount, decals.drawnFrame);
+
+                LuaUnitUtil.OnFakeShadowOn(go.GetInstanceID());
+                Frame(f);
+                Frame(f);
+                Assert.Equal(Time.frameCount, decals.drawnFrame);
+                Assert.Single(decals.decals);
+                Assert.Equal(2f, decals.decals[0].position.x, 2);
+                Assert.Equal(3f, decals.decals[0].position.z, 2);
+                Assert.Equal(0.5f * 4.5f, decals.decals[0].size.x, 2);
+
+                LuaUnitUtil.OnFakeShadowOff(go.GetInstanceID());
+                Frame(f);
+                Assert.NotEqual(Time.frameCount, decals.drawnFrame);
+            }
+        }
     }
 }
