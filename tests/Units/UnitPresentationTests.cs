@@ -20,20 +20,23 @@ namespace Game.Tests.Units
             new GameObject("u1main").AddComponent<UILuaCrashEditorWnd>();
             BattleFixture f = new BattleFixture();
             LuaUtil.SetCurrentRaceID(BattleFixture.RaceID);
-            BattleFixture.AddUnitDesc(ResID, 0.5);
-            CSCUnitCDesc c = new CSCUnitCDesc();
-            c.id = ResID;
-            c.scale = 1;
-            c.height = 2;
-            c.res_prefix = "";
-            c.hit_efx = "";
-            c.respath = "";
-            CSCGameDB.GetInstance().AddUnitCDesc(ResID, c);
+            AddUnitDescs(ResID);
             return f;
         }
 
+        // The battle and presentation descriptors of a plain ground unit.
+        internal static void AddUnitDescs(int resID)
+        {
+            BattleFixture.AddUnitDesc(resID, 0.5);
+            CSCUnitCDesc c = Row<CSCUnitCDesc>();
+            c.id = resID;
+            c.scale = 1;
+            c.height = 2;
+            CSCGameDB.GetInstance().AddUnitCDesc(resID, c);
+        }
+
         // A descriptor as the table loader gives it: no string left null.
-        static T Row<T>() where T : new()
+        internal static T Row<T>() where T : new()
         {
             T row = new T();
             foreach (System.Reflection.FieldInfo fi in typeof(T).GetFields())
@@ -54,7 +57,7 @@ namespace Game.Tests.Units
             return go;
         }
 
-        static void Frame(BattleFixture f)
+        internal static void Frame(BattleFixture f)
         {
             f.Tick(1.0 / 15, 1);
             HeadlessPlayer.Tick(1f / 15);
@@ -88,27 +91,84 @@ namespace Game.Tests.Units
             }
         }
 
+        static GameObject DyingUnit(BattleFixture f, string uefxclass, float delay, out GameObject body)
+        {
+            CSCUnitEffectCDesc death = Row<CSCUnitEffectCDesc>();
+            death.id = ResID * 100;
+            death.death_reason = 0;
+            death.uefxclass = uefxclass;
+            death.uefx_delay = delay;
+            CSCGameDB.GetInstance().AddUnitEffectCDesc(death.id, death);
+            f.AddUnit(1, ResID, 1, 0, 0);
+            GameObject go = NewUnitObject(1);
+            body = new GameObject("body");
+            body.transform.SetParent(go.transform);
+            Frame(f);
+            Assert.True(body.activeSelf);
+            return go;
+        }
+
         [Fact]
         public void U7_DisappearDeathDisplayHidesTheUnit()
         {
             using (BattleFixture f = NewBattle())
             {
-                CSCUnitEffectCDesc death = Row<CSCUnitEffectCDesc>();
-                death.id = ResID * 100;
-                death.death_reason = 0;
-                death.uefxclass = "Disappear";
-                CSCGameDB.GetInstance().AddUnitEffectCDesc(death.id, death);
-                f.AddUnit(1, ResID, 1, 0, 0);
-                GameObject go = NewUnitObject(1);
-                GameObject body = new GameObject("body");
-                body.transform.SetParent(go.transform);
-                Frame(f);
-                Assert.True(body.activeSelf);
+                GameObject body;
+                GameObject go = DyingUnit(f, "Disappear", 0, out body);
 
                 LuaObjectUtil.StartDeathDisplay(go.GetInstanceID(), 0, 0, 1, 1, 0, 0f, 0, 0);
                 Frame(f);
                 Assert.False(body.activeSelf);
                 Assert.True(go.activeSelf);
+            }
+        }
+
+        [Fact]
+        public void FadeOutDeathDisplayWithoutFadeTimeHidesTheUnitAfterItsDelay()
+        {
+            using (BattleFixture f = NewBattle())
+            {
+                GameObject body;
+                GameObject go = DyingUnit(f, "FadeOut", 0.5f, out body);
+
+                LuaObjectUtil.StartDeathDisplay(go.GetInstanceID(), 0, 0, 1, 1, 0, 0f, 0, 0);
+                for (int i = 0; i < 5; i++)
+                {
+                    Frame(f);
+                }
+                Assert.True(body.activeSelf);
+                for (int i = 0; i < 4; i++)
+                {
+                    Frame(f);
+                }
+                Assert.False(body.activeSelf);
+            }
+        }
+
+        [Fact]
+        public void U13_FakeShadowDrawsOneBlobUnderTheUnitEachFrame()
+        {
+            using (BattleFixture f = NewBattle())
+            {
+                FastDecalsRenderer decals = new GameObject("decals").AddComponent<FastDecalsRenderer>();
+                new GameObject("shadows").AddComponent<BGCUFakeShadowGlobalCtrl>();
+                f.AddUnit(1, ResID, 1, 2, 3);
+                GameObject go = NewUnitObject(1);
+                Frame(f);
+                Assert.NotEqual(Time.frameCount, decals.drawnFrame);
+
+                LuaUnitUtil.OnFakeShadowOn(go.GetInstanceID());
+                Frame(f);
+                Frame(f);
+                Assert.Equal(Time.frameCount, decals.drawnFrame);
+                Assert.Single(decals.decals);
+                Assert.Equal(2f, decals.decals[0].position.x, 2);
+                Assert.Equal(3f, decals.decals[0].position.z, 2);
+                Assert.Equal(0.5f * 4.5f, decals.decals[0].size.x, 2);
+
+                LuaUnitUtil.OnFakeShadowOff(go.GetInstanceID());
+                Frame(f);
+                Assert.NotEqual(Time.frameCount, decals.drawnFrame);
             }
         }
     }
