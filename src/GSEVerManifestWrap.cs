@@ -1,13 +1,12 @@
 using System;
+using UnityEngine;
 using LuaInterface;
 
 public class GSEVerManifestWrap
 {
-	static Type classType = typeof(GSEVerManifest);
-
 	public static void Register(IntPtr L)
 	{
-		LuaMethod[] regs = new LuaMethod[]
+		LuaMethod[] methods = new LuaMethod[]
 		{
 			new LuaMethod("Reset", Reset),
 			new LuaMethod("GetChannel", GetChannel),
@@ -23,36 +22,64 @@ public class GSEVerManifestWrap
 			new LuaMethod("GetVersionString", GetVersionString),
 			new LuaMethod("GetObbVersion", GetObbVersion),
 			new LuaMethod("IsValid", IsValid),
+			new LuaMethod("ToString", ToString),
 			new LuaMethod("CopyFrom", CopyFrom),
 			new LuaMethod("New", _CreateGSEVerManifest),
 			new LuaMethod("GetClassType", GetClassType),
+			new LuaMethod("__tostring", Lua_ToString),
 		};
 
-		LuaField[] fields = new LuaField[]
-		{
-		};
+		LuaField[] fields = new LuaField[0];
 
-		LuaScriptMgr.RegisterLib(L, "GSEVerManifest", typeof(GSEVerManifest), regs, fields, typeof(object));
+		LuaScriptMgr.RegisterLib(L, "GSEVerManifest", typeof(GSEVerManifest), methods, fields, typeof(object));
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int _CreateGSEVerManifest(IntPtr L)
 	{
-		LuaScriptMgr.CheckArgsCount(L, 0);
-		GSEVerManifest obj = new GSEVerManifest();
-		LuaScriptMgr.PushObject(L, obj);
-		return 1;
-	}
+		int count = LuaDLL.lua_gettop_32(L);
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+		if (count == 0)
+		{
+			GSEVerManifest obj = new GSEVerManifest();
+			LuaScriptMgr.PushObject(L, obj);
+			return 1;
+		}
+        else
+        {
+            LuaDLL.luaL_error(L, "invalid arguments to method: GSEVerManifest.New");
+            return 0;
+        }
+    }
+
+	static Type classType = typeof(GSEVerManifest);
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, classType);
 		return 1;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int Reset(IntPtr L)
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Lua_ToString(IntPtr L)
+	{
+		object obj = LuaScriptMgr.GetLuaObject(L, 1);
+
+		if (obj != null)
+		{
+			LuaScriptMgr.Push(L, obj.ToString());
+		}
+		else
+		{
+			LuaScriptMgr.Push(L, "Table: GSEVerManifest");
+		}
+		
+		return 1;
+	}
+
+    [MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+    static int Reset(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "GSEVerManifest");
@@ -60,27 +87,27 @@ public class GSEVerManifestWrap
 		return 0;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int GetChannel(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "GSEVerManifest");
-		string o = obj.GetChannel();
+		System.String o = obj.GetChannel();
 		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int SkipPatchDownload(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "GSEVerManifest");
-		bool o = obj.SkipPatchDownload();
+		System.Boolean o = obj.SkipPatchDownload();
 		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int UpdateVersionInfo(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
@@ -90,7 +117,7 @@ public class GSEVerManifestWrap
 		return 0;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int GetVerInfo(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
@@ -100,17 +127,17 @@ public class GSEVerManifestWrap
 		return 1;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int ParseFromBytes(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
 		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "GSEVerManifest");
-		byte[] arg0 = LuaScriptMgr.GetArrayNumber<byte>(L, 2);
+		Byte[] arg0 = LuaScriptMgr.GetArrayNumber<byte>(L, 2);
 		obj.ParseFromBytes(arg0);
 		return 0;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int ParseFromString(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
@@ -120,78 +147,88 @@ public class GSEVerManifestWrap
 		return 0;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int isVersionHigherThan(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
 		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "GSEVerManifest");
 		GSEVerManifest arg0 = (GSEVerManifest)LuaScriptMgr.GetNetObject(L, 2, typeof(GSEVerManifest));
-		bool o = obj.isVersionHigherThan(arg0);
+		System.Boolean o = obj.isVersionHigherThan(arg0);
 		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int NeedOBBDownload(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "GSEVerManifest");
-		bool o = obj.NeedOBBDownload();
+		System.Boolean o = obj.NeedOBBDownload();
 		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int GetVersionCode(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "GSEVerManifest");
-		ulong o = obj.GetVersionCode();
+		UInt64 o = obj.GetVersionCode();
 		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int GetVersionCodeForServer(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "GSEVerManifest");
-		int o = obj.GetVersionCodeForServer();
+		System.Int32 o = obj.GetVersionCodeForServer();
 		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int GetVersionString(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "GSEVerManifest");
-		string o = obj.GetVersionString();
+		System.String o = obj.GetVersionString();
 		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int GetObbVersion(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "GSEVerManifest");
-		int o = obj.GetObbVersion();
+		System.Int32 o = obj.GetObbVersion();
 		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int IsValid(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
 		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "GSEVerManifest");
-		bool o = obj.IsValid();
+		System.Boolean o = obj.IsValid();
 		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int ToString(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		GSEVerManifest obj = (GSEVerManifest)LuaScriptMgr.GetNetObjectSelf(L, 1, "GSEVerManifest");
+		System.String o = obj.ToString();
+		LuaScriptMgr.Push(L, o);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int CopyFrom(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
