@@ -97,7 +97,7 @@ namespace Game.Tests.Battle
         }
 
         // Adds, pins and bears a unit with the given attributes (* ids).
-        public CSBattleUnit AddUnit(int netID, int resID, int team, double x, double y, Dictionary<int, double> attrs = null)
+        public CSBattleUnit AddUnit(int netID, int resID, int team, double x, double y, Dictionary<int, double> attrs = null, Func<CSGameObjMgr.AddUnitParam, CSGameObjMgr.AddUnitParam> setup = null)
         {
             CSGameObjMgr.AddUnitParam p = new CSGameObjMgr.AddUnitParam();
             p.netID = netID;
@@ -111,6 +111,7 @@ namespace Game.Tests.Battle
             p.playerIdx = 1;
             p.targetTeamFilter = team % 2 + 1;     // the other team
             p.targetFilter = 4 | 8;                 // units and buildings
+            if (setup != null) p = setup(p);
             CSBattleUnit u = mgr.AddUnit(p);
             lua.DoString("PinUnit(" + netID + ")");
             SetAttr(netID, TEAM_IDX, team);

@@ -72,15 +72,56 @@ namespace Game.Tests.Behaviac
             using (BattleFixture f = new BattleFixture())
             {
                 CSCGameDB.GetInstance().InitBehaviac("", false, false, false, false, false, false, 0);
-                AddAIUnitDesc(HeroResID, null);
-                CSCGameDB.GetInstance().AddWeaponTypeDesc(1, new CSCWeaponTypeDesc());
-                CSBattleUnit hero = f.AddUnit(1, HeroResID, 1, 0, 0, Speed(4));
+                CSBattleUnit hero = AddHero(f, 1, 0, 0);
                 Assert.True(hero.IsHeroUnit());
 
                 hero.behaviacAI.SetPosTarget(0, 0.3, false);   // within the hero's radius
                 f.Tick(1.0 / 15, 15);
 
                 Assert.Equal(1, f.EventCount(1, RESET_TARGET_POS));
+            }
+        }
+
+        static CSBattleUnit AddHero(BattleFixture f, int netID, double x, double y)
+        {
+            AddAIUnitDesc(HeroResID, null);
+            CSCGameDB.GetInstance().AddWeaponTypeDesc(1, new CSCWeaponTypeDesc());
+            return f.AddUnit(netID, HeroResID, 1, x, y, Speed(4));
+        }
+
+        [Fact]
+        public void A3_PetFarFromTheHeroIsBroughtToIt()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                CSCGameDB.GetInstance().InitBehaviac("", false, false, false, false, false, false, 0);
+                AddHero(f, 1, 0, 0);
+                AddAIUnitDesc(100, null);       // no bt_name_pet: NormalPetBTree
+                CSBattleUnit pet = f.AddUnit(2, 100, 1, 20, 0, Speed(4), p => { p.isPet = true; return p; });
+
+                f.Tick(1.0 / 15, 15);
+
+                Assert.InRange(pet.GetCurPos().x, -3, 3);
+            }
+        }
+
+        [Fact]
+        public void A5_NpcWithoutTargetFollowsTheHero()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                CSCGameDB.GetInstance().InitBehaviac("", false, false, false, false, false, false, 0);
+                AddHero(f, 1, 10, 0);
+                CSCNPCDesc npcDesc = new CSCNPCDesc();
+                npcDesc.id = 5;
+                npcDesc.npc_ai_tree = "NormNPCfollowTree";
+                CSCGameDB.GetInstance().AddNPCDesc(5, npcDesc);
+                AddAIUnitDesc(100, null);
+                CSBattleUnit npc = f.AddUnit(2, 100, 1, 0, 0, Speed(4), p => { p.isNPC = true; p.npcid = 5; return p; });
+
+                f.Tick(1.0 / 15, 15);
+
+                Assert.InRange(npc.GetCurPos().x, 2, 10);
             }
         }
 
