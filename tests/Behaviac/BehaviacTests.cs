@@ -28,16 +28,23 @@ namespace Game.Tests.Behaviac
             return new Dictionary<int, double> { { BattleFixture.MSPD, v }, { BattleFixture.ACC, 100 } };
         }
 
+        // an aggressive monster at the origin and, 8 to its right, a unit of the other team
+        static CSBattleUnit AddMonsterAndTarget(BattleFixture f)
+        {
+            CSCGameDB.GetInstance().InitBehaviac("", false, false, false, false, false, false, 0);
+            AddAIUnitDesc(100, "NormalRedBTree");
+            BattleFixture.AddUnitDesc(200, 0.5);
+            CSBattleUnit monster = f.AddUnit(1, 100, 2, 0, 0, Speed(4));
+            f.AddUnit(2, 200, 1, 8, 0);
+            return monster;
+        }
+
         [Fact]
         public void A1_MonsterBuildsItsTreeAndTheTickMovesItToTheTarget()
         {
             using (BattleFixture f = new BattleFixture())
             {
-                CSCGameDB.GetInstance().InitBehaviac("", false, false, false, false, false, false, 0);
-                AddAIUnitDesc(100, "NormalRedBTree");
-                BattleFixture.AddUnitDesc(200, 0.5);
-                CSBattleUnit monster = f.AddUnit(1, 100, 2, 0, 0, Speed(4));
-                f.AddUnit(2, 200, 1, 8, 0);
+                CSBattleUnit monster = AddMonsterAndTarget(f);
                 Assert.NotNull(monster.behaviacAI);
 
                 f.Tick(1.0 / 15, 15);
@@ -46,18 +53,18 @@ namespace Game.Tests.Behaviac
             }
         }
 
-        [Fact]
-        public void A1_ReplaceAIRunsTheNamedTreeInstead()
+        // NormNPC stops on every tick; with no name the replacement is "NormalTree", which no tree
+        // has, so the unit is left without a tree and stands
+        [Theory]
+        [InlineData("NormNPC")]
+        [InlineData("")]
+        public void A1_ReplacedAIStopsTheChase(string btName)
         {
             using (BattleFixture f = new BattleFixture())
             {
-                CSCGameDB.GetInstance().InitBehaviac("", false, false, false, false, false, false, 0);
-                AddAIUnitDesc(100, "NormalRedBTree");
-                BattleFixture.AddUnitDesc(200, 0.5);
-                CSBattleUnit monster = f.AddUnit(1, 100, 2, 0, 0, Speed(4));
-                f.AddUnit(2, 200, 1, 8, 0);
+                CSBattleUnit monster = AddMonsterAndTarget(f);
                 CSCSkillStageDesc stage = new CSCSkillStageDesc();
-                stage.bt_name = "NormNPC";      // stops on every tick
+                stage.bt_name = btName;
 
                 new CSSkillEffectReplaceAI().ApplyBySkill(null, null, monster, new CSPoint2D(0, 0), stage);
                 f.Tick(1.0 / 15, 15);
