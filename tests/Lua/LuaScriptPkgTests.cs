@@ -9,19 +9,18 @@ namespace Game.Tests.Lua
     [Collection("Lua")]
     public class LuaScriptPkgTests : IDisposable
     {
-        // the shipped data folder, whatever folder another test left the engine on
-        string oldStreamingAssets = Application.streamingAssetsPath;
-        string folder = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "LuaTest" + Guid.NewGuid().ToString("N"));
+        static readonly string package = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
+        string folder = Path.Combine(package, "LuaTest" + Guid.NewGuid().ToString("N"));
 
         public LuaScriptPkgTests()
         {
-            Application.streamingAssetsPath = Path.GetDirectoryName(folder);
+            // other tests point the player at folders of their own
+            Application.streamingAssetsPath = package;
         }
 
         public void Dispose()
         {
             LuaScriptMgr.OnGameRestart();
-            Application.streamingAssetsPath = oldStreamingAssets;
             Directory.Delete(folder, true);
         }
 
