@@ -10,6 +10,7 @@ public static class Program
     {
         int frames = 300;
         float fps = 30f;
+        string luaFile = null;
         for (int i = 0; i < args.Length; i++)
         {
             switch (args[i])
@@ -18,7 +19,8 @@ public static class Program
                 case "--seconds": frames = (int)(float.Parse(args[++i], CultureInfo.InvariantCulture) * fps); break;
                 case "--platform": Application.platform = (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), args[++i]); break;
                 case "--data": Application.streamingAssetsPath = System.IO.Path.GetFullPath(args[++i]); break;
-                default: Console.Error.WriteLine("usage: Host [--frames N | --seconds S] [--platform RuntimePlatform] [--data folder]"); return 2;
+                case "--lua": luaFile = args[++i]; break;
+                default: Console.Error.WriteLine("usage: Host [--frames N | --seconds S] [--platform RuntimePlatform] [--data folder] [--lua script]"); return 2;
             }
         }
         int errors = 0;
@@ -29,7 +31,17 @@ public static class Program
         Console.WriteLine("host: scene has u1main with U1Main; platform " + Application.platform);
 
         int ran = 0;
-        for (; ran < frames && !Application.quitRequested; ran++) HeadlessPlayer.Tick(1f / fps);
+        for (; ran < frames && !Application.quitRequested; ran++)
+        {
+            HeadlessPlayer.Tick(1f / fps);
+            // The given script runs once in the game's Lua state, after the Lua main script.
+            if (luaFile != null && U1G.GSEGameInit.IsGameInitDone())
+            {
+                try { GSEG.LuaScriptMgr.DoString(System.IO.File.ReadAllText(luaFile)); }
+                catch (LuaInterface.LuaScriptException e) { Console.Error.WriteLine("host: " + luaFile + ": " + e.Message); return 1; }
+                luaFile = null;
+            }
+        }
         int objects = 0;
         foreach (var go in UnityEngine.SceneManagement.SceneManager.GetActiveScene().GetRootGameObjects()) objects += go.GetComponentsInChildren<Transform>(true).Length;
         Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "host: ran {0} frames ({1:0.0} s game time); {2} objects in the scene; {3} errors logged", ran, Time.time, objects, errors));

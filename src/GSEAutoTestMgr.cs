@@ -58,15 +58,17 @@ class LuaTestCaseBase : GSETestCaseBase
     static LuaFunction sBeginFunc;
     static LuaFunction sUpdateFunc;
     static LuaFunction sDisposeFunc;
+    static LuaScriptMgr sLuaScriptMgr;
 
     public LuaTestCaseBase(string luapath)
     {
         mLuaPath = luapath;
 
-        // Lookup happens on first construction only, so the Lua globals must already be loaded
-        // when the first Lua test is added.
-        if (sBeginFunc == null)
+        // Lookup happens on the first construction in each Lua state, so the Lua globals must
+        // already be loaded when the first Lua test is added.
+        if (sBeginFunc == null || sLuaScriptMgr != GSEG.LuaScriptMgr)
         {
+            sLuaScriptMgr = GSEG.LuaScriptMgr;
             sBeginFunc = GSEG.LuaScriptMgr.GetLuaFunction("GSETestLuaBegin");
             sUpdateFunc = GSEG.LuaScriptMgr.GetLuaFunction("GSETestLuaUpdate");
             sDisposeFunc = GSEG.LuaScriptMgr.GetLuaFunction("GSETestLuaDispose");

@@ -45,7 +45,7 @@ namespace UnityEngine
         public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
         public static bool isFocused { get { return true; } }
         /// <summary>Set when the game asked to quit; the host stops its frame loop.</summary>
-        public static bool quitRequested { get; private set; }
+        public static bool quitRequested { get; internal set; }
         /// <summary>The last address handed to OpenURL (no browser here).</summary>
         public static string lastOpenedURL { get; private set; }
 

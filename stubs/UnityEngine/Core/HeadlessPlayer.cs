@@ -251,6 +251,7 @@ namespace UnityEngine
             Time.frameCount = 0;
             Time.timeScale = 1f;
             s_FixedAccumulator = 0;
+            Application.quitRequested = false;
         }
     }
 }

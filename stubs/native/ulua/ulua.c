@@ -7,6 +7,7 @@
  * C# (gse_c_get_pinned_array), and the table of C# functions registered for FFI calls.
  * Other parts of the native library add their own .c files beside this one.
  */
+#include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include "lua.h"
@@ -203,6 +204,8 @@ ULUA_API void gse_ffi_register_csharp(int funcid, void *func)
 
 ULUA_API void ulua_openlibs(lua_State *L)
 {
+    /* Lua's print writes to C's stdout: line by line, so that it keeps its place among the host's lines */
+    setvbuf(stdout, NULL, _IOLBF, 0);
     luaL_newmetatable(L, "gse_pinned_array");
     lua_pushcfunction(L, pin_index);
     lua_setfield(L, -2, "__index");
