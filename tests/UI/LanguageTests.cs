@@ -1,0 +1,67 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests.UI
+{
+    // I9: a Text with UILanguageCtrl shows its word of the game data in the chosen language, and
+    // StringMapUtil.SwitchLanguage (as Lua calls it after loading the new language's words) swaps it next frame.
+    [Collection("player")]
+    public class LanguageTests
+    {
+        static void Words(string content)
+        {
+            CSCUIPrefabWordDesc w = new CSCUIPrefabWordDesc();
+            w.id = 7;
+            w.content = content;
+            CSCGameDB.GetInstance().AddUIPrefabWordDesc(7, w);
+        }
+
+        [Fact]
+        public void I9_LanguageCtrlSwapsTheTextForTheChosenLanguage()
+        {
+            HeadlessPlayer.Reset();
+            bool hadKey = PlayerPrefs.HasKey("USER_LANGUAGE");
+            int oldLanguage = StringMapUtil.CurLanguageType;
+            try
+            {
+                CSCVaildLanguageDesc lang = new CSCVaildLanguageDesc();
+                lang.name = "English";
+                lang.font = "";
+                CSCGameDB.GetInstance().AddVaildLanguageDesc(10, lang);
+                Words("Start");
+                LuaUtil.SetLanguageType((int)SystemLanguage.English);
+
+                GameObject go = new GameObject("txt_start");
+                go.SetActive(false);
+                Text txt = go.AddComponent<Text>();
+                txt.fontSize = 30;
+                UILanguageCtrl ctrl = go.AddComponent<UILanguageCtrl>();
+                ctrl.LanguageUniqueId = 7;
+                ctrl.EnglishSize = 24;
+                ctrl.autoFit = true;
+                go.SetActive(true);
+                HeadlessPlayer.Tick(0.1f);
+                Assert.Equal("Start", txt.text);
+                Assert.Equal(24, txt.fontSize);
+                Assert.True(txt.resizeTextForBestFit);
+                Assert.Equal(24, txt.resizeTextMaxSize);
+
+                LuaUtil.SetLanguageType((int)SystemLanguage.Chinese);
+                Words("Kaishi");
+                StringMapUtil.SwitchLanguage();
+                Assert.Equal("Start", txt.text);
+                HeadlessPlayer.Tick(0.1f);
+                Assert.Equal("Kaishi", txt.text);
+                Assert.Equal(24, txt.fontSize);
+            }
+            finally
+            {
+                StringMapUtil.CurLanguageType = oldLanguage;
+                if (!hadKey)
+                    PlayerPrefs.DeleteKey("USER_LANGUAGE");
+                CSCGameDB.GetInstance().OnGameRestart();
+            }
+        }
+    }
+}
