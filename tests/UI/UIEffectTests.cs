@@ -1,0 +1,50 @@
+using ResourcesTests;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.UI
+{
+    // I18: Lua's LuaUIUtil.PlayUIEffect hangs a particle effect on a UI node, scaled for the screen
+    // and sorted with it; when its particles have run, the callback comes and the effect is hidden,
+    // ready to be played again.
+    [Collection("player")]
+    public class UIEffectTests
+    {
+        [Fact]
+        public void I18_UIEffectPlaysScaledThenCallsBackAndHides()
+        {
+            const string path = "Prefab/FX/UI/fx_ui_glow";
+            BundleFixture.Start();
+            BundleFixture.AddBundle("fx_ui_glow", path,
+                "{\"name\":\"fx_ui_glow\",\"components\":[{\"type\":\"ParticleSystem\",\"fields\":{\"duration\":1.5,\"loop\":false,\"startLifetime\":1.0,\"startSize\":2}}]}");
+            Screen.width = 1920; Screen.height = 1080;
+            GameObject hang = new GameObject("btn_reward");
+            int calls = 0;
+
+            LuaUIUtil.PlayUIEffect(hang.transform, path, new Vector3(0, 10, 0), 1.5f, false, 3, false, () => calls++);
+            Assert.Equal(1, hang.transform.childCount);
+            Transform efx = hang.transform.GetChild(0);
+            ParticleSystem ps = efx.GetComponent<ParticleSystem>();
+            Assert.True(efx.gameObject.activeSelf);
+            Assert.True(ps.isPlaying);
+            Assert.Equal(new Vector3(0, 10, 0), efx.localPosition);
+            // 16:9 on a 16:9 screen: only the asked scale
+            Assert.Equal(3f, ps.startSize, 3);
+            Assert.Equal(new Vector3(1.5f, 1.5f, 1.5f), efx.localScale);
+            Assert.Equal(3, hang.GetComponent<EffectSortingController>().orderInLayer);
+            Assert.True(LuaUIUtil.IsActiveEffect(hang.transform, path));
+
+            HeadlessPlayer.Run(1.4f, 0.1f);
+            Assert.Equal(0, calls);
+            HeadlessPlayer.Run(0.2f, 0.1f);
+            Assert.Equal(1, calls);
+            Assert.False(efx.gameObject.activeSelf);
+
+            // played again: the same object comes back at the same size
+            LuaUIUtil.PlayUIEffect(hang.transform, path, Vector3.zero, 1.5f, false, 3);
+            Assert.Equal(1, hang.transform.childCount);
+            Assert.True(efx.gameObject.activeSelf);
+            Assert.Equal(3f, ps.startSize, 3);
+        }
+    }
+}
