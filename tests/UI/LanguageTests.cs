@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -5,7 +6,8 @@ using Xunit;
 namespace Game.Tests.UI
 {
     // I9: a Text with UILanguageCtrl shows its word of the game data in the chosen language, and
-    // StringMapUtil.SwitchLanguage (as Lua calls it after loading the new language's words) swaps it next frame.
+    // StringMapUtil.SwitchLanguage (as Lua calls it after loading the new language's words) swaps it next frame;
+    // an Image with UILanguageImageCtrl takes its sprite of that language, else the traditional Chinese one.
     [Collection("player")]
     public class LanguageTests
     {
@@ -15,6 +17,24 @@ namespace Game.Tests.UI
             w.id = 7;
             w.content = content;
             CSCGameDB.GetInstance().AddUIPrefabWordDesc(7, w);
+        }
+
+        static Image Title(string sprite)
+        {
+            GameObject go = new GameObject("img_title");
+            go.SetActive(false);
+            Image img = go.AddComponent<Image>();
+            img.sprite = Named(sprite);
+            go.AddComponent<UILanguageImageCtrl>().imageList = new List<Sprite> { Named(sprite + "_10"), Named(sprite + "_41") };
+            go.SetActive(true);
+            return img;
+        }
+
+        static Sprite Named(string name)
+        {
+            Sprite sp = Sprite.Create(new Texture2D(4, 4), new Rect(0, 0, 4, 4), Vector2.zero);
+            sp.name = name;
+            return sp;
         }
 
         [Fact]
@@ -46,6 +66,7 @@ namespace Game.Tests.UI
                 Assert.Equal(24, txt.fontSize);
                 Assert.True(txt.resizeTextForBestFit);
                 Assert.Equal(24, txt.resizeTextMaxSize);
+                Assert.Equal("btn_title_10", Title("btn_title").sprite.name);
 
                 LuaUtil.SetLanguageType((int)SystemLanguage.Chinese);
                 Words("Kaishi");
@@ -54,6 +75,7 @@ namespace Game.Tests.UI
                 HeadlessPlayer.Tick(0.1f);
                 Assert.Equal("Kaishi", txt.text);
                 Assert.Equal(24, txt.fontSize);
+                Assert.Equal("btn_title_41", Title("btn_title").sprite.name);
             }
             finally
             {
