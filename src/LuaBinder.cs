@@ -476,6 +476,7 @@ public static class LuaBinder{
 			GSEPatchUnzipperWrap.Register(L);
 			break;
 			case "GSEPerformTestUtil_DeviceScoreWrap":
+			case "WELLANOPerformTestUtil_DeviceScoreWrap":
 			GSEPerformTestUtil_DeviceScoreWrap.Register(L);
 			break;
 			case "GSEPlatformWrap":

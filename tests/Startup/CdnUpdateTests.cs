@@ -15,7 +15,7 @@ namespace Game.Tests.Startup
     // The mobile/tvOS route of the update flow against a CDN and SDK server on 127.0.0.1: prefix,
     // patch list, local compare, download and unzip, validate, new version in the patch res.man.
     [Collection("player")]
-    public class CdnUpdateTests : IDisposable
+    public partial class CdnUpdateTests : IDisposable
     {
         const string NewLua = "U1GameInit = { started = true, patched = true }\n";
         readonly string mRoot = Path.Combine(Path.GetTempPath(), "u1cdn_" + Guid.NewGuid().ToString("N"));
