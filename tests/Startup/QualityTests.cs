@@ -15,16 +15,8 @@ namespace Game.Tests.Startup
 
         public QualityTests()
         {
-            string pkg = PackageCopy.Make(mRoot);
-            string ca = Path.Combine(pkg, "CommonAssets");
-            File.WriteAllText(Path.Combine(ca, "CommonAssets"), "{\"manifest\":{\"perf\":[]}}");
-            File.WriteAllText(Path.Combine(ca, "AssetBundleExportData.asset"),
-                "{\"version\":1,\"datas\":[{\"path\":\"Prefab/UIPrefab/UIGraphicTest/DevicePerformTest\",\"bundle\":\"perf\"}]}");
-            File.WriteAllText(Path.Combine(ca, "perf"), "{\"assets\":[{\"name\":\"DevicePerformTest\"," +
-                "\"path\":\"Assets/RawAsset/Prefab/UIPrefab/UIGraphicTest/DevicePerformTest.prefab\",\"type\":\"GameObject\",\"components\":[{\"type\":\"PerformCom\"}]}]}");
-            // the bundles another test loaded from its own folder go first
-            if (BGAssetBundleManager.Instance != null)
-                BGAssetBundleManager.OnGameRestart();
+            string pkg = PackageCopy.Make(mRoot, "perf", "Prefab/UIPrefab/UIGraphicTest/DevicePerformTest",
+                "{\"name\":\"DevicePerformTest\",\"type\":\"GameObject\",\"components\":[{\"type\":\"PerformCom\"}]}");
             StartScene.Make(mRoot, RuntimePlatform.LinuxPlayer, pkg);
         }
 

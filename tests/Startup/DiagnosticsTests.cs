@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests.Startup
+{
+    // The debug label that the frame loop fills: frames per second and memory, marked when the
+    // low-memory checker sees danger, which Lua's GM tools can force.
+    [Collection("player")]
+    public class DiagnosticsTests : IDisposable
+    {
+        readonly string mRoot = Path.Combine(Path.GetTempPath(), "u1diag_" + Guid.NewGuid().ToString("N"));
+
+        public DiagnosticsTests()
+        {
+            StartScene.Make(mRoot, RuntimePlatform.LinuxPlayer, Path.Combine(AppContext.BaseDirectory, "StreamingAssets"));
+            new GameObject("u1main").AddComponent<U1Main>();
+            HeadlessPlayer.Run(5f, 0.1f);
+        }
+
+        public void Dispose()
+        {
+            LuaUtil.HideFpsLable(true);
+            StartScene.End(mRoot);
+        }
+
+        [Fact]
+        public void FpsLabelShowsRateMemoryAndLowMemoryMark()
+        {
+            GSEG.LuaScriptMgr.DoString("LuaUtil.HideFpsLable(false)");
+            System.Threading.Thread.Sleep(1100);
+            HeadlessPlayer.Tick(0.1f);
+            Text label = GameObject.Find("/u1_uiroot/ui_dbginfo/txt_fps").GetComponent<Text>();
+            Assert.True(label.gameObject.activeSelf);
+            Assert.StartsWith("fps: " + (long)GSEG.FPS + " lua(MS): ", label.text);
+            Assert.True(GSEG.FPS > 0);
+            Assert.DoesNotContain("!", label.text);
+            Assert.Equal(false, GSEG.LuaScriptMgr.DoString("return LuaUtil.IsLowMemoryDanger()")[0]);
+
+            GSEG.LuaScriptMgr.DoString("LuaGMUtil.ForceLowMemory()");
+            HeadlessPlayer.Tick(0.1f);
+            Assert.Equal(true, GSEG.LuaScriptMgr.DoString("return LuaUtil.IsLowMemoryDanger()")[0]);
+            Assert.Contains(" mem: 0!\n", label.text);
+        }
+    }
+}
