@@ -262,6 +262,11 @@ public partial class BGObjectPoolManager
         {
             go.SetActive(true);
         }
+        if (go != null)
+        {
+            // handed-out objects are found by instance ID (effects put on a unit's anchor)
+            BGObjectInstanceIDManager.GetInstance().AddObject(go);
+        }
         return go;
     }
 

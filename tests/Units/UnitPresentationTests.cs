@@ -13,7 +13,7 @@ namespace Game.Tests.Units
     {
         const int ResID = 101;
 
-        static BattleFixture NewBattle()
+        internal static BattleFixture NewBattle()
         {
             HeadlessPlayer.Reset();
             // U1Main's own piece that U1G.OnUpdate asks for critical errors
