@@ -26,6 +26,7 @@ public class WELLANOGameInit
     public void Start()
     {
         mIsMobilePlatform = Application.isMobilePlatform;
+        ShaderConst.Init();
 
         // 1.清理临时文件夹
         string tmpPath = GSEFileUtil.GetTmpPath();

@@ -172,5 +172,124 @@ namespace Game.Tests.Units
                 Assert.False(boom.activeSelf);
             }
         }
+
+        static float Shine(MeshRenderer renderer)
+        {
+            MaterialPropertyBlock block = new MaterialPropertyBlock();
+            renderer.GetPropertyBlock(block);
+            return block.GetFloat("_ShineIntensity");
+        }
+
+        [Fact]
+        public void U4_ShineRisesOverItsChargeTimeAndFallsThreeTimesFasterOnStop()
+        {
+            using (BattleFixture f = UnitPresentationTests.NewBattle())
+            {
+                ShaderConst.Init();     // as the game init's Start does
+                f.AddUnit(1, ResID, 1, 0, 0);
+                GameObject go = NewUnitObject(1, typeof(MeshRenderer));
+                MeshRenderer renderer = go.GetComponent<MeshRenderer>();
+                UnitPresentationTests.Frame(f);
+
+                LuaUnitUtil.OnBodyEffectStart(go.GetInstanceID(), (int)BGCUBodyEffectType.SHINE, 5f, "", 1f, false, 1f);
+                for (int i = 0; i < 9; i++)
+                {
+                    UnitPresentationTests.Frame(f);
+                }
+                Assert.Equal(0.6f, Shine(renderer), 2);
+
+                LuaUnitUtil.OnBodyEffectStop(go.GetInstanceID(), (int)BGCUBodyEffectType.SHINE, "");
+                UnitPresentationTests.Frame(f);
+                Assert.Equal(0.4f, Shine(renderer), 2);
+                for (int i = 0; i < 3; i++)
+                {
+                    UnitPresentationTests.Frame(f);
+                }
+                Assert.Equal(0f, Shine(renderer));
+            }
+        }
+
+        [Fact]
+        public void U5_AnchoredEffectsFollowTheirAnchorOrStayBehindAndHideOnDeath()
+        {
+            using (BattleFixture f = NewEffectBattle())
+            {
+                f.AddUnit(1, ResID, 1, 2, 3);
+                GameObject go = NewUnitObject(1);
+                Transform chest = new GameObject("chest01").transform;
+                chest.SetParent(go.transform);
+                chest.localPosition = new Vector3(0, 1.5f, 0);
+                EffectFrame(f);
+                Assert.Equal(2f, chest.position.x, 2);
+
+                int follow = LuaObjectUtil.GObjEfxPlay(go.GetInstanceID(), "Prefab/FX/boom", 3, 1, 0, 0, 0, 5, 1 | 2);
+                int stay = LuaObjectUtil.GObjEfxPlay(go.GetInstanceID(), "Prefab/FX/boom", 3, 1, 0, 0, 0, 5, 0);
+                GameObject followEfx = U1G.s_objIDMgr.GetObjectByInstanceID(follow);
+                GameObject stayEfx = U1G.s_objIDMgr.GetObjectByInstanceID(stay);
+                Assert.NotSame(followEfx, stayEfx);
+                Assert.Same(chest, followEfx.transform.parent);
+                Assert.Equal(chest.position, followEfx.transform.position);
+                Assert.Null(stayEfx.transform.parent);
+                Assert.Equal(chest.position, stayEfx.transform.position);
+
+                LuaUnitUtil.OnDead(go.GetInstanceID());
+                Assert.False(followEfx.activeSelf);
+                Assert.True(stayEfx.activeSelf);
+            }
+        }
+
+        [Fact]
+        public void U12_CameraFollowsTheHeroAndTheWeaponGoesToItsHand()
+        {
+            BundleFixture.Start();
+            BundleFixture.AddBundle("gun_pfb", "Prefab/Weapon/gun", "{\"name\":\"gun\",\"type\":\"GameObject\"}");
+            BundleFixture.AddBundle("gun_ctrl", "Animator/gun_ctrl", "{\"name\":\"gun_ctrl\",\"type\":\"RuntimeAnimatorController\"}");
+            new GameObject("u1main").AddComponent<UILuaCrashEditorWnd>();
+            GameObject cam = new GameObject("camera");
+            cam.tag = "MainCamera";
+            cam.AddComponent<Camera>();
+            using (BattleFixture f = new BattleFixture())
+            {
+                const int HeroResID = CSConstDefine.CS_CONSTVAL.HeroUnitID;
+                LuaUtil.SetCurrentRaceID(BattleFixture.RaceID);
+                UnitPresentationTests.AddUnitDescs(HeroResID);
+                CSCEquipDesc equip = new CSCEquipDesc();
+                equip.id = 7;
+                equip.prefab_path = "Prefab/Weapon/gun";
+                equip.weapon_type = 2;
+                CSCGameDB.GetInstance().AddEquipDesc(equip.id, equip);
+                CSCGameDB.GetInstance().AddWeaponTypeDesc(1, new CSCWeaponTypeDesc());
+                CSCWeaponTypeDesc weaponType = new CSCWeaponTypeDesc();
+                weaponType.animator = "Animator/gun_ctrl";
+                CSCGameDB.GetInstance().AddWeaponTypeDesc(2, weaponType);
+                CSBattleUnit u = f.AddUnit(1, HeroResID, BattleLogicUtil.myTeamIdx, 0, 0, new Dictionary<int, double> { { BattleFixture.MSPD, 4 }, { BattleFixture.ACC, 100 } });
+                GameObject hero = new GameObject("hero", typeof(Animator));
+                Transform hand = new GameObject("Bip01 Prop2").transform;
+                hand.SetParent(new GameObject("Bip01").transform);
+                hand.parent.SetParent(new GameObject("root").transform);
+                hand.parent.parent.SetParent(hero.transform);
+                U1G.s_objIDMgr.AddObject(hero);
+                LuaObjectUtil.GObjInitAsUnit(hero.GetInstanceID(), HeroResID, 1, 0);
+                // the camera places itself in Update, after the hero was placed in the LateUpdate before
+                UnitPresentationTests.Frame(f);
+                UnitPresentationTests.Frame(f);
+                Assert.Equal(hero.transform.position + new Vector3(0, 13, -9), cam.transform.position);
+                Assert.Equal(55f, cam.transform.eulerAngles.x, 2);
+
+                u.Movement.MoveToPos(new CSPoint2D(10, 0));
+                for (int i = 0; i < 15; i++)
+                {
+                    UnitPresentationTests.Frame(f);
+                }
+                Assert.InRange(cam.transform.position.x, 0.5f, hero.transform.position.x + 5.5f);
+                Assert.Equal(-9f, cam.transform.position.z, 2);
+
+                LuaObjectUtil.GObjSwitchWeapon(hero.GetInstanceID(), 7);
+                Transform weapon = hand.Find("model_weapon");
+                Assert.NotNull(weapon);
+                Assert.Equal(hand.position, weapon.position);
+                Assert.Equal("gun_ctrl", hero.GetComponent<Animator>().runtimeAnimatorController.name);
+            }
+        }
     }
 }
