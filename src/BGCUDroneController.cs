@@ -171,6 +171,10 @@ public class BGCUDroneController : BGCUCompElement
 	[NoToLua]
 	public void OnSpawnDroneToNumber(int count)
 	{
+		for (int i = drones.Count; i < count; ++i)
+		{
+			OnSpawnDrone();
+		}
 	}
 
 	[NoToLua]

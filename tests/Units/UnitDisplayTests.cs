@@ -291,5 +291,47 @@ namespace Game.Tests.Units
                 Assert.Equal("gun_ctrl", hero.GetComponent<Animator>().runtimeAnimatorController.name);
             }
         }
+
+        [Fact]
+        public void U11_DronesSpawnAtTheCentreFlyAtTheTargetAndAreRecycled()
+        {
+            using (BattleFixture f = NewEffectBattle())
+            {
+                BundleFixture.AddBundle("drone_pfb", "Prefab/FX/drone", "{\"name\":\"drone\",\"type\":\"GameObject\"," +
+                    "\"components\":[{\"type\":\"OrbitFlyController\",\"fields\":{\"attackFlySpeedCurve\":{}}}]}");
+                CSCGameDB.GetInstance().GetUnitCDesc(ResID).function_comp = 1;
+                f.AddUnit(1, ResID, 1, 0, 0);
+                f.AddUnit(2, ResID, 2, 8, 0);
+                GameObject go = NewUnitObject(1);
+                Transform centre = new GameObject("root").transform;
+                centre.SetParent(go.transform);
+                GameObject target = NewUnitObject(2);
+                EffectFrame(f);
+                BGCUDroneController drones = go.GetComponent<BGCUCompCache>().CDroneCtrl;
+                drones.dronePath = "Prefab/FX/drone";     // as Lua sets it through the wrap
+
+                LuaUnitUtil.OnSpawnDroneToNumber(go.GetInstanceID(), 2);
+                OrbitFlyController[] spawned = Object.FindObjectsOfType<OrbitFlyController>();
+                Assert.Equal(2, spawned.Length);
+                Assert.Same(centre, spawned[0].center);
+                Assert.Equal(centre.position, spawned[1].transform.position);
+                LuaUnitUtil.OnSpawnDroneToNumber(go.GetInstanceID(), 2);
+                Assert.Equal(2, Object.FindObjectsOfType<OrbitFlyController>().Length);
+
+                LuaUnitUtil.OnAttackTarget(go.GetInstanceID(), target.GetInstanceID(), 0.5f, 0, 0, "", 1, 1);
+                for (int i = 0; i < 6; i++)
+                {
+                    EffectFrame(f);
+                }
+                Assert.True(Vector3.Distance(spawned[0].transform.position, target.transform.position) < 3f);
+                Assert.True(spawned[0].gameObject.activeSelf);
+                for (int i = 0; i < 6; i++)
+                {
+                    EffectFrame(f);
+                }
+                Assert.False(spawned[0].gameObject.activeSelf);
+                Assert.False(spawned[1].gameObject.activeSelf);
+            }
+        }
     }
 }
