@@ -3,6 +3,9 @@
 -- shared tables pinned, and the battle ticked each frame. Unit 1 is a monster whose behaviour tree
 -- (NormalRedBTree) walks it to its enemy and casts its skill; unit 2 walks in on Lua's order and
 -- shoots at its target by itself.
+-- Each unit also gets its presentation object: a GameObject registered with the object-ID manager
+-- and made a unit by GObjInitAsUnit; U1G's frame update then moves it after its battle unit, and on
+-- death the unit's death display (Disappear) hides its body.
 -- The battle runs as a Lua case of the game's auto-test runner, which calls GSETestLuaUpdate(dt)
 -- every frame; the case ends when a unit dies.
 -- Run: dotnet run --project host/Host.csproj -- --seconds 20 --lua examples/battle.lua
@@ -49,6 +52,12 @@ end
 AddSkillDesc(1000, 0)
 AddSkillDesc(2000, 11)
 
+-- a descriptor's strings, empty as the table loader leaves them
+local function Blank(row, ...)
+    for _, field in ipairs({ ... }) do row[field] = "" end
+    return row
+end
+
 local function AddUnitDesc(resID, skillID, tree)
     local desc = CSCUnitSDesc.New()
     desc.id = resID
@@ -64,12 +73,22 @@ local function AddUnitDesc(resID, skillID, tree)
     local attr = CSCUnitAttrDesc.New()
     attr.id = resID
     db:AddUnitAttrDesc(resID, attr)
+    local look = Blank(CSCUnitCDesc.New(), "hit_efx", "res_prefix", "respath")
+    look.id = resID
+    look.scale = 1
+    look.height = 2
+    db:AddUnitCDesc(resID, look)
+    local death = Blank(CSCUnitEffectCDesc.New(), "anim_name", "efx1", "efx1_anchor", "efx2", "efx2_anchor", "efx3", "name")
+    death.id = resID * 100                 -- the display of death reason 0
+    death.uefxclass = "Disappear"
+    db:AddUnitEffectCDesc(death.id, death)
 end
 AddUnitDesc(100, 1000, "NormalRedBTree")
 AddUnitDesc(200, 2000, nil)
 
 local mgr = WELRODEX.CSGameObjMgr.CreateInst(RACE_ID, 1, 0, nil, 1, "flat", 1)
-Battle = { mgr = mgr, units = {}, tables = {}, time = 0, step = 0 }
+LuaUtil.SetCurrentRaceID(RACE_ID)
+Battle = { mgr = mgr, units = {}, tables = {}, objs = {}, bodies = {}, time = 0, step = 0 }
 
 local function AddUnit(netID, resID, team, x, y, attrs)
     local p = WELRODEX.CSGameObjMgr.AddUnitParam.New()
@@ -95,6 +114,13 @@ local function AddUnit(netID, resID, team, x, y, attrs)
     unit:PinTableFromLua()
     mgr:OnBornDelayFinish(netID)
     Battle.units[netID], Battle.tables[netID] = unit, t
+    -- its presentation: a body under the unit's object, which U1G ticks each frame
+    local go, body = UnityEngine.GameObject.New("unit" .. netID), UnityEngine.GameObject.New("body")
+    body.transform:SetParent(go.transform)
+    BGObjectInstanceIDManager.GetInstance():AddObject(go)
+    LuaObjectUtil.GObjInitAsUnit(go:GetInstanceID(), resID, netID, 0)
+    LuaObjectUtil.GObjSetPosition(go:GetInstanceID(), x, 0, y)
+    Battle.objs[netID], Battle.bodies[netID] = go, body
     return unit
 end
 
@@ -106,7 +132,9 @@ local function Report()
     local line = string.format("battle %4.1f s:", Battle.step * FRAME)
     for id = 1, 2 do
         local u = Battle.units[id]
-        line = line .. string.format("  unit %d at (%5.2f, %5.2f) HP %3d", id, u:GetCurPosX(), u:GetCurPosY(), Battle.tables[id][1][HP])
+        local pos = Battle.objs[id].transform.position
+        line = line .. string.format("  unit %d at (%5.2f, %5.2f) HP %3d shown at (%5.2f, %5.2f)%s", id, u:GetCurPosX(), u:GetCurPosY(),
+            Battle.tables[id][1][HP], pos.x, pos.z, Battle.bodies[id].activeSelf and "" or " hidden")
     end
     print(line)
 end
@@ -116,8 +144,13 @@ function GSETestLuaBegin(path)
     Report()
 end
 
--- Ticks the battle in its own frames for the time the host's frame took; done once a unit is dead.
+-- Ticks the battle in its own frames for the time the host's frame took; once a unit is dead its
+-- death display starts, and the case is done a frame later, when the display has run.
 function GSETestLuaUpdate(dt)
+    if Battle.dead then
+        Report()
+        return true
+    end
     Battle.time = Battle.time + dt
     while Battle.step * FRAME < Battle.time do
         Battle.step = Battle.step + 1
@@ -132,7 +165,11 @@ function GSETestLuaUpdate(dt)
             if Battle.tables[id][1][HP] <= 0 then
                 Report()
                 print("battle: unit " .. id .. " dies")
-                return true
+                local objID = Battle.objs[id]:GetInstanceID()
+                LuaUnitUtil.OnDead(objID)
+                LuaObjectUtil.StartDeathDisplay(objID, 0, 0, 1, 1, 0, 0, 0, 0)
+                Battle.dead = id
+                return false
             end
         end
     end

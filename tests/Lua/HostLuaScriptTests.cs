@@ -45,6 +45,12 @@ namespace Game.Tests.Lua
             // only the tree casts the monster's skill (it has no trigger of its own)
             Assert.InRange(soldier.AttrContainer.GetVal(1), 1, 79);
             Assert.Equal(0, monster.AttrContainer.GetVal(1));
+            // each unit's presentation object stands where its unit stands; the dead one's body is hidden
+            GameObject shownMonster = U1G.s_objIDMgr.GetCompCacheByNetID(1).gameObject, shownSoldier = U1G.s_objIDMgr.GetCompCacheByNetID(2).gameObject;
+            Assert.Equal((float)monster.GetCurPos().x, shownMonster.transform.position.x, 2);
+            Assert.Equal((float)soldier.GetCurPos().x, shownSoldier.transform.position.x, 2);
+            Assert.False(shownMonster.transform.GetChild(0).gameObject.activeSelf);
+            Assert.True(shownSoldier.transform.GetChild(0).gameObject.activeSelf);
             // the runner ended the case when a unit died, and the host with it
             Assert.True(Application.quitRequested);
         }
