@@ -5,7 +5,8 @@
 -- shoots at its target by itself.
 -- Each unit also gets its presentation object: a GameObject registered with the object-ID manager
 -- and made a unit by GObjInitAsUnit; U1G's frame update then moves it after its battle unit, and on
--- death the unit's death display (Disappear) hides its body.
+-- death the unit's death display (Disappear) hides its body. Its animator's run parameter (Ver, from an
+-- animator controller asset in the shipped Resources) follows its movement.
 -- The battle runs as a Lua case of the game's auto-test runner, which calls GSETestLuaUpdate(dt)
 -- every frame; the case ends when a unit dies.
 -- Run: dotnet run --project host/Host.csproj -- --seconds 20 --lua examples/battle.lua
@@ -76,6 +77,8 @@ local function AddUnitDesc(resID, skillID, tree)
     local look = Blank(CSCUnitCDesc.New(), "hit_efx", "res_prefix", "respath")
     look.id = resID
     look.scale = 1
+    look.move_type = 2                      -- moved by its movement controller, so the animator runs
+    look.base_speed = 2                     -- the speed its run animation plays at 1
     look.height = 2
     db:AddUnitCDesc(resID, look)
     local death = Blank(CSCUnitEffectCDesc.New(), "anim_name", "efx1", "efx1_anchor", "efx2", "efx2_anchor", "efx3", "name")
@@ -88,7 +91,7 @@ AddUnitDesc(200, 2000, nil)
 
 local mgr = WELRODEX.CSGameObjMgr.CreateInst(RACE_ID, 1, 0, nil, 1, "flat", 1)
 LuaUtil.SetCurrentRaceID(RACE_ID)
-Battle = { mgr = mgr, units = {}, tables = {}, objs = {}, bodies = {}, time = 0, step = 0 }
+Battle = { mgr = mgr, units = {}, tables = {}, objs = {}, bodies = {}, anims = {}, time = 0, step = 0 }
 
 local function AddUnit(netID, resID, team, x, y, attrs)
     local p = WELRODEX.CSGameObjMgr.AddUnitParam.New()
@@ -117,10 +120,12 @@ local function AddUnit(netID, resID, team, x, y, attrs)
     -- its presentation: a body under the unit's object, which U1G ticks each frame
     local go, body = UnityEngine.GameObject.New("unit" .. netID), UnityEngine.GameObject.New("body")
     body.transform:SetParent(go.transform)
+    local anim = go:AddComponent(UnityEngine.Animator.GetClassType())
+    anim.runtimeAnimatorController = UnityEngine.Resources.Load("Animator/unit_ctrl")
     BGObjectInstanceIDManager.GetInstance():AddObject(go)
     LuaObjectUtil.GObjInitAsUnit(go:GetInstanceID(), resID, netID, 0)
     LuaObjectUtil.GObjSetPosition(go:GetInstanceID(), x, 0, y)
-    Battle.objs[netID], Battle.bodies[netID] = go, body
+    Battle.objs[netID], Battle.bodies[netID], Battle.anims[netID] = go, body, anim
     return unit
 end
 
@@ -133,8 +138,9 @@ local function Report()
     for id = 1, 2 do
         local u = Battle.units[id]
         local pos = Battle.objs[id].transform.position
-        line = line .. string.format("  unit %d at (%5.2f, %5.2f) HP %3d shown at (%5.2f, %5.2f)%s", id, u:GetCurPosX(), u:GetCurPosY(),
-            Battle.tables[id][1][HP], pos.x, pos.z, Battle.bodies[id].activeSelf and "" or " hidden")
+        Battle.maxRun = math.max(Battle.maxRun or 0, Battle.anims[id]:GetFloat("Ver"))
+        line = line .. string.format("  unit %d at (%5.2f, %5.2f) HP %3d shown at (%5.2f, %5.2f) run %.1f%s", id, u:GetCurPosX(), u:GetCurPosY(),
+            Battle.tables[id][1][HP], pos.x, pos.z, Battle.anims[id]:GetFloat("Ver"), Battle.bodies[id].activeSelf and "" or " hidden")
     end
     print(line)
 end

@@ -51,6 +51,8 @@ namespace Game.Tests.Lua
             Assert.Equal((float)soldier.GetCurPos().x, shownSoldier.transform.position.x, 2);
             Assert.False(shownMonster.transform.GetChild(0).gameObject.activeSelf);
             Assert.True(shownSoldier.transform.GetChild(0).gameObject.activeSelf);
+            // their animators ran while the units walked
+            Assert.InRange((double)GSEG.LuaScriptMgr.DoString("return Battle.maxRun")[0], 0.5, 2);
             // the runner ended the case when a unit died, and the host with it
             Assert.True(Application.quitRequested);
         }
