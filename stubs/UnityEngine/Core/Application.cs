@@ -50,13 +50,11 @@ namespace UnityEngine
         public static string lastOpenedURL { get; private set; }
 
         public static event LogCallback logMessageReceived;
-        public static event LogCallback logMessageReceivedThreaded;
         static LogCallback s_Legacy;
         [Obsolete] public static void RegisterLogCallback(LogCallback handler) { s_Legacy = handler; }
         internal static void RaiseLog(string condition, string stack, LogType type)
         {
             logMessageReceived?.Invoke(condition, stack, type);
-            logMessageReceivedThreaded?.Invoke(condition, stack, type);
             s_Legacy?.Invoke(condition, stack, type);
         }
 
