@@ -169,6 +169,7 @@ public class BGCUCompCache : GSEMonoBehaviour
         CMovment = new BGCUMovement(this);
         CBuffDisplay = new BGCUBuffDisplay(this);
         CDeathDisplay = new BGCUDeathDisplay(this);
+        CRagdollCtrl = new BGCURagdollController(this);
         CScaleCtrl = new BGCUScaleCtrl(this);
         CColorCtrl = new BGCUColorCtrl(this);
         CSpeColorCtrl = new BGCUSpeColorCtrl(this);

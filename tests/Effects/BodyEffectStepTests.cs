@@ -12,7 +12,7 @@ namespace Game.Tests.Effects
     {
         const int ResID = 101;
 
-        static void Frame(BattleFixture f)
+        internal static void Frame(BattleFixture f)
         {
             BGAssetBundleManager.Instance.Update();
             BGObjectPoolManager.Instance.Update();
