@@ -78,6 +78,7 @@ public partial class BGObjectPoolManager
         {
             BGAssetBundleManager.Instance.Init();
         }
+        BGPoolProfile.Instance.Init();
     }
 
     public static BGObjectPoolManager GetInstance()

@@ -263,8 +263,8 @@ namespace LuaInterface
                     data.totalAlloc += diffSize;
                     data.oldSize = newSize;
                     // Adds the growth to every record on the path up to, but not including, the
-                    // data-less root, starting with this node.
-                    for (var child = node; child != null && child.data != null; child = child.GetParent())
+                    // data-less root, starting with this node's parent.
+                    for (var child = node.GetParent(); child != null && child.data != null; child = child.GetParent())
                     {
                         child.data.totalAlloc += diffSize;
                     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using LuaInterface;
 using UnityEngine;
@@ -113,7 +114,8 @@ namespace Game.Tests.Lua
                 LuaGMUtil.LuaBeginGCProfiler()
                 grow()
                 LuaGMUtil.LuaEndGCProfiler()");
-            Assert.Contains("100.00 %", File.ReadAllText("lua_gc.txt"));
+            string grow = Array.Find(File.ReadAllLines("lua_gc.txt"), l => l.Contains("-grow:"));
+            Assert.InRange(double.Parse(grow.Split(' ')[^2], CultureInfo.InvariantCulture), 50, 100);   // its share of the chunk
         }
     }
 }

@@ -12,8 +12,7 @@ namespace ResourcesTests
             BundleFixture.Start();
             BundleFixture.AddBundle("ui", "Prefab/UI/panel", "{\"name\":\"panel\",\"type\":\"GameObject\"}");
             BGObjectPoolManager pool = BGObjectPoolManager.Instance;
-            BGPoolProfile profile = BGPoolProfile.Instance;
-            profile.Init();
+            BGPoolProfile profile = BGPoolProfile.Instance;     // started by the pool
             pool.Release();
 
             Assert.True(pool.PreloadResources("Prefab/FX/boom", BGPoolEntry.KeepType.KT_None, BGPoolEntry.ResType.RT_Effect));
