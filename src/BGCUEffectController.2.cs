@@ -769,6 +769,11 @@ public class BGCUEffectController : BGCUCompElement
             particle.SetTargetUnit(this.gameObject);
             particle.SetAimUnit(instTarget);
         }
+        DroneEffectController drone = efx.GetComponent<DroneEffectController>();
+        if (drone != null)
+        {
+            drone.SetTargetUnit(this.gameObject);
+        }
         LuaUtil.PrefabReset(efx);
         /************一上代码 用来做GUSLUA回调******************/
         LuaUtil.ScaleParticleByParent(efx);

@@ -1,6 +1,7 @@
 /*
- * Warms up the shaders before login (RUOPShaderWarmup), so that their first use does not stall a
- * frame.
+ * Warms up before login (RUOPShaderWarmup), once the patch folder is in the search path: the bundle
+ * manifest and the path map are read again, so a patched manifest is the one used, and the shaders are
+ * warmed so that their first use does not stall a frame.
  */
 using UnityEngine;
 
@@ -8,6 +9,8 @@ public static class ResWarmupMgr
 {
     public static void Init()
     {
+        BGAssetBundleManager.OnGameRestart();
+        BGAssetBundleManager.Instance.Init();
         Shader.WarmupAllShaders();
     }
 }

@@ -1,3 +1,6 @@
+using Game.Tests.Battle;
+using Game.Tests.Units;
+using ResourcesTests;
 using UnityEngine;
 using Xunit;
 
@@ -39,6 +42,35 @@ namespace Game.Tests.Effects
             HeadlessPlayer.Run(0.4f);
             Assert.True(hit.activeSelf);
             Assert.True(Vector3.Distance(target.transform.position, hit.transform.position) < 0.6f);
+        }
+
+        [Fact]
+        public void DroneEffectPlayedOnAUnitBirthsItsDronesAroundTheUnit()
+        {
+            BundleFixture.Start();
+            BundleFixture.AddBundle("drones_pfb", "Prefab/FX/drones", "{\"name\":\"drones\",\"type\":\"GameObject\"," +
+                "\"components\":[{\"type\":\"DroneEffectController\"}],\"children\":[{\"name\":\"d1\",\"components\":[{\"type\":\"OrbitFlyController\"," +
+                "\"fields\":{\"randomPatrolParam\":false,\"patrolA\":2,\"patrolB\":2,\"patrolC\":1}}]}]}");
+            new GameObject("u1main").AddComponent<UILuaCrashEditorWnd>();
+            using (BattleFixture f = new BattleFixture())
+            {
+                LuaUtil.SetCurrentRaceID(BattleFixture.RaceID);
+                UnitPresentationTests.AddUnitDescs(101);
+                f.AddUnit(1, 101, 1, 2, 3);
+                GameObject go = new GameObject("unit1");
+                U1G.s_objIDMgr.AddObject(go);
+                LuaObjectUtil.GObjInitAsUnit(go.GetInstanceID(), 101, 1, 0);
+                BodyEffectStepTests.Frame(f);
+
+                LuaObjectUtil.GObjEfxPlay(go.GetInstanceID(), "Prefab/FX/drones", 0, 1, 0, 0, 0, 5, 0);
+                Transform drone = GameObject.Find("d1").transform;
+                for (int i = 0; i < 20; i++)
+                {
+                    BodyEffectStepTests.Frame(f);
+                }
+                float d = Vector3.Distance(go.transform.position, drone.position);
+                Assert.InRange(d, 0.5f, 2.3f);     // patrolling round the unit
+            }
         }
     }
 }

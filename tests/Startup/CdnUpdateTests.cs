@@ -22,6 +22,7 @@ namespace Game.Tests.Startup
         readonly HttpListener mServer = new HttpListener();
         readonly int mPort;
         volatile byte[] mZip;
+        readonly byte[] mManifestZip;
         string mPatchList;
 
         public CdnUpdateTests()
@@ -43,14 +44,11 @@ namespace Game.Tests.Startup
                 "\"checkroleurl\":\"/checkrole\",\"cbulog\":\"/cbulog\",\"goodlisturl\":\"/goods\",\"initorderurl\":\"/order\",\"payconfirmurl\":\"/pay\"," +
                 "\"httpconf\":{\"baseurl\":\"/httpconf\"},\"appstoreurl\":\"\"}");
 
-            // The patch: a zip holding the new main script, listed with its sizes and MD5s.
-            byte[] lua = Encoding.UTF8.GetBytes(NewLua);
-            var ms = new MemoryStream();
-            using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
-            using (var s = zip.CreateEntry("U1/U1Main.lua").Open())
-                s.Write(lua);
-            mZip = ms.ToArray();
-            mPatchList = "#pkgver 1.0.0.5\nU1/U1Main.lua 1.0.0.5/U1/U1Main.zip " + Md5(lua) + " " + lua.Length + " " + Md5(mZip) + " " + mZip.Length + "\n";
+            // The patch: zips holding the new main script and a bundle manifest naming a new bundle, listed with
+            // their sizes and MD5s.
+            mManifestZip = Zip("CommonAssets/CommonAssets", Encoding.UTF8.GetBytes("{\"manifest\":{\"newb\":[]}}"), out string line);
+            mZip = Zip("U1/U1Main.lua", Encoding.UTF8.GetBytes(NewLua), out mPatchList);
+            mPatchList = "#pkgver 1.0.0.5\n" + mPatchList + line;
 
             mServer.Prefixes.Add("http://127.0.0.1:" + mPort + "/");
             mServer.Start();
@@ -63,6 +61,17 @@ namespace Game.Tests.Startup
         {
             mServer.Close();
             StartScene.End(mRoot);
+        }
+
+        static byte[] Zip(string path, byte[] data, out string listLine)
+        {
+            var ms = new MemoryStream();
+            using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+            using (var s = zip.CreateEntry(path).Open())
+                s.Write(data);
+            byte[] zipped = ms.ToArray();
+            listLine = path + " 1.0.0.5/" + Path.ChangeExtension(path, "zip") + " " + Md5(data) + " " + data.Length + " " + Md5(zipped) + " " + zipped.Length + "\n";
+            return zipped;
         }
 
         static string Md5(byte[] data)
@@ -84,6 +93,8 @@ namespace Game.Tests.Startup
                     body = Encoding.UTF8.GetBytes(mPatchList);
                 else if (path == "/cdn/v1/1.0.0.5/U1/U1Main.zip")
                     body = mZip;
+                else if (path == "/cdn/v1/1.0.0.5/CommonAssets/CommonAssets.zip")
+                    body = mManifestZip;
                 else if (path == "/cbulog")
                     body = new byte[0];
                 // the test may close the server while a late request is answered
@@ -120,6 +131,7 @@ namespace Game.Tests.Startup
             Assert.Equal(NewLua, File.ReadAllText(Path.Combine(patch, "U1", "U1Main.lua")));
             Assert.Contains("ver:1.0.0.5", File.ReadAllText(Path.Combine(patch, "res.man")));
             Assert.Equal(true, GSEG.LuaScriptMgr.DoString("return U1GameInit.patched")[0]);
+            Assert.True(BGAssetBundleManager.IsValidAssetBundle("newb"));  // the patched manifest is the one read
             // The update screen is gone once the update succeeded.
             Assert.Null(GameObject.Find("/u1_uiroot/ui_updator(Clone)"));
         }
