@@ -61,6 +61,7 @@ public class U1Main : MonoBehaviour
     void Restart()
     {
         LuaDelegateColletor.ClearAll();
+        StringMapUtil.OnGameRestart();
         U1G.OnGameRestart();
         GSEG.OnGameRestart();
         GSEG.Init();

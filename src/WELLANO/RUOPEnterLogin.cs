@@ -20,6 +20,7 @@ namespace WELLANO
             {
                 GSEG.LuaScriptMgr = new LuaScriptMgr();
             }
+            AudioManager.Initialize_GameBank();
             GSEG.LuaScriptMgr.Start();
             string entry = "U1/U1Main";
             GSEG.LuaScriptMgr.DoFile(entry); 

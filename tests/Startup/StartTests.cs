@@ -35,6 +35,9 @@ namespace Game.Tests.Startup
             Assert.Equal(true, GSEG.LuaScriptMgr.DoString("return U1GameInit.started")[0]);
             Assert.Equal("default", U1G.GSEGameInit.GetGameChannel());
             Assert.Equal("1.0.0.0", U1G.GSEGameInit.GetGameVersionString());
+            // The game's sound banks replace the first music's.
+            Assert.EndsWith("Audio/GeneratedSoundBanks/Linux", AkSoundEngine.basePaths[0]);
+            Assert.Equal(new[] { "Init" }, AkBankManager.loadedBanks.Keys);
             // The frame rate is measured over a second of real time.
             System.Threading.Thread.Sleep(1100);
             HeadlessPlayer.Tick(0.1f);
@@ -49,7 +52,8 @@ namespace Game.Tests.Startup
             var oldUpdate = GSEG.ResUpdateMgr;
             var oldLua = GSEG.LuaScriptMgr;
             GSEG.LuaScriptMgr.DoString("U1GameInit.marker = 1");
-
+            AkSoundEngine.SetCurrentLanguage("English(US)");
+            LuaUtil.SetLanguageType((int)SystemLanguage.Chinese);
             LuaUtil.LanguageRestart();
             // Deferred to the next frame, outside the Lua call that asked for it.
             Assert.Same(oldUpdate, GSEG.ResUpdateMgr);
@@ -61,6 +65,8 @@ namespace Game.Tests.Startup
             Assert.True(U1G.GSEGameInit.IsGameInitDone());
             Assert.Equal(true, GSEG.LuaScriptMgr.DoString("return U1GameInit.started")[0]);
             Assert.Null(GSEG.LuaScriptMgr.DoString("return U1GameInit.marker")[0]);
+            Assert.Equal((int)SystemLanguage.Chinese, LuaUtil.GetLanguageType());
+            Assert.Equal("Chinese(PRC)", AkSoundEngine.currentLanguage);     // the voice language follows
         }
     }
 
