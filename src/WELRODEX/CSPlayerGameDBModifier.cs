@@ -345,7 +345,7 @@ namespace WELRODEX
 
             TypeCode typeCode;
             object val = ReflectGetDescFiled(skillSDescs[id], field, out typeCode);
-            double newVal = (double)val * (1 + valPer / 10000) + valAbs;
+            double newVal = Convert.ToDouble(val) * (1 + valPer / 10000) + valAbs;
 
             if(valPut > 0)
             {
@@ -396,7 +396,7 @@ namespace WELRODEX
 
             TypeCode typeCode;
             object val = ReflectGetDescFiled(unitSDescs[id], field, out typeCode);
-            double newVal = (double)val * (1 + valPer / 10000) + valAbs;
+            double newVal = Convert.ToDouble(val) * (1 + valPer / 10000) + valAbs;
             if (valPut > 0)
             {
                 newVal = valPut;

@@ -222,11 +222,17 @@ namespace Game.Tests.Battle
         public void B9_PlayerModifierChangesItsOwnCopyOfADescriptor()
         {
             AddBuffDesc(700, 1000, 2, 2, 0, BattleFixture.MSPD, 5);
+            BattleFixture.AddUnitDesc(701, 0.5);
+            BattleFixture.AddSkillDesc(702, 3, 1, 1, 0);
             try
             {
                 CSPlayerGameDBModifier modifier = new CSPlayerGameDBModifier();
                 modifier.ModifyBuffSDesc(700, "max_layer", 1, 0, 0);
                 modifier.ModifyBuffSDesc(700, "duration", 0, 5000, 0);
+                modifier.ModifyUnitSDesc(701, "wander_radius", 4, 0, 0);     // int fields
+                modifier.ModifySkillSDesc(702, "trigger_count_limit", 2, 0, 0);
+                Assert.Equal(4, modifier.GetUnitSDesc(701).wander_radius);
+                Assert.Equal(2, modifier.GetSkillSDesc(702).trigger_count_limit);
 
                 CSCBuffSDesc mine = modifier.GetBuffSDesc(700);
                 Assert.Equal(3, mine.max_layer);
