@@ -1,7 +1,8 @@
 /*
  * The objects of the main scene that code all over the game reaches: the UI root and its camera,
  * the main game camera, the camera that draws UI over models, and the fog of war. Init (from
- * U1G.Init) looks them up once; one that the scene lacks stays null.
+ * U1G.Init) looks up the UI root and its camera; the main camera, the over-model camera and the fog
+ * of war come with the scene loaded later, so each is looked up when read while it is missing.
  */
 using UnityEngine;
 
@@ -9,18 +10,38 @@ public static class U1SceneObjs
 {
     public static GameObject UIRoot;
     public static GameObject UICamera;
-    public static Camera U1MainCamera;
-    public static Camera UIOverModelCamera;
-    public static FOWSystem FOW;
+    static Camera s_mainCamera;
+    static Camera s_overModelCamera;
+    static FOWSystem s_fow;
+
+    public static Camera U1MainCamera
+    {
+        get { return s_mainCamera != null ? s_mainCamera : (s_mainCamera = FindCamera("/CamPosCtrl/mainCamera")); }
+        set { s_mainCamera = value; }
+    }
+
+    public static Camera UIOverModelCamera
+    {
+        get { return s_overModelCamera != null ? s_overModelCamera : (s_overModelCamera = FindCamera("/u1_uiroot/UIOverModelCamera")); }
+    }
+
+    public static FOWSystem FOW
+    {
+        get
+        {
+            if (s_fow == null)
+            {
+                GameObject fow = GameObject.Find("FowSystem");
+                s_fow = fow != null ? fow.GetComponent<FOWSystem>() : null;
+            }
+            return s_fow;
+        }
+    }
 
     public static void Init()
     {
         UIRoot = GameObject.Find("/u1_uiroot");
         UICamera = GameObject.Find("/u1_uiroot/uiCamera");
-        U1MainCamera = FindCamera("/CamPosCtrl/mainCamera");
-        UIOverModelCamera = FindCamera("/u1_uiroot/UIOverModelCamera");
-        GameObject fow = GameObject.Find("FowSystem");
-        FOW = fow != null ? fow.GetComponent<FOWSystem>() : null;
     }
 
     static Camera FindCamera(string path)

@@ -40,8 +40,7 @@ namespace Game.Tests.Startup
             UnityARVideo video = cam.AddComponent<UnityARVideo>();
             video.enabled = false;
             GameObject fow = new GameObject("FowSystem");
-            fow.AddComponent<FOWSystem>();
-            U1SceneObjs.Init();
+            fow.AddComponent<FOWSystem>();      // the battle scene's camera and fog of war come after the start
 
             GSEG.LuaScriptMgr.DoString("LuaARUtil.EnableARMode(true) LuaARUtil.CameraSetClipPlanes(0.5, 50)");
             HeadlessPlayer.Tick(0.1f);

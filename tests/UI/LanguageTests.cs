@@ -6,7 +6,7 @@ using Xunit;
 namespace Game.Tests.UI
 {
     // I9: a Text with UILanguageCtrl shows its word of the game data in the chosen language, and
-    // StringMapUtil.SwitchLanguage (as Lua calls it after loading the new language's words) swaps it next frame;
+    // StringMapUtil.SwitchLanguage (its font-rebuild handler's refresh) swaps it next frame;
     // an Image with UILanguageImageCtrl takes its sprite of that language, else the traditional Chinese one.
     [Collection("player")]
     public class LanguageTests
