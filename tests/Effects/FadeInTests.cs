@@ -23,7 +23,8 @@ namespace Game.Tests.Effects
             Material used = renderer.sharedMaterials[0];
             Assert.Equal("Transparent", used.GetTag("RenderType", false));
             Assert.True(used.IsKeywordEnabled("_ALPHABLEND_ON"));
-            fade.EnableMaterial();
+            model.AddComponent<FadeInAllComponent>();
+            LuaUtil.GObjSendMessage(model, "Run");      // as Lua starts the fade
 
             var block = new MaterialPropertyBlock();
             HeadlessPlayer.Run(0.5f);
