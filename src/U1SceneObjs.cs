@@ -16,26 +16,17 @@ public static class U1SceneObjs
 
     public static Camera U1MainCamera
     {
-        get { return s_mainCamera != null ? s_mainCamera : (s_mainCamera = FindCamera("/CamPosCtrl/mainCamera")); }
-        set { s_mainCamera = value; }
+        get { return s_mainCamera != null ? s_mainCamera : (s_mainCamera = FindComponent<Camera>("/CamPosCtrl/mainCamera")); }
     }
 
     public static Camera UIOverModelCamera
     {
-        get { return s_overModelCamera != null ? s_overModelCamera : (s_overModelCamera = FindCamera("/u1_uiroot/UIOverModelCamera")); }
+        get { return s_overModelCamera != null ? s_overModelCamera : (s_overModelCamera = FindComponent<Camera>("/u1_uiroot/UIOverModelCamera")); }
     }
 
     public static FOWSystem FOW
     {
-        get
-        {
-            if (s_fow == null)
-            {
-                GameObject fow = GameObject.Find("FowSystem");
-                s_fow = fow != null ? fow.GetComponent<FOWSystem>() : null;
-            }
-            return s_fow;
-        }
+        get { return s_fow != null ? s_fow : (s_fow = FindComponent<FOWSystem>("FowSystem")); }
     }
 
     public static void Init()
@@ -44,9 +35,9 @@ public static class U1SceneObjs
         UICamera = GameObject.Find("/u1_uiroot/uiCamera");
     }
 
-    static Camera FindCamera(string path)
+    static T FindComponent<T>(string path) where T : Component
     {
         GameObject go = GameObject.Find(path);
-        return go != null ? go.GetComponent<Camera>() : null;
+        return go != null ? go.GetComponent<T>() : null;
     }
 }

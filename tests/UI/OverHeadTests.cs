@@ -20,7 +20,6 @@ namespace Game.Tests.UI
         {
             public readonly BattleFixture battle;
             public readonly GameObject unit;
-            readonly Camera oldMain;
 
             public OverHead()
             {
@@ -45,10 +44,9 @@ namespace Game.Tests.UI
                         s.canvasRoot = bar.GetComponent<BGCUFastDecalCanvas>();
                 }
 
-                oldMain = U1SceneObjs.U1MainCamera;
                 Camera cam = new GameObject("mainCamera").AddComponent<Camera>();
                 cam.tag = "MainCamera";
-                U1SceneObjs.U1MainCamera = cam;
+                cam.transform.SetParent(new GameObject("CamPosCtrl").transform);     // the battle scene's camera
                 new GameObject("u1main").AddComponent<UILuaCrashEditorWnd>();
                 GameObject atlas = new GameObject("new_health_bar");
                 atlas.tag = "FastDecalsAtlasRenderer";
@@ -93,7 +91,6 @@ namespace Game.Tests.UI
             public void Dispose()
             {
                 battle.Dispose();
-                U1SceneObjs.U1MainCamera = oldMain;
                 HeadlessPlayer.Reset();
             }
         }
