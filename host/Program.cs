@@ -50,11 +50,15 @@ public static class Program
 
     /// <summary>
     /// The rest of the main scene that the start looks up: the UI root with its camera and debug label
-    /// (U1SceneObjs, UIResUpdate, FPSPrinter); the prefabs and word tables ship in the output's Resources.
+    /// (U1SceneObjs, UIResUpdate, FPSPrinter); the prefabs and word tables ship in the output's Resources, the
+    /// project's layer names (line N names layer N) in its ProjectSettings.
     /// </summary>
     public static void MakeScene()
     {
         Resources.rootPath = System.IO.Path.Combine(AppContext.BaseDirectory, "Resources");
+        string[] layers = System.IO.File.ReadAllLines(System.IO.Path.Combine(AppContext.BaseDirectory, "ProjectSettings", "layers.txt"));
+        for (int i = 0; i < layers.Length; i++)
+            if (layers[i].Length > 0) LayerMask.SetLayerName(i, layers[i]);
         var uiRoot = new GameObject("u1_uiroot");
         var uiCamera = new GameObject("uiCamera");
         uiCamera.AddComponent<Camera>();

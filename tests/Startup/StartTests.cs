@@ -45,6 +45,20 @@ namespace Game.Tests.Startup
         }
 
         [Fact]
+        public void ProjectLayersAreNamedBeforeTheStart()
+        {
+            new GameObject("u1main").AddComponent<U1Main>();
+            HeadlessPlayer.Tick(0.1f);
+            GameObject model = new GameObject("main_city");
+            new GameObject("tower").transform.SetParent(model.transform, false);
+            model.AddComponent<UIBattleMainModelLogic>().InitModel("UI_Model");
+
+            Assert.Equal(11, model.layer);
+            Assert.Equal(11, model.transform.Find("tower").gameObject.layer);
+            Assert.Equal(new[] { 8, 9, 10 }, new[] { LayerMask.NameToLayer("Unit"), LayerMask.NameToLayer("Terrain"), LayerMask.NameToLayer("HealthBar") });
+        }
+
+        [Fact]
         public void LanguageRestartRunsTheFlowAgainOnFreshManagers()
         {
             new GameObject("u1main").AddComponent<U1Main>();
