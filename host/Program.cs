@@ -50,7 +50,8 @@ public static class Program
 
     /// <summary>
     /// The rest of the main scene that the start looks up: the UI root with its camera and debug label
-    /// (U1SceneObjs, UIResUpdate, FPSPrinter); the prefabs and word tables ship in the output's Resources, the
+    /// (U1SceneObjs, UIResUpdate, FPSPrinter), and the leak detector, switched off (detect mode 0) until
+    /// Lua's GM tools set a mode (LuaGMUtil); the prefabs and word tables ship in the output's Resources, the
     /// project's layer names (line N names layer N) in its ProjectSettings.
     /// </summary>
     public static void MakeScene()
@@ -68,5 +69,6 @@ public static class Program
         var fpsLabel = new GameObject("txt_fps");
         fpsLabel.AddComponent<UnityEngine.UI.Text>();
         fpsLabel.transform.SetParent(dbgInfo.transform);
+        new GameObject("detectleak").AddComponent<GSEDetectLeak>();
     }
 }

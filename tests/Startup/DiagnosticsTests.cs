@@ -7,7 +7,7 @@ using Xunit;
 namespace Game.Tests.Startup
 {
     // The debug label that the frame loop fills: frames per second and memory, marked when the
-    // low-memory checker sees danger, which Lua's GM tools can force.
+    // low-memory checker sees danger, which Lua's GM tools can force; and the scene's leak detector they drive.
     [Collection("player")]
     public class DiagnosticsTests : IDisposable
     {
@@ -43,6 +43,16 @@ namespace Game.Tests.Startup
             HeadlessPlayer.Tick(0.1f);
             Assert.Equal(true, GSEG.LuaScriptMgr.DoString("return LuaUtil.IsLowMemoryDanger()")[0]);
             Assert.Contains(" mem: 0!\n", label.text);
+        }
+
+        [Fact]
+        public void LeakDetectorInTheSceneTakesLuaInfoAndMode()
+        {
+            GSEG.LuaScriptMgr.DoString("LuaGMUtil.DetectLeakSetLuaInfo(1024, 3, 10, 20)");
+            GSEDetectLeak detector = UnityEngine.Object.FindObjectOfType<GSEDetectLeak>();
+            Assert.Equal(0, detector.detectMode);   // switched off
+            GSEG.LuaScriptMgr.DoString("LuaGMUtil.DetectLeakSetMode(2)");
+            Assert.Equal(2, detector.detectMode);
         }
     }
 }
