@@ -5,7 +5,8 @@
  * folders, version manifest), the CDN choice, then the logo, which opens the resource update screen
  * whose flow ends in RUOPEnterLogin and the Lua main script. Each frame ticks GSEG, then the Lua
  * callbacks queued by other threads and the auto-test runner, then U1G, and measures the frame rate
- * (GSEG.FPS, and the scene's debug label /u1_uiroot/ui_dbginfo/txt_fps); LateUpdate ticks U1G's
+ * (GSEG.FPS, and the scene's debug label /u1_uiroot/ui_dbginfo/txt_fps) with the time of GSEG's
+ * C# tick, of the queued callbacks and of the runner's main-thread Lua; LateUpdate ticks U1G's
  * late work.
  * OnGameRestart (LuaUtil.LanguageRestart, called from Lua) only marks the restart: it runs at the
  * start of the next Update, outside any Lua call, and starts the update flow again on fresh
@@ -39,9 +40,15 @@ public class U1Main : MonoBehaviour
             Restart();
         }
 
+        mFpsPrinter.MainCSharpTimerStartMS();
         GSEG.UpdateAll(Time.deltaTime);
+        mFpsPrinter.MainCSharpTimerEndMS();
+        mFpsPrinter.ThreadLuaTimerStartMS();
         LuaDelegateColletor.RunAll();
+        mFpsPrinter.ThreadLuaTimerEndMS();
+        mFpsPrinter.MainLuaTimerStartMS();
         GSEG.GSEAutoTestMgr.OnUpdate(Time.deltaTime);
+        mFpsPrinter.MainLuaTimerEndMS();
         U1G.OnUpdate();
 
         mFpsPrinter.UpdateTick();

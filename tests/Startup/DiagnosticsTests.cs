@@ -43,6 +43,13 @@ namespace Game.Tests.Startup
             HeadlessPlayer.Tick(0.1f);
             Assert.Equal(true, GSEG.LuaScriptMgr.DoString("return LuaUtil.IsLowMemoryDanger()")[0]);
             Assert.Contains(" mem: 0!\n", label.text);
+
+            // The frame's main-thread Lua, queued-callback and C# times (all start at 33 ms).
+            LuaDelegateColletor.AddFuncDelegate(() => System.Threading.Thread.Sleep(50));
+            HeadlessPlayer.Tick(0.1f);
+            var times = System.Text.RegularExpressions.Regex.Match(label.text, @"lua\(MS\): (\d+) ?/(\d+)/(\d+)").Groups;
+            Assert.True(int.Parse(times[1].Value) < 33 && int.Parse(times[3].Value) < 33, label.text);
+            Assert.True(int.Parse(times[2].Value) >= 50, label.text);
         }
 
         [Fact]
