@@ -150,6 +150,10 @@ public class CSCLog
 		try
 		{
 			MD5 md5					=	new MD5CryptoServiceProvider();
+			// The whole file from its start, buffered lines included; hashing leaves the
+			// stream at the end, where writing goes on.
+			mSW.Flush();
+			mFS.Position			=	0;
 			byte[]	md5Byte			=	md5.ComputeHash(mFS);
 
 			StringBuilder res		=	new StringBuilder();

@@ -268,9 +268,13 @@ namespace Game.Tests.Battle
                 log.LogBtl("frame end");
                 log.AddCheckInfoResOne(2, "frame END");
                 Assert.Contains("frame end, frame END", log.GetCheckError());
+                // the MD5 of the lines written so far, still in the writer's buffer; a later line still lands
+                string written = "LB:unit 3 hp 50\nLB:frame end\n";
+                Assert.Equal(System.Convert.ToHexString(System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes(written))).ToLowerInvariant(), log.GetLogMD5());
+                log.LogBtl("after md5");
                 string file = log.logFileName;
                 log.CloseLog();
-                Assert.Contains("unit 3 hp 50", System.IO.File.ReadAllText(file));
+                Assert.Equal(written + "LB:after md5\n", System.IO.File.ReadAllText(file));
                 System.IO.File.Delete(file);
             }
             finally
