@@ -69,11 +69,11 @@ public class AsyncPoolCreateObjectRequest : BaseAsyncPoolLoadAssetRequest
                 if (this.asset != null)
                 {
                     string fileName = GSEFileSystem.GetFileName(this.path);
-                    this.poolManager.InstantiateByPrototype(fileName, this.path, this.asset as GameObject, this.keepType, this.resType, this.num, this.onPreOrder);
                     if (this.poolManager.onAsyncCreateEntry != null)
                     {
                         this.poolManager.onAsyncCreateEntry(this.path);
                     }
+                    this.poolManager.InstantiateByPrototype(fileName, this.path, this.asset as GameObject, this.keepType, this.resType, this.num, this.onPreOrder);
                 }
                 this.isDone = true;
                 return false;

@@ -286,6 +286,10 @@ public partial class BGObjectPoolManager
                 go.SetActive(false);
             }
             entry.instances[entry.instances.Count - 1].sleepStartTime = Time.time;
+            if (onCreateInst != null)
+            {
+                onCreateInst(entry.path, false);
+            }
             if (onPreorderInst != null)
             {
                 onPreorderInst(entry.path);
