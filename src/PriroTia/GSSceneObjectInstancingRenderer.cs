@@ -676,7 +676,10 @@ namespace PriroTia
                         foreach (var pair in lightmap.Value)
                         {
                             pair.Value.UpdateInstanceCache();
-                            pair.Value.prototype.AddReference();
+                            if (pair.Value.instances.Count > 0)
+                            {
+                                pair.Value.prototype.AddReference();
+                            }
                         }
                     }
                     ProfileEnd();
