@@ -95,6 +95,9 @@ public class BGCURagdollController : BGCUCompElement
     [NoToLua]
     public void CacheComps()
     {
+        subRigidbodys.Clear();
+        subColliders.Clear();
+        subCharJoints.Clear();
         Rigidbody[] tempRigidBodys = gameObject.GetComponentsInChildren<Rigidbody>();
         int index = tempRigidBodys.Length - 1;
         for (int i = index; i >= 0; i--)
