@@ -6,8 +6,8 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E13: an explosion that reaches a living unit is kept, and pushes its ragdoll bodies when the ragdoll death
-    // display turns the ragdoll on; once the ragdoll is on, an explosion pushes at once.
+    // E13: an explosion trigger's blast that reaches a living unit is kept, and pushes its ragdoll bodies once when the
+    // ragdoll death display turns the ragdoll on; once the ragdoll is on, an explosion from Lua pushes at once.
     [Collection("player")]
     public class ExplosionPushTests
     {
@@ -43,18 +43,26 @@ namespace Game.Tests.Effects
                 BodyEffectStepTests.Frame(f);
                 Assert.True(body.isKinematic);
 
-                f.lua.DoString("function Explode(id, x, y, z) LuaUnitUtil.OnExplosion(id, 5, { x = x, y = y, z = z }, 10, 2) end");
-                Vector3 at = go.transform.position - Vector3.right;     // beside the unit, on its ground
-                f.lua.GetLuaFunction("Explode").Call(go.GetInstanceID(), at.x, at.y, at.z);
+                // an explosion trigger enabled beside the unit, 2 to the side of its chest, finds the unit's collider
+                ExplosionPhysicsEffectTrigger trigger = new GameObject("explosion").AddComponent<ExplosionPhysicsEffectTrigger>();
+                trigger.transform.position = chest.transform.position - 2 * Vector3.right;
+                trigger.explosionOnGround = false;
+                trigger.layerMask = 1 << go.layer;
+                trigger.force = 10f;
+                BodyEffectStepTests.Frame(f);
+                BodyEffectStepTests.Frame(f);
                 Assert.Equal(Vector3.zero, body.velocity);
 
                 LuaObjectUtil.StartDeathDisplay(go.GetInstanceID(), 0, 0, 1, 1, 0, 0f, 0, 0);
                 Assert.False(body.isKinematic);
                 Assert.False(animator.enabled);
-                Assert.False(unitCollider.enabled);
+                // once: along (2, 2, 0) from 2 below the explosion (upwards modifier 2), force 10 faded to 0.8 at 2 of radius 10
                 Vector3 pushed = body.velocity;
-                Assert.True(pushed.x > 0 && pushed.y > 0, pushed.ToString());
+                Assert.True(Vector3.Distance(new Vector3(1, 1, 0).normalized * 8f, pushed) < 1e-3f, pushed.ToString());
+                Assert.False(unitCollider.enabled);
 
+                f.lua.DoString("function Explode(id, x, y, z) LuaUnitUtil.OnExplosion(id, 5, { x = x, y = y, z = z }, 10, 2) end");
+                Vector3 at = go.transform.position - Vector3.right;     // beside the unit, on its ground
                 f.lua.GetLuaFunction("Explode").Call(go.GetInstanceID(), at.x, at.y, at.z);
                 Assert.True(body.velocity.magnitude > pushed.magnitude);
             }

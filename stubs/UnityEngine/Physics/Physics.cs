@@ -1,5 +1,8 @@
-// Headless stand-in for the Unity engine: Physics queries and rigid bodies. There is no physics scene: every
-// query answers as an empty scene would (no hit), and rigid bodies keep what is set on them.
+// Headless stand-in for the Unity engine: Physics queries and rigid bodies. There is no physics scene: the ray
+// queries answer as an empty scene would (no hit), SphereCastAll sweeps past the colliders' bounds, and rigid bodies
+// keep what is set on them.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
     public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
@@ -24,7 +27,28 @@ namespace UnityEngine
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return new RaycastHit[0]; }
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask) { return new RaycastHit[0]; }
         public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return new RaycastHit[0]; }
-        public static RaycastHit[] SphereCastAll(Vector3 origin, float radius, Vector3 direction, float maxDistance, int layerMask) { return new RaycastHit[0]; }
+        /// <summary>The enabled colliders in the layer mask whose bounds the sphere meets on its sweep, nearest first.</summary>
+        public static RaycastHit[] SphereCastAll(Vector3 origin, float radius, Vector3 direction, float maxDistance, int layerMask)
+        {
+            var hits = new List<RaycastHit>();
+            Vector3 dir = direction.normalized;
+            foreach (Collider c in Object.FindObjectsOfType(typeof(Collider)))
+            {
+                if (!c.enabled || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
+                Bounds b = c.bounds;
+                System.Func<float, Vector3> near = t => { Vector3 p = origin + dir * t, min = b.min, max = b.max; return new Vector3(Mathf.Clamp(p.x, min.x, max.x), Mathf.Clamp(p.y, min.y, max.y), Mathf.Clamp(p.z, min.z, max.z)); };
+                System.Func<float, float> gap = t => Vector3.Distance(origin + dir * t, near(t));
+                // the gap is convex along the sweep: find where it is least, then where it first comes within the radius
+                float lo = 0f, hi = maxDistance;
+                for (int i = 0; i < 60; i++) { float a = lo + (hi - lo) / 3f, z = hi - (hi - lo) / 3f; if (gap(a) <= gap(z)) hi = z; else lo = a; }
+                if (gap(lo) > radius) continue;
+                float from = 0f, to = gap(0f) <= radius ? 0f : lo;
+                for (int i = 0; i < 40 && to > 0f; i++) { float m = (from + to) / 2f; if (gap(m) <= radius) to = m; else from = m; }
+                hits.Add(new RaycastHit { point = near(to), normal = (origin + dir * to - near(to)).normalized, distance = to, m_Collider = c });
+            }
+            hits.Sort((x, y) => x.distance.CompareTo(y.distance));
+            return hits.ToArray();
+        }
     }
 
     public class Rigidbody : Component
