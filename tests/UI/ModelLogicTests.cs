@@ -1,3 +1,4 @@
+using ResourcesTests;
 using UnityEngine;
 using Xunit;
 
@@ -34,6 +35,32 @@ namespace Game.Tests.UI
             logic.PlayAnim("close");
             Assert.True(anim.GetBool("close"));
             Assert.False(anim.GetBool("open"));
+        }
+
+        // A model shown in the UI takes a material loaded from its bundle, keeping its own textures;
+        // when it is hidden its old materials come back.
+        [Fact]
+        public void I19_ModelTakesALoadedMaterialWithItsTexturesUntilHidden()
+        {
+            BundleFixture.Start();
+            BundleFixture.AddBundle("mat_ui_model", "Material/UIModel.mat", "{\"name\":\"UIModel\",\"type\":\"Material\",\"fields\":{\"renderQueue\":3000}}");
+            ShaderConst.Init();
+            GameObject model = new GameObject("hero");
+            GameObject body = new GameObject("body");
+            body.transform.SetParent(model.transform, false);
+            SkinnedMeshRenderer render = body.AddComponent<SkinnedMeshRenderer>();
+            Material old = new Material(Shader.Find("Standard"));
+            Texture2D skin = new Texture2D(4, 4);
+            old.SetTexture("_MainTex", skin);
+            render.sharedMaterial = old;
+            UIModelChangeMaterial change = model.AddComponent<UIModelChangeMaterial>();
+
+            change.ChangeMaterial("Material/UIModel.mat");
+            Assert.Equal(3000, render.sharedMaterial.renderQueue);
+            Assert.Same(skin, render.sharedMaterial.mainTexture);
+
+            model.SetActive(false);
+            Assert.Equal(2000, render.sharedMaterial.renderQueue);
         }
     }
 }

@@ -12,6 +12,7 @@ namespace UnityEngine
         Dictionary<string, string> m_Tags = new Dictionary<string, string>();
         Dictionary<int, ComputeBuffer> m_Buffers = new Dictionary<int, ComputeBuffer>();
 
+        Material() { } // a material asset read from a bundle or Resources
         public Material(Shader shader) { m_Shader = shader; name = shader != null ? shader.name : ""; }
         public Material(Material source) { m_Shader = source.m_Shader; name = source.name; CopyPropertiesFromMaterial(source); }
 
