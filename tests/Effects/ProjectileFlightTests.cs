@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E2: projectile flight controllers, run as components in the player's frames.
+    // E2: projectile flight controllers, added at run time and run as components in the player's frames.
     [Collection("player")]
     public class ProjectileFlightTests
     {
@@ -18,7 +18,6 @@ namespace Game.Tests.Effects
             target.transform.position = new Vector3(10f, 0f, 0f);
 
             var bezier = bullet.AddComponent<BezierController>();
-            bezier.speedCurve = new AnimationCurve();
             bezier.p1 = new Vector3(0f, 0.5f, 0f);
             bezier.p2 = new Vector3(0f, 0.5f, 0f);
             bezier.totalTime = 1f;

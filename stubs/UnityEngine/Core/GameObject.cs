@@ -63,6 +63,7 @@ namespace UnityEngine
                     if (t != null && GetComponent(t) == null) AddComponent(t);
             if (typeof(Transform).IsAssignableFrom(componentType)) return ReplaceTransform(componentType);
             var c = (Component)Activator.CreateInstance(componentType, true);
+            FillSerializedDefaults(c, 0);
             c.m_GameObject = this;
             m_Components.Add(c);
             if (c is MonoBehaviour mb) HeadlessPlayer.OnAdded(mb);

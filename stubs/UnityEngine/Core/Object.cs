@@ -133,6 +133,28 @@ namespace UnityEngine
             return c;
         }
 
+        // A script object made at run time gets what Unity's serializer gives it: a serialized field left null
+        // gets an empty array or list, or a new instance of its serializable class (filled the same way).
+        internal static void FillSerializedDefaults(object o, int depth)
+        {
+            if (o.GetType().Assembly == typeof(Object).Assembly || depth > 8) return;
+            foreach (var f in AllFields(o.GetType()))
+            {
+                var t = f.FieldType;
+                if (!IsSerialized(f) || f.GetValue(o) != null) continue;
+                object v = t.IsArray ? Array.CreateInstance(t.GetElementType(), 0)
+                    : (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) || IsSerializableClass(t) ? Activator.CreateInstance(t) : null;
+                if (v == null) continue;
+                f.SetValue(o, v);
+                FillSerializedDefaults(v, depth + 1);
+            }
+        }
+
+        static bool IsSerializableClass(Type t)
+        {
+            return !t.IsValueType && !t.IsAbstract && t.GetCustomAttribute<SerializableAttribute>() != null && !typeof(IEnumerable).IsAssignableFrom(t) && t.Namespace != "System" && t.GetConstructor(Type.EmptyTypes) != null;
+        }
+
         static bool IsSerialized(FieldInfo f)
         {
             if (f.IsInitOnly || f.IsNotSerialized || f.IsLiteral) return false;
@@ -190,7 +212,7 @@ namespace UnityEngine
                 foreach (var e in (IList)v) l.Add(CopyValue(e, map, depth + 1));
                 return l;
             }
-            if (!t.IsValueType && t.GetCustomAttribute<SerializableAttribute>() != null && !(v is IEnumerable) && t.Namespace != "System" && t.GetConstructor(Type.EmptyTypes) != null)
+            if (IsSerializableClass(t))
             {
                 var n = Activator.CreateInstance(t);
                 foreach (var f in AllFields(t))
