@@ -3,8 +3,8 @@
  * writes two ranked text reports. BeginProfile installs a native hook whose static callback
  * forwards every event to the active instance through mInst. On a call event the current stack is
  * walked from the outermost frame to find or build a path in a tree, and the heap size is stored
- * in the last node. On a return event the growth since then is added to that node and its
- * ancestors. Call BeginProfile, run the scripts, then EndProfile, then SaveReuslt, which reads the
+ * in the last node. On a return event the growth since then, its callees' included, goes to that
+ * node alone. Call BeginProfile, run the scripts, then EndProfile, then SaveReuslt, which reads the
  * tree kept from the session.
  */
 using LuaInterface;
@@ -111,8 +111,7 @@ namespace LuaInterface
         private IntPtr mL = IntPtr.Zero;
         private static LuaGCProfiler mInst = null;
         /// <summary>
-        /// The root has no record, and the loops that propagate totals and pick report roots stop
-        /// at or skip its null data.
+        /// The root has no record, and the loops that pick report roots skip its null data.
         /// </summary>
         private KeyNameTree<LuaGCProfileRecord> mTree = new KeyNameTree<LuaGCProfileRecord>(null);
 
@@ -262,12 +261,6 @@ namespace LuaInterface
                     data.maxAlloc = data.maxAlloc > diffSize ? data.maxAlloc : diffSize;
                     data.totalAlloc += diffSize;
                     data.oldSize = newSize;
-                    // Adds the growth to every record on the path up to, but not including, the
-                    // data-less root, starting with this node's parent.
-                    for (var child = node.GetParent(); child != null && child.data != null; child = child.GetParent())
-                    {
-                        child.data.totalAlloc += diffSize;
-                    }
                     data.allocCount++;
                 }
             }

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.IO;
 using LuaInterface;
 using UnityEngine;
@@ -109,13 +108,16 @@ namespace Game.Tests.Lua
         [Fact]
         public void GCProfilerRecordsGrowthOfFunctions()
         {
+            mgr.DoString("collectgarbage('stop') LuaGMUtil.LuaBeginGCProfiler()");
             mgr.DoString(@"
                 local function grow() local t = {} for i = 1, 20000 do t[i] = {i} end return t end
-                LuaGMUtil.LuaBeginGCProfiler()
-                grow()
-                LuaGMUtil.LuaEndGCProfiler()");
-            string grow = Array.Find(File.ReadAllLines("lua_gc.txt"), l => l.Contains("-grow:"));
-            Assert.InRange(double.Parse(grow.Split(' ')[^2], CultureInfo.InvariantCulture), 50, 100);   // its share of the chunk
+                local function outer() local t = grow() return t end
+                outer()");
+            mgr.DoString("LuaGMUtil.LuaEndGCProfiler() collectgarbage('restart')");
+            string[] lines = File.ReadAllLines("lua_gc.txt");
+            Func<string, long> total = name => long.Parse(Array.Find(lines, l => l.Contains("-" + name + ":")).Split(':')[1].Split(' ')[0]);
+            Assert.InRange(total("grow"), 20000 * 32, 20000 * 128);
+            Assert.Equal(total("grow"), total("outer"));   // its only callee's growth, counted once
         }
     }
 }
