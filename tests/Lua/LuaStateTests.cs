@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using LuaInterface;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests.Lua
@@ -86,14 +88,65 @@ namespace Game.Tests.Lua
         {
             GameObject go = new GameObject("relay");
             LuaEventHandler handler = go.AddComponent<LuaEventHandler>();
-            mgr.DoString("function listen(h) h.onPointClick = function(e) clicked = e end end");
-            mgr.GetLuaFunction("listen").Call(handler);
+            Toggle toggle = go.AddComponent<Toggle>();
+            mgr.DoString(@"function listen(h, t)
+                h.onPointClick = function(e) clicked = e end
+                t.onValueChanged:AddListener(function(on) toggled = on end)
+            end");
+            mgr.GetLuaFunction("listen").Call(handler, toggle);
             PointerEventData data = new PointerEventData(null);
             handler.OnPointerClick(data);
+            toggle.isOn = true;
             Assert.Null(mgr.DoString("return clicked")[0]);
             LuaDelegateColletor.RunAll();
             Assert.Same(data, mgr.DoString("return clicked")[0]);
+            Assert.Equal(true, mgr.DoString("return toggled")[0]);
             UnityEngine.Object.DestroyImmediate(go);
+        }
+
+        [Fact]
+        public void EveryBinderClassBindsWhereScriptsReachIt()
+        {
+            // where each wrap puts its class (or enum), learnt by binding them all in one state
+            int wraps = 0;
+            foreach (Type w in typeof(LuaBinder).Assembly.GetTypes())
+            {
+                if (w.Name.EndsWith("Wrap") && w.GetMethod("Register") != null)
+                {
+                    LuaBinder.Bind(mgr.GetL(), w.Name.Substring(0, w.Name.Length - 4));
+                    wraps++;
+                }
+            }
+            const string probe = " return rawget(c, 'IntToEnum') and 'enum' or c.GetClassType().FullName";
+            object[] found = mgr.DoString(@"
+                local found, seen = {}, {}
+                local function walk(t, path)
+                    seen[t] = true
+                    for k, v in pairs(t) do
+                        if type(k) == 'string' and type(v) == 'table' and not seen[v] then
+                            local p = path and path .. '.' .. k or k
+                            if rawget(v, 'GetClassType') or rawget(v, 'IntToEnum') then found[#found + 1] = p found[#found + 1] = v end
+                            walk(v, p)
+                        end
+                    end
+                end
+                walk(_G)
+                for i = 2, #found, 2 do found[i] = (function(c)" + probe + @" end)(found[i]) end
+                return unpack(found)");
+            Assert.Equal(2 * wraps, found.Length);
+            List<string> wrong = new List<string>();
+            for (int i = 0; i < found.Length; i += 2)
+            {
+                // each in a fresh state, reached by its path with nothing else touched first
+                LuaScriptMgr.OnGameRestart();
+                mgr = new LuaScriptMgr();
+                object got = mgr.DoString("return select(2, pcall(function() local c = " + found[i] + probe + " end))")[0];
+                if (!found[i + 1].Equals(got))
+                {
+                    wrong.Add(found[i] + ": " + got);
+                }
+            }
+            Assert.Empty(wrong);
         }
 
         [Fact]

@@ -22,6 +22,7 @@ public partial class LuaScriptMgr
     static ObjectTranslator translator;
     static bool hasGC;
     static HashSet<string> namespaces;
+    static Dictionary<string, string> wrapNames;
 
     const int OBJECT_TAG = 0x0B1EC7;
     const int VALUE_TAG = 0x0B1EC8;
@@ -334,11 +335,34 @@ return lib, class
     /// The one place where Lua's first use of a class name registers its wrap: reading a missing
     /// global, a missing member of a namespace table or of a class table, or pushing an object of
     /// a type whose class table is not there yet, comes here with the flat key ("WELRODEX_CSPoint2D",
-    /// "UnityEngine_UI_Text", "Space").
+    /// "UnityEngine_UI_Text", "Space"); the key of a wrapped type that LuaBinder names otherwise
+    /// ("System_String", UnityEvent<bool>'s) is turned into that name ("string", "UnityEvent_bool").
     /// </summary>
     static void Bind(IntPtr L, string name)
     {
-        BindWrap(L, name);
+        string wrapName;
+        BindWrap(L, WrapNames().TryGetValue(name, out wrapName) ? wrapName : name);
+    }
+
+    /// <summary>
+    /// LuaBinder's name of each wrapped type (its wrap's name less "Wrap"), by the type's flat key.
+    /// </summary>
+    static Dictionary<string, string> WrapNames()
+    {
+        if (wrapNames == null)
+        {
+            Dictionary<string, string> names = new Dictionary<string, string>();
+            foreach (Type t in typeof(LuaScriptMgr).Assembly.GetTypes())
+            {
+                System.Reflection.FieldInfo f = t.Name.EndsWith("Wrap") ? t.GetField("classType", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic) : null;
+                if (f != null)
+                {
+                    names[KeyOf((Type)f.GetValue(null))] = t.Name.Substring(0, t.Name.Length - 4);
+                }
+            }
+            wrapNames = names;
+        }
+        return wrapNames;
     }
 
     /// <summary>
@@ -382,6 +406,14 @@ return lib, class
                     {
                         set.Add(string.Join(".", parts, 0, i));
                     }
+                }
+            }
+            foreach (string key in WrapNames().Keys)
+            {
+                string[] parts = key.Split('_');
+                for (int i = 1; i < parts.Length; i++)
+                {
+                    set.Add(string.Join(".", parts, 0, i));
                 }
             }
             namespaces = set;
