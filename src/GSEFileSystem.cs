@@ -43,6 +43,17 @@ public class GSEFileSystem
         ClearCache();
     }
 
+    /// <summary>
+    /// The search folders, the front one (which wins) first.
+    /// </summary>
+    public string[] GetSearchFolders()
+    {
+        lock (mSearchFolders)
+        {
+            return mSearchFolders.ToArray();
+        }
+    }
+
     public void ClearCache()
     {
         lock (mAbsPathCache)

@@ -1,8 +1,8 @@
 /*
  * Stand-in for the Lua framework's LuaScriptMgr, its script files: Start opens the script
- * package (LuaPkg: the archive through GSEFileSystem, and the loose .lua files under
- * Application.streamingAssetsPath, then the obb and patch folders, whose copies win), DoFile runs a
- * script from it, and require finds scripts there.
+ * package (LuaPkg: the archive through GSEFileSystem, and the loose .lua files in the search
+ * folders of GSEFileSystem, the front one's copies winning, or under Application.streamingAssetsPath
+ * when there is no file system), DoFile runs a script from it, and require finds scripts there.
  */
 using System;
 using System.IO;
@@ -21,11 +21,12 @@ public partial class LuaScriptMgr
         {
             luaPkg.LoadPkg(IntPtr.Size == 8 ? LuaPkg.LuaPkg64Name : LuaPkg.LuaPkgName);
         }
-        // Loose scripts: the package's, then the obb's and the patch's (GSEFileSystem's order), so
-        // that a script the update brought replaces the package's.
-        string[] roots = { Application.streamingAssetsPath, GSEFileUtil.IsInit ? GSEFileUtil.GetObbDataPath() : null, GSEFileUtil.IsInit ? GSEFileUtil.GetPatchPath() : null };
-        foreach (string folder in roots)
+        // Loose scripts: from GSEFileSystem's folders, the back one first, so that a script in a
+        // folder the update put in front (the patch's, on the mobile route) replaces the package's.
+        string[] roots = GSEG.GSEFileSystem != null ? GSEG.GSEFileSystem.GetSearchFolders() : new string[] { Application.streamingAssetsPath };
+        for (int i = roots.Length - 1; i >= 0; i--)
         {
+            string folder = roots[i];
             if (!string.IsNullOrEmpty(folder) && Directory.Exists(folder))
             {
                 string root = Path.GetFullPath(folder);
