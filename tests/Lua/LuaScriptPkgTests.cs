@@ -14,7 +14,10 @@ namespace Game.Tests.Lua
 
         public LuaScriptPkgTests()
         {
-            // other tests point the player at folders of their own
+            // other tests point the player at folders of their own, and may have left the game's
+            // managers (whose file system the scripts would be searched in) on them
+            if (GSEG.Scheduler != null)
+                GSEG.OnGameRestart();
             Application.streamingAssetsPath = package;
         }
 
