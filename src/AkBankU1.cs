@@ -209,6 +209,7 @@ public class AkBankU1 : AkUnityEventHandler
         var content = new List<string>();
         content.Add("AkBankU1 Start.");
         var Banks = mSndBanks;
+        int bankCount = 0;
         foreach (int type in Banks.Keys)
         {
             Dictionary<string, int> sndBank = null;
@@ -223,16 +224,17 @@ public class AkBankU1 : AkUnityEventHandler
             foreach (var pair in sndBank)
             {
                 content.Add("name:" + pair.Key + ", refCounts:" + pair.Value);
+                bankCount++;
             }
         }
-        // The figure is the number of lines collected so far, which includes the start line and
-        // the type separator lines.
-        content.Add("AkBankU1 Total Bank:" + content.Count);
+        // The figure is the number of bank entries listed across all types.
+        content.Add("AkBankU1 Total Bank:" + bankCount);
         content.Add("AkBankU1 End.");
 
         // The file sits in the folder above Application.dataPath and is overwritten on each dump.
         string filePath = Application.dataPath + "/../AudioBankDump.txt";
         WriteToText(filePath, content);
+        GSELog.LogInfo("AkBankU1 DumpBanks Finish! bank count:" + bankCount + ",dump output path: " + filePath);
     }
     private void WriteToText(string path, List<string> content)
     {
@@ -244,7 +246,6 @@ public class AkBankU1 : AkUnityEventHandler
         }
         writer.Flush();
         writer.Close();
-        GSELog.LogInfo("AkBankU1 DumpBanks Finish! bank count:" + content.Count + ",dump output path: " + path);
     }
 
     //为了兼容Wwise移动平包,部分逻辑需要函数回调
