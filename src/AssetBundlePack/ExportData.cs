@@ -12,7 +12,7 @@ namespace AssetBundlePack
     {
         public void ExportToFile(string filePath)
         {
-            if (!Directory.Exists(filePath))
+            if (!File.Exists(filePath))
             {
                 // Creating the file and closing it at once leaves an empty file, because
                 // FileMode.Truncate below throws if the file is missing.
