@@ -43,6 +43,16 @@ internal class STShootAttack : SkillInstBase
             this.bulletEfxQuality = 1;
         }
 
+        shootStage = null;
+        foreach (CSCSkillStageDesc stage in U1Helper.GetAllSkillStages(param.skillID))
+        {
+            if (stage.stage_type == 1 || stage.stage_type == 2)
+            {
+                shootStage = stage;
+                break;
+            }
+        }
+
         if (param.casterNetID != param.targetNetID)
         {
             if (null == shootStage || shootStage.stage_type != 2)
