@@ -43,6 +43,7 @@ public class AudioDelayPlayUtil : GSEMonoBehaviour
     public void PlayAudioEvent(string eventName, float delayTime)
     {
         SetAudioEventInfo(eventName, delayTime);
+        mTimer = 0f;
         mBStartTimer = true;
     }
 
