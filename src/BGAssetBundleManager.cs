@@ -264,14 +264,15 @@ public partial class BGAssetBundleManager
         for (int i = 0; i < unloadBundleNames.Count; i++)
         {
             BGLoadedAssetBundle bundle = loadedBundles[unloadBundleNames[i]];
-            counterUnloadBundle += 1;
             if (bundle.refCount == 0)
             {
+                counterUnloadBundle += 1;
                 bundle.bundle.Unload(true);
                 loadedBundles.Remove(unloadBundleNames[i]);
             }
             else if (bundle.refCount < 0)
             {
+                counterUnloadBundle += 1;
                 GSELogBase.LogErr(string.Format("Bundle " + unloadBundleNames[i] + "refcount" + bundle.refCount + " small than 0!"));
                 bundle.bundle.Unload(true);
                 loadedBundles.Remove(unloadBundleNames[i]);
@@ -512,11 +513,12 @@ public partial class BGAssetBundleManager
                 request.refCount++;
                 newCount = request.refCount;
                 DebugBundleLog(bundleName, request.refCount, "downloading");
+                request.refCount = 0;
             }
 
             // Load bundle
             string url = GetAssetBundlePath(bundleName);
-            bundle = LoadBundle(bundleName, url);
+            bundle = request != null ? request.bundleRequest.assetBundle : LoadBundle(bundleName, url);
 
             if (bundle == null)
             {
@@ -587,7 +589,7 @@ public partial class BGAssetBundleManager
     private bool UnloadAssetBundleInternal(string bundleName, bool immediately = false)
     {
         string err;
-        BGLoadedAssetBundle bundle = GetLoadedAssetBundle(bundleName, out err);
+        BGLoadedAssetBundle bundle = GetLoadedBundle(bundleName);
         if (bundle == null)
         {
             // downloading
@@ -1071,10 +1073,13 @@ public partial class BGAssetBundleManager
 					}
 					if (depFull)
 					{
-						AddLoadedBundle(bundle, info.targetName, info.refCount);
-						if (item.Value.finishCallBack != null && loadedBundles.ContainsKey(item.Key))
+						if (bundle != null)
 						{
-							item.Value.finishCallBack(loadedBundles[item.Key].bundle);
+							AddLoadedBundle(bundle, info.targetName, info.refCount);
+						}
+						if (item.Value.finishCallBack != null)
+						{
+							item.Value.finishCallBack(loadedBundles.ContainsKey(item.Key) ? loadedBundles[item.Key].bundle : null);
 						}
                         downloadFinishStrs.Add(item.Key);
 					}
@@ -1331,14 +1336,14 @@ public partial class BGAssetBundleManager
             if (!loadRecords.ContainsKey(assetName))
             {
                 System.Diagnostics.StackFrame[] frames = (new System.Diagnostics.StackTrace()).GetFrames();
-                Debug.LogError("正在加载" + type + "：【" + watch.ElapsedMilliseconds + "ms】" + assetName + "【" + bundleName + "】-" + tag + "\n" + frames.ToString());
-
                 var str = new System.Text.StringBuilder();
 
                 foreach (var item in frames)
                 {
                     str.Append(item.ToString() + "\n");
                 }
+
+                Debug.LogError("正在加载" + type + "：【" + watch.ElapsedMilliseconds + "ms】" + assetName + "【" + bundleName + "】-" + tag + "\n" + str.ToString());
 
                 loadRecords[assetName] = new DebugLoadAssetStr(assetName, bundleName, tag, str.ToString(), type);
                 loadRecords[assetName].firstTime = ((int)(System.DateTime.Now - startRecordTime).TotalMinutes).ToString();
