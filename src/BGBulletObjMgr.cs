@@ -72,6 +72,7 @@ public class BGBulletObjMgr
     {
         this.bulletPool = new BulletInstPool();
         this.activeBulletArr.Clear();
+        this.delayCreateArr.Clear();
     }
 
     public void OnGameRestart()
