@@ -69,8 +69,14 @@ public class BGCUAnimatorController : BGCUCompElement
     public void OnReset()
     {
         ClearAllTrigger();
-        animatorAgent.SetTrigger("Reborn");
-        compCache.CAnimator.CrossFade("Movement", 0f);
+        if (animatorAgent != null)
+        {
+            animatorAgent.SetTrigger("Reborn");
+        }
+        if (compCache.CAnimator != null)
+        {
+            compCache.CAnimator.CrossFade("Movement", 0f);
+        }
     }
 
     public override void OnDestroy()
@@ -86,7 +92,10 @@ public class BGCUAnimatorController : BGCUCompElement
         ClearAllTrigger();
         RefreshMoveSpeed();
         OnAnimatorResume();
-        animatorAgent.SetTrigger("Reborn");
+        if (animatorAgent != null)
+        {
+            animatorAgent.SetTrigger("Reborn");
+        }
     }
 
     public override void OnDisable()
@@ -130,8 +139,11 @@ public class BGCUAnimatorController : BGCUCompElement
                 }
             }
 
-            animatorAgent.SetFloat("Hor", dataCtrl.direction);
-            animatorAgent.SetFloat("Ver", dataCtrl.speed);
+            if (animatorAgent != null)
+            {
+                animatorAgent.SetFloat("Hor", dataCtrl.direction);
+                animatorAgent.SetFloat("Ver", dataCtrl.speed);
+            }
             cachedScale = compCache.CTransform.localScale.z;
             UpdateAnimSpeed();
         }
@@ -154,7 +166,10 @@ public class BGCUAnimatorController : BGCUCompElement
 
     private void ClearTriggerByKeyword(string keyword)
     {
-        animatorAgent.ClearTriggerByKeyword(keyword);
+        if (animatorAgent != null)
+        {
+            animatorAgent.ClearTriggerByKeyword(keyword);
+        }
     }
 
     // 刷新动画的播放速度缩放
