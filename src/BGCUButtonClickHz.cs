@@ -14,6 +14,8 @@ public class BGCUButtonClickHz : GSEMonoBehaviour
     //时间单位为ms
     private int mClickTime = 0;
 
+    private bool mLockedByHz = false;
+
     [SerializeField]
     public int mMaxHz = 200;
 
@@ -55,14 +57,16 @@ public class BGCUButtonClickHz : GSEMonoBehaviour
             if(mBtnClick.interactable)
             {
                 mBtnClick.interactable = false;
+                mLockedByHz = true;
             }
         }
         else
         {
-            if(!mBtnClick.interactable)
+            if(mLockedByHz && !mBtnClick.interactable)
             {
                 mBtnClick.interactable = true;
             }
+            mLockedByHz = false;
         }
     }
 
