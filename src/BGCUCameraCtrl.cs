@@ -52,9 +52,9 @@ public class BGCUCameraCtrl : BGCUCompElement
     /// <param name="pos">当前玩家的位置</param>
     public void SetCameraPosForTransfer(Vector3 pos)
     {
-        pos = compCache.CameraOffSet + pos;
+        Vector3 cameraPos = compCache.CameraOffSet + pos;
 
-        Camera.main.transform.position = pos;
+        Camera.main.transform.position = cameraPos;
         targetPosition = pos;
         position = pos;
         velocity = Vector3.zero;
