@@ -186,6 +186,9 @@ public class BGCUCompCache : GSEMonoBehaviour
     public void InitAsBattleUnitSlow(int resID, int skinResID)
     {
         DeleteAllComp();
+        DeleteComp(CWWiseHandler);
+        DeleteComp(FadeInCom);
+        FadeInCom = null;
         ClearAll();
         InitAsBattleUnit(resID, skinResID);
     }
