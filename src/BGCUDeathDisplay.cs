@@ -41,7 +41,10 @@ public class BGCUDeathDisplay : BGCUCompElement
         if (!this.deathDesc.ContainsKey(10))
         {
             CSCUnitEffectCDesc ucd = CSCGameDB.GetInstance().GetUnitEffectCDesc(1);
-            this.deathDesc.Add(10, ucd);
+            if (ucd != null)
+            {
+                this.deathDesc.Add(10, ucd);
+            }
         }
 
         if (cd0 != null)
