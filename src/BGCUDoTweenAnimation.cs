@@ -38,6 +38,11 @@ public class BGCUDoTweenAnimation : GSEMonoBehaviour
     public void KillAnimation(GameObject tagObj)
     {
         DOTween.Kill(tagObj);
+        if (tagObj != null)
+        {
+            foreach (var comp in tagObj.GetComponents<Component>())
+                DOTween.Kill(comp);
+        }
     }
 
     // 进度条动画
@@ -51,7 +56,7 @@ public class BGCUDoTweenAnimation : GSEMonoBehaviour
     // 闪烁动画
     public void CreateBlinkAnimation(Image tagImage, Color endValue, float duration, TweenCallback completeFun)
     {
-        tagImage.DOColor(endValue, duration).SetEase(ease).OnComplete(completeFun).SetLoops(-1);
+        tagImage.DOColor(endValue, duration).SetEase(ease).OnKill(completeFun).SetLoops(-1, LoopType.Yoyo);
     }
 
     // 血条特制动画

@@ -18,7 +18,7 @@ namespace DG.Tweening
         internal int loops = 1;
         internal LoopType loopType = LoopType.Restart;
         internal Ease easeType = Ease.OutQuad;
-        internal TweenCallback onStart, onUpdate, onComplete;
+        internal TweenCallback onStart, onUpdate, onComplete, onKill;
         internal bool active = true;
         internal bool isSequenced;
         internal bool started, completed;
@@ -52,6 +52,7 @@ namespace DG.Tweening
                 completed = true;
                 onComplete?.Invoke();
                 DOTween.Remove(this);
+                onKill?.Invoke();
             }
         }
 
@@ -74,6 +75,7 @@ namespace DG.Tweening
                 onComplete?.Invoke();
             }
             DOTween.Remove(this);
+            onKill?.Invoke();
         }
     }
 
