@@ -220,7 +220,7 @@ public class BGCUDrawPolygon  : GSEMonoBehaviour
         Gizmos.color = color;
         float radiusX = param1;
         float radiusY = param2;
-        Gizmos.DrawRay(new Vector3(attackPos.x, 0, attackPos.y), new Vector3(radiusX, 0, radiusY));
+        Gizmos.DrawRay(new Vector3(attackPos.x, 0, attackPos.z), new Vector3(radiusX, 0, radiusY));
     }
 
     public void setParam(int inDrawType, float inParam1, float inParam2, Color inColor, Vector3 inTargetPos)
