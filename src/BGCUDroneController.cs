@@ -130,7 +130,7 @@ public class BGCUDroneController : BGCUCompElement
 			checkTimer = updateTime;
 		}
 
-		for (int i = 0; i < destroyDrones.Count; ++i)
+		for (int i = destroyDrones.Count - 1; i >= 0; --i)
 		{
 			if (destroyDrones[i].destoryDelay > 0)
 			{
@@ -161,6 +161,7 @@ public class BGCUDroneController : BGCUCompElement
 			if (droneCtrl == null)
 			{
 				GSELog.LogInfo("DroneController:OnSpawnDrone drone doesn't have controller");
+				BGObjectPoolManager.Instance.Destroy(droneGO, -1f);
 				return;
 			}
 			droneCtrl.OnBorn(RootAnchor, CenterAnchor, spawnOffset);
