@@ -91,8 +91,9 @@ public class BGCUEffectController : BGCUCompElement
                     runningEffectHandlers[i].handler.OnFinishEventDel();
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                GSELog.LogImpt(e.ToString());
             }
         }
         runningEffectHandlers.Clear();
@@ -149,6 +150,7 @@ public class BGCUEffectController : BGCUCompElement
                         h.OnFinishEventDel();
                     }
                     runningEffectHandlers.Remove(tempInfo);
+                    continue;
                 }
             }
 
@@ -440,7 +442,7 @@ public class BGCUEffectController : BGCUCompElement
     /// </summary>
     public void CacheProperty(String paramName, String type)
     {
-        if (dataCtrl.MeshRenderer == null)
+        if (DataCtrl.MeshRenderer == null)
         {
             return;
         }
@@ -474,7 +476,7 @@ public class BGCUEffectController : BGCUCompElement
     /// <param name="value"></param>
     public void ChangeProperty(String paramName, String type, String value)
     {
-        if (dataCtrl.MeshRenderer == null)
+        if (DataCtrl.MeshRenderer == null)
         {
             return;
         }
@@ -531,7 +533,7 @@ public class BGCUEffectController : BGCUCompElement
                     {
                         return;
                     }                
-                    dataCtrl.RevertChangedColor("ChangeMatProperty", Shader.PropertyToID(paramName));
+                    DataCtrl.RevertChangedColor("ChangeMatProperty", Shader.PropertyToID(paramName));
                     break;
                 case "Float":
                     if (String.IsNullOrEmpty(value))
@@ -540,11 +542,11 @@ public class BGCUEffectController : BGCUCompElement
                     }
                     if (srcFloat.ContainsKey(paramName))
                     {
-                        dataCtrl.SetMaterialFloat(Shader.PropertyToID(paramName), srcFloat[paramName]);
+                        DataCtrl.SetMaterialFloat(Shader.PropertyToID(paramName), srcFloat[paramName]);
                     }
                     break;
                 case "Keyword":
-                    dataCtrl.DisableMaterialKeyword(paramName);
+                    DataCtrl.DisableMaterialKeyword(paramName);
                     break;
             }
         }
