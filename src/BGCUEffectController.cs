@@ -117,7 +117,7 @@ public class BGCUEffectEventHandler_BurnDown : BGCUEffectEventHandler
 		}
 
 		bool rtn = dataCtrl.ChangeMaterial(materialName, assetPath, 1, false);
-		if (rtn)
+		if (!rtn)
 		{
 			Break();
 			return;
