@@ -18,6 +18,10 @@ public class BGCUInputNavigator : GSEMonoBehaviour, ISelectHandler, IDeselectHan
     /// went down, so Tab is ignored only until the next quiet frame.
     /// </summary>
     bool mIsSelect = true;
+    /// <summary>
+    /// Frame in which any instance last handled Tab, so one press moves focus only once.
+    /// </summary>
+    static int sLastTabFrame = -1;
     void OnDisable()
     {
         // Owners must assign the Enter callback again after each re-enable.
@@ -37,6 +41,12 @@ public class BGCUInputNavigator : GSEMonoBehaviour, ISelectHandler, IDeselectHan
             {
                 return;
             }
+
+            if (sLastTabFrame == Time.frameCount)
+            {
+                return;
+            }
+            sLastTabFrame = Time.frameCount;
 
             Selectable next = null;
             Selectable selectable  =null;
