@@ -161,6 +161,7 @@ public class BGCUInvisibilityEfxRenderer : BGCUCompElement
             mSkinRender.shadowCastingMode = ShadowCastingMode.Off;
         }
 
+        mWillDisableMat = false;
         mTargetAlpha = 0.1f;
         mTargetRimLightInten = 0;
     }
@@ -188,7 +189,7 @@ public class BGCUInvisibilityEfxRenderer : BGCUCompElement
         
         EnableMaterial();
         mWillDisableMat = true;
-        mTargetAlpha = mSettings.boostAlpha;
+        mTargetAlpha = mSettings.visibleStateAlpha;
         mTargetRimLightInten = 0;
 
         if( mSkinRender )
