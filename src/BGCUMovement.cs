@@ -279,7 +279,7 @@ public class BGCUMovement : BGCUCompElement
 			return;
 		}
 		float speed1 = (float)BattleLogicUtil.GetUnitAttr(this.dataCtrl.netID, 10);
-		if (this.dataCtrl.IsHeroContrlByPlayer() && this.InClientDragSmothTime())
+		if (this.dataCtrl.IsHeroContrlByPlayer() && LuaUtil.s_bUseTouchAnxis && LuaUtil.s_anxis.sqrMagnitude > 0f && !this.CantMove())
 		{
 			Vector2 axis = LuaUtil.s_anxis.normalized;
 			if (!this.lastInDrag)
@@ -435,7 +435,7 @@ public class BGCUMovement : BGCUCompElement
 	public void SetRotation(Quaternion rotation)
 	{
 		this.realRotation = rotation;
-		this.tmpRotate = base.transform.localEulerAngles;
+		this.tmpRotate = rotation.eulerAngles;
 		this.targetRotate2D = this.tmpRotate.y;
 		if (this.isInCamera)
 		{
