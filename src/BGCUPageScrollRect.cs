@@ -10,7 +10,7 @@ public class BGCUPageScrollRect : GSEMonoBehaviour, IBeginDragHandler, IDragHand
 
 	public void OnBeginDrag(PointerEventData eventData)
 	{
-		Vector2 delta = Input.GetTouch(0).deltaPosition;
+		Vector2 delta = (Input.touchCount > 0) ? Input.GetTouch(0).deltaPosition : eventData.delta;
 		if (this.thisScrollRect.vertical)
 		{
 			if (Mathf.Abs(delta.x) < Mathf.Abs(delta.y))

@@ -16,6 +16,7 @@ namespace UnityEngine.EventSystems
         public RaycastResult pointerPressRaycast { get; set; }
         public Vector2 position { get; set; }
         public Vector2 pressPosition { get; set; }
+        public Vector2 delta { get; set; }
         public InputButton button { get; set; }
         public Camera pressEventCamera { get { return pointerPressRaycast.module != null ? pointerPressRaycast.module.eventCamera : null; } }
     }
