@@ -47,6 +47,8 @@ public class BGCUSpeColorCtrl : BGCUCompElement
         float deltaTime = Time.deltaTime;
 
         bool hasActiveSpe = false;
+        bool hasExpiredSpe = false;
+        int activeSpeID = -1;
         int countSpeColor = 0;
         for (int i = 0; i < this.addSpeColor.Count; i++)
         {
@@ -59,15 +61,24 @@ public class BGCUSpeColorCtrl : BGCUCompElement
 
                 if (speColorInfo.resetTime < 0f)
                 {
-                    this.SetSpeColorOfID(i, -100f, this.originColor, false);
+                    speColorInfo.resetTime = -100f;
+                    speColorInfo.isUsing = false;
+                    hasExpiredSpe = true;
                 }
 
                 if (speColorInfo.isUsing)
                 {
                     hasActiveSpe = true;
-                    break;
+                    activeSpeID = i;
+                    continue;
                 }
             }
+        }
+
+        if (hasExpiredSpe && hasActiveSpe)
+        {
+            SpeColorInfo activeInfo = this.addSpeColor[activeSpeID];
+            this.SetSpeColorOfID(activeSpeID, activeInfo.resetTime, activeInfo.setColor, true);
         }
 
         if (!hasActiveSpe && countSpeColor == (this.addSpeColor.Count - 1) && isOpenSpe)
@@ -84,6 +95,7 @@ public class BGCUSpeColorCtrl : BGCUCompElement
         }
         this.addSpeColor[speColorID].resetTime = restTime;
         this.addSpeColor[speColorID].isUsing = isUsing;
+        this.addSpeColor[speColorID].setColor = setColor;
         if(this.dataCtrl != null)
         {
             this.dataCtrl.EnableMaterialKeyword("GSE_RIM_LIGHT");
