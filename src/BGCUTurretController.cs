@@ -387,7 +387,14 @@ public class BGCUTurretController : BGCUCompElement
     [NoToLua]
     public void OnSiegeMode(int mode, float duration)
     {
-        stateMachine.SetTrigger(triggerSiegeEnd);
+        if (mode != 0)
+        {
+            stateMachine.SetTrigger(triggerSiegeStart);
+        }
+        else
+        {
+            stateMachine.SetTrigger(triggerSiegeEnd);
+        }
     }
 
     [NoToLua]
