@@ -50,6 +50,8 @@ class BGCUUIAudio : GSEMonoBehaviour
 
     private void OnEnable()
     {
+        if (uiCameraObj == null)
+            uiCameraObj = GameObject.Find("/u1_uiroot/uiCamera");
         if (uiCameraObj != null && enableAudio != string.Empty)
         {
             LuaUtil.PlaySoundEvent(enableAudio, uiCameraObj);
