@@ -23,6 +23,12 @@ public class BGCUWeaponCtrl : BGCUCompElement
             LuaUtil.RecycleRes(weapon2);
             weapon2 = null;
         }
+        tempWeaponTimeCount = 0;
+        if (tempWeapon != null)
+        {
+            LuaUtil.RecycleRes(tempWeapon);
+            tempWeapon = null;
+        }
     }
 
     public void SwitchWeapon(int weaponID)
@@ -106,7 +112,10 @@ public class BGCUWeaponCtrl : BGCUCompElement
     }
     public void ShowWeapon(bool show)
     {
-        weapon.SetActive(show);
+        if (weapon != null)
+        {
+            weapon.SetActive(show);
+        }
     }
 
 
