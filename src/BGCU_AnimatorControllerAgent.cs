@@ -143,7 +143,7 @@ public class AnimatorAgent : AnimatorAgentAbs
             || (Time.time - this.lastUpdateStateTime > this.animStateInfo.length))
         {
             this.animStateInfo = animator.GetCurrentAnimatorStateInfo(0);
-            this.lastUpdateStateTime = Time.time - this.animStateInfo.normalizedTime;
+            this.lastUpdateStateTime = Time.time - Mathf.Repeat(this.animStateInfo.normalizedTime, 1f) * this.animStateInfo.length;
             this.needUpdateState = false;
         }
     }
