@@ -151,6 +151,10 @@ public class BGObjectInstanceIDManager
             keyValuePair.Value.ClearAll();
         }
         this.CompCacheDict.Clear();
+        lock (this.CompCacheList)
+        {
+            this.CompCacheList.Clear();
+        }
         this.GObjDict.Clear();
         this.NetID2ObjID.Clear();
     }
