@@ -163,7 +163,7 @@ public class BGParticleController : BaseEffectController
 
             Vector3 targetScale = subParticles[i].anchorPointTransform.lossyScale;
 
-            Vector3 localScale = subParticles[i].anchorPointTransform.localScale;
+            Vector3 localScale = subParticles[i].particle.transform.localScale;
             Vector3 particleScale = subParticles[i].particle.transform.lossyScale;
             targetScale.x = targetScale.x * localScale.x / particleScale.x;
             targetScale.y = targetScale.y * localScale.y / particleScale.y;
