@@ -364,6 +364,8 @@ public class BGPoolProfile
 
             
         }
+        nonPreloadEntryCnt = nonPreloadEntryList.Count;
+        nonPreloadInstCnt = nonPreorderInst;
         //global log
         globalBuilder.Append("==========GlobalPoolStat========\n");
         globalBuilder.Append("createEntry:").Append(createEntryCnt).Append("\n");
