@@ -82,7 +82,7 @@ public class BGSimpSkillMgr
             return;
         }
         int type;
-        s_simpSkillTypeMap.TryGetValue(skillCDesc.skillClass , out type);
+        if (!s_simpSkillTypeMap.TryGetValue(skillCDesc.skillClass , out type)) type = -1;
         
         if(type < 0 || type >= 8)
         {
