@@ -40,7 +40,7 @@ public class BaseEffectController : GSEMonoBehaviour
     {
         this.lifeTime = other.lifeTime;
         this.casterAnchor = other.casterAnchor;
-        this.casterUnit = other.gameObject;
+        this.casterUnit = other.casterUnit;
         this.targetPos = other.targetPos;
         this.scaleByAnchor = other.scaleByAnchor;
         this.quality = other.quality;
