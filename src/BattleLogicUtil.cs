@@ -133,6 +133,10 @@ public class BattleLogicUtil
     public static int GetHeroNetID(int teamIdx)
     {
         CSGameObjMgr inst = CSGameObjMgr.GetInst(LuaUtil.s_raceID);
+        if (inst == null)
+        {
+            return -1;
+        }
         return inst.GetHeroNetID(teamIdx);
     }
 
