@@ -37,7 +37,7 @@ public class BoxCollider2DWrap
 		// overload of Push rather than through PushObject.
 		if (num == 0)
 		{
-			BoxCollider2D obj = new BoxCollider2D();
+			BoxCollider2D obj = new GameObject().AddComponent<BoxCollider2D>();
 			LuaScriptMgr.Push(L, (UnityEngine.Object)obj);
 			return 1;
 		}
