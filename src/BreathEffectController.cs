@@ -139,7 +139,7 @@ public class BreathEffectController : BaseEffectController
 
                     if (explosionEfxInst != null)
                     {
-                        fixPos.y = LuaUtil.TerrainSampleHeight(explosionEfxInst.transform.position);
+                        fixPos.y = LuaUtil.TerrainSampleHeight(fixPos);
                         explosionEfxInst.transform.position = fixPos;
                     }
                     
