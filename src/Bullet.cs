@@ -32,6 +32,10 @@ public class BulletConf
         this.bulletEffectLevel = conf.bulletEffectLevel;
         this.hitEffectLevel = conf.hitEffectLevel;
         this.hitEfxFollowAnchor = conf.hitEfxFollowAnchor;
+        this.uniqID = conf.uniqID;
+        this.skillInstID = conf.skillInstID;
+        this.skillID = conf.skillID;
+        this.mBulletType = conf.mBulletType;
     }
     public BulletConf(Vector3 startPos, Vector3 targetPos, string hitEfx, string bulletEfx, int atkerInstID, int targetInstID, float flySpd, int bulletEffectLevel,
                       int hitEffectLevel, int skillStageID, int skillInstID,int bulletType,bool hitEfxFollowAnchor = true)
@@ -128,10 +132,10 @@ public class BulletInst
                 if (cache)
                 {
                     BGCUDataController dataController = cache.CDataController;
-                    CSCUnitCDesc unitDesc = dataController.unitCDesc;
 
                     if(dataController != null)
                     {
+                        CSCUnitCDesc unitDesc = dataController.unitCDesc;
                         var hasState = BattleLogicUtil.UnitHasSimpleState(dataController.netID, SIMPLE_STATE.SHOW_HIT_EFT);
                         //如果换了new_hit_efx就播放这个特效
                         if (hasState && unitDesc.hit_efx != string.Empty)
@@ -346,6 +350,12 @@ public class SeverRealBullet : BulletInst
         }
 
         var cache = BGObjectInstanceIDManager.GetInstance().GetCompCacheBy(conf.atkerInstID);
+        if (cache == null || cache.CDataController == null)
+        {
+            LuaUtil.RecycleRes(bulletObj);
+            isActive = false;
+            return;
+        }
         unitNetID = cache.CDataController.netID;
         dirAndSpeedInited = false;
         bulletObj.transform.localScale = Vector3.zero;
