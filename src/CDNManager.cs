@@ -93,7 +93,7 @@ public class CDNManager : ScriptableObject
 		{
 			try
 			{
-				Dictionary<int, int> pingRes = new Dictionary<int, int>();
+				pingRes = new Dictionary<int, int>();
 				for (int i = 0; i < _CDNs.Count; i++)
 				{
 					pingRes[i] = int.MaxValue;
