@@ -26,7 +26,7 @@ public class CameraDramaSequence : AsyncEventBase
         this.startPos = startPos;
         this.startRot = Camera.main.transform.rotation;
         this.endPos = endPos;
-        this.speed = Vector3.Distance(endPos, startPos)/ duration * Time.deltaTime;
+        this.speed = Vector3.Distance(endPos, startPos)/ duration;
 
     }
     public override void OnUpdate(float delta)
@@ -38,7 +38,7 @@ public class CameraDramaSequence : AsyncEventBase
         }
         else
         {
-            Camera.main.transform.position = Vector3.MoveTowards(Camera.main.transform.position, endPos, speed);
+            Camera.main.transform.position = Vector3.MoveTowards(Camera.main.transform.position, endPos, speed * Time.deltaTime);
             duration -= Time.deltaTime;
         }
     }
