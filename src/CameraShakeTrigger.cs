@@ -31,7 +31,10 @@ public class CameraShakeTrigger : GSEMonoBehaviour
                 if (MainCamera == null)
                 {
                     var camLookAt = GameObject.Find("/CamPosCtrl");
-                    battleCameraCtrl = camLookAt.GetComponent<BattleCameraController>();
+                    if (camLookAt != null)
+                    {
+                        battleCameraCtrl = camLookAt.GetComponent<BattleCameraController>();
+                    }
                 }
                 else
                 {
