@@ -11,7 +11,7 @@ public class CameraTestTool : MonoBehaviour {
 
     public Vector3 behindOffset = new Vector3(0, 10, -20);
     public Vector3 frontOffset = new Vector3(0, 10, 20);
-    public Vector3 leftOffset = new Vector3(20, 10, 0);
+    public Vector3 leftOffset = new Vector3(-20, 10, 0);
     public Vector3 rightOffset = new Vector3(20, 10, 0);
 
     public float moveSpeed = 1f;
