@@ -80,9 +80,11 @@ public class CaptureCamera : MonoBehaviour {
             }
 
             RenderTexture.active = rt;
+            DestroyImmediate(save);
 
 
             byte[] bytes = screenShot.EncodeToPNG();
+            DestroyImmediate(screenShot);
             string filename = ScreenShotName(resWidth, resHeight);
 
             string dir = Path.GetDirectoryName(filename);
