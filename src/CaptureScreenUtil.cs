@@ -56,17 +56,17 @@ public class CaptureScreenUtil
         Camera[] cams = Camera.allCameras;
         for (int i = 0; i < cams.Length; i++)
         {
-            if (cams[i].gameObject.name == "mainCamera")
-            {
-                Camera tempMainCam = cams[i];
-                cams[i] = cams[0];
-                cams[0] = tempMainCam;
-            }
             if (cams[i].gameObject.name == "uiCamera")
             {
                 Camera tempMainCam = cams[i];
                 cams[i] = cams[cams.Length - 1];
                 cams[cams.Length - 1] = tempMainCam;
+            }
+            if (cams[i].gameObject.name == "mainCamera")
+            {
+                Camera tempMainCam = cams[i];
+                cams[i] = cams[0];
+                cams[0] = tempMainCam;
             }
         }
 
@@ -76,6 +76,12 @@ public class CaptureScreenUtil
             cams[i].Render();
         }
         capPictures.Add(targetTexture);
+        if (capPictures.Count > maxPics)
+        {
+            capPictures[0].Release();
+            UnityEngine.Object.Destroy(capPictures[0]);
+            capPictures.RemoveAt(0);
+        }
 
         for (int i = 0; i < cams.Length; i++)
         {
@@ -96,14 +102,21 @@ public class CaptureScreenUtil
 
             curTexture.ReadPixels(new Rect(0, 0, capPictures[i].width, capPictures[i].height), 0, 0);
             var now = DateTime.Now;
-            Debug.LogError("readPixelsTime:" + (now - lastTime).Milliseconds);
+            Debug.LogError("readPixelsTime:" + (now - lastTime).TotalMilliseconds);
 
-            System.IO.FileStream file = System.IO.File.Open(GSEFileUtil.CombinePath(Application.persistentDataPath, UnityEngine.Random.Range(0, 100000) + ".png"), System.IO.FileMode.CreateNew);
+            System.IO.FileStream file = System.IO.File.Open(GSEFileUtil.CombinePath(Application.persistentDataPath, UnityEngine.Random.Range(0, 100000) + ".jpg"), System.IO.FileMode.Create);
             System.IO.BinaryWriter writer = new System.IO.BinaryWriter(file);
             writer.Write(curTexture.EncodeToJPG());
             file.Close();
+            UnityEngine.Object.Destroy(curTexture);
 
         }
         RenderTexture.active = null;
+        for (int i = 0; i < capPictures.Count; i++)
+        {
+            capPictures[i].Release();
+            UnityEngine.Object.Destroy(capPictures[i]);
+        }
+        capPictures.Clear();
     }
 }
