@@ -57,7 +57,7 @@ public class CharactorMovement : MonoBehaviour
         }
         else
         {
-            var allHits = Physics.RaycastAll(transform.position + Vector3.up * 100, Vector3.down, Mathf.Infinity, 1 << LayerMask.NameToLayer("Terrain"));
+            var allHits = Physics.RaycastAll(pos + Vector3.up * 100, Vector3.down, Mathf.Infinity, 1 << LayerMask.NameToLayer("Terrain"));
             if (allHits.Length > 0)
             {
                 var maxY = float.MinValue;
@@ -70,9 +70,11 @@ public class CharactorMovement : MonoBehaviour
                 pos.y = maxY;
             }
         }
-        if ((pos - transform.position).normalized.sqrMagnitude > 0.00001f)
+        var lookDir = pos - transform.position;
+        lookDir.y = 0;
+        if (lookDir.sqrMagnitude > 0.00001f)
         {
-            transform.LookAt(pos, Vector3.up);
+            transform.LookAt(transform.position + lookDir, Vector3.up);
         }
         transform.position = pos;
         if(animator != null)
