@@ -128,6 +128,9 @@ public class ColorFadeInComponent : FadeInComAbstract
 
         if (IsValueCloseTo(mTargetAlpha, _alpha))
         {
+            srcColor.a = mTargetAlpha;
+            _curMatBlock.SetColor(ShaderConst._Color, srcColor);
+            _render.SetPropertyBlock(_curMatBlock);
             DisableMaterial();
         }
         else
