@@ -115,6 +115,10 @@ public class DevourController : BGCUCompElement
     public void Begin()
     {
         passedTime = 0f;
+        if (targetTrans == null)
+        {
+            return;
+        }
         realScaleStart = targetTrans.localScale;
         realScaleEnd = realScaleStart * scaleRate;
 
