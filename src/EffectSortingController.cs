@@ -80,16 +80,15 @@ public class EffectSortingController: GSEMonoBehaviour
     }
 
     /// <summary>
-    /// 增长orderInLayer.
+    /// 在orderInLayer上逐个renderer增长.
     /// </summary>
     private void ApplySortingOrderIncrease()
     {
         for (int i = 0; i < particleRenderers.Count; i++)
         {
             // 为了处理类似护盾和护盾树的排序问题，为每个renderer增加一个偏移量
-            orderInLayer += i;
             particleRenderers[i].sortingLayerID = sortingLayerID;
-            particleRenderers[i].sortingOrder = orderInLayer;
+            particleRenderers[i].sortingOrder = orderInLayer + i;
         }
     }
 
