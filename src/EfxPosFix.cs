@@ -47,6 +47,12 @@ public class EfxPosFix : GSEMonoBehaviour
             dataCtrl = cache.CDataController;
         }
 
+        if (dataCtrl == null)
+        {
+            targetTans = null;
+            return;
+        }
+
         unitCDesc = dataCtrl.unitCDesc;
     }
 }
