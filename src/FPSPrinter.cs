@@ -201,7 +201,11 @@ class FPSPrinter
 		if (mFpsText == null)
 		{
 			// The result is cached, so Find runs only until the label has been found once.
-			mFpsText = GameObject.Find ("/u1_uiroot/ui_dbginfo/txt_fps").GetComponent<Text> ();
+			GameObject fpsObj = GameObject.Find ("/u1_uiroot/ui_dbginfo/txt_fps");
+			if (fpsObj != null)
+			{
+				mFpsText = fpsObj.GetComponent<Text> ();
+			}
 		}
         // Acts only when the state is wrong, meaning the label is active while hidden or inactive
         // while shown.
