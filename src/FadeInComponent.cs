@@ -7,6 +7,9 @@ public class FadeInComponent : FadeInComAbstract
     // 材质是否已经被更改过（开始渐变）
     private bool mMatEnabled = false;
 
+    // 本次渐变剩余的延迟时间
+    private float mDelayLeft;
+
     protected const string MAT_INVISIBLE_PATH = "Material/efx/mat_invisible.mat";
 
     // 渐变的渲染对象
@@ -126,9 +129,15 @@ public class FadeInComponent : FadeInComAbstract
 
     public override void EnableMaterial()
     {
+        if (running)
+        {
+            DisableMaterial();
+        }
+
         FadeInController.Instance.updateDelegate += this.OnUpdate;
 
         lastTime = mDurationTime;
+        mDelayLeft = mDelayTime;
         running = true;
 
         RefreshMat();
@@ -165,9 +174,9 @@ public class FadeInComponent : FadeInComAbstract
             return;
         }
 
-        if (mDelayTime > 0.00f)
+        if (mDelayLeft > 0.00f)
         {
-            mDelayTime -= Time.deltaTime;
+            mDelayLeft -= Time.deltaTime;
             return;
         }
 
