@@ -99,15 +99,21 @@ public static class FileCacheMgr
     {
         GSEFileUtil.EnsureFileWritable(_fileCacheListPath);
         FileStream fs = File.Create(_fileCacheListPath);
-        StringBuilder toSave = new StringBuilder();
-        foreach (var item in _fileCacheDict)
+        try
         {
-            toSave.Append(item.Value.fileUrl + "," + item.Value.fileLocalPath.Replace(GSEFileUtil.GetWritablePath(), string.Empty) + "," + item.Value.fileSize + "," + item.Value.fileMD5 + "," + item.Value.recordTime + "\n");
+            StringBuilder toSave = new StringBuilder();
+            foreach (var item in _fileCacheDict)
+            {
+                toSave.Append(item.Value.fileUrl + "," + item.Value.fileLocalPath.Replace(GSEFileUtil.GetWritablePath(), string.Empty) + "," + item.Value.fileSize + "," + item.Value.fileMD5 + "," + item.Value.recordTime + "\n");
+            }
+            byte[] toSaveByte = System.Text.Encoding.UTF8.GetBytes(toSave.ToString());
+            fs.Write(toSaveByte, 0, toSaveByte.Length);
         }
-        byte[] toSaveByte = System.Text.Encoding.UTF8.GetBytes(toSave.ToString());
-        fs.Write(toSaveByte, 0, toSaveByte.Length);
-        fs.Close();
-        fs.Dispose();
+        finally
+        {
+            fs.Close();
+            fs.Dispose();
+        }
     }
     //私有属性返回
     public static string GetCachePath()
@@ -237,7 +243,7 @@ public static class FileCacheMgr
         {
             return _fileCacheDict[abstractUrl].fileLocalPath;
         }
-        string abstractUrlMd5 = BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(url))).Replace("-", string.Empty);
+        string abstractUrlMd5 = BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(abstractUrl))).Replace("-", string.Empty);
         //find tmp name
         return GetFilePathByName(abstractUrlMd5);
     }
