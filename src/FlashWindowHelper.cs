@@ -26,6 +26,7 @@ class FlashWindowHelper
     public void Flash(int times,double millliseconds)
     {
         _maxTimes = times;
+        _count = 0;
         _window = GetProcessWnd();
         _timer = new Timer();
         _timer.Interval = millliseconds;
