@@ -19,7 +19,7 @@ public class FreezeRotationController : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (!freezeX && !freezeY && !freezeZ)
+        if (!freezeX && !freezeY && !freezeZ && !freezeOffsetX && !freezeOffsetY && !freezeOffsetZ)
         {
             return;
         }
