@@ -44,6 +44,7 @@ namespace GPUSkinning
 
         #region 属性挂点
         public List<Transform> propTrans = new List<Transform>();
+        List<int> propAnimIndex = new List<int>();
         #endregion
 
         float _startTime;
@@ -69,7 +70,7 @@ namespace GPUSkinning
         /// <param name="id"></param> <returns></returns>
         public float GetValveByID(int id)
         {
-            if(paramValues.Length > id)
+            if(paramValues.Length > id && id > -1)
             {
                 return (paramValues[id]);
             }
@@ -738,15 +739,16 @@ namespace GPUSkinning
 
                 for (int i = 0; i < propTrans.Count; i++)
                 {
-                    if (frameLerp + 1 < animation.propAnimsList.props[i].framePos.Count)
+                    int p = propAnimIndex[i];
+                    if (frameLerp + 1 < animation.propAnimsList.props[p].framePos.Count)
                     {
-                        propTrans_localPos[i] = Vector3.Lerp((Vector3)animation.propAnimsList.props[i].framePos[frameLerp], (Vector3)animation.propAnimsList.props[i].framePos[frameLerp + 1], propRate);
-                        propTrans_localQua[i] = Quaternion.Lerp((Quaternion)animation.propAnimsList.props[i].frameRotate[frameLerp], (Quaternion)animation.propAnimsList.props[i].frameRotate[frameLerp + 1], propRate);
+                        propTrans_localPos[i] = Vector3.Lerp((Vector3)animation.propAnimsList.props[p].framePos[frameLerp], (Vector3)animation.propAnimsList.props[p].framePos[frameLerp + 1], propRate);
+                        propTrans_localQua[i] = Quaternion.Lerp((Quaternion)animation.propAnimsList.props[p].frameRotate[frameLerp], (Quaternion)animation.propAnimsList.props[p].frameRotate[frameLerp + 1], propRate);
                     }
                     else
                     {
-                        propTrans_localPos[i] = (Vector3)animation.propAnimsList.props[i].framePos[frameLerp];
-                        propTrans_localQua[i] = (Quaternion)animation.propAnimsList.props[i].frameRotate[frameLerp];
+                        propTrans_localPos[i] = (Vector3)animation.propAnimsList.props[p].framePos[frameLerp];
+                        propTrans_localQua[i] = (Quaternion)animation.propAnimsList.props[p].frameRotate[frameLerp];
                     }
                 }
 
@@ -837,6 +839,7 @@ namespace GPUSkinning
             {
 
                 propTrans.Clear();
+                propAnimIndex.Clear();
                 if (animation == null || animation.propAnimsList == null || animation.propAnimsList.props == null || animation.propAnimsList.props.Count == 0)
                 {
                     return;
@@ -849,6 +852,7 @@ namespace GPUSkinning
                         if (_propRootChildrenName[j].Equals(animation.propAnimsList.props[i].name))
                         {
                             propTrans.Add(_propRoot.GetChild(j));
+                            propAnimIndex.Add(i);
                             break;
                         }
 
@@ -911,7 +915,7 @@ namespace GPUSkinning
         /// <param name="id">参数ID</param>
         public void ResetTrigger(int id)
         {
-            if (paramValues.Length > id )
+            if (paramValues.Length > id && id > -1)
             {
                 int temp = id;
                 if (animatorData.parameters[temp].type == GPUSkinning_Parameter.AnimatorControllerParameterType.Trigger)
@@ -1012,8 +1016,8 @@ namespace GPUSkinning
                 return;
             }
 
-            _startTime = Time.timeSinceLevelLoad;
-            PropertyBlock.SetFloat(GSShaderConst.shaderPropID_StartTime, _startTime - parcent * currentAnimation.length);
+            _startTime = Time.timeSinceLevelLoad - parcent * currentAnimation.length;
+            PropertyBlock.SetFloat(GSShaderConst.shaderPropID_StartTime, _startTime);
             ApplyBlock();
         }
     }
