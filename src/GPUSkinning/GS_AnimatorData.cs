@@ -85,7 +85,7 @@ namespace GPUSkinning
                 {
                     float valve = animator.GetValveByID(blendParameterID);
                     int bestId = 0;
-                    float nearestValue = 10;
+                    float nearestValue = float.MaxValue;
                     for (int i = 0; i < childMotions.Count; i++)
                     {
                         float offset = UnityEngine.Mathf.Abs(valve - childMotions[i].threshold);
