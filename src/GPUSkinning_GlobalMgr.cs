@@ -62,7 +62,7 @@ public class GPUSkinning_GlobalMgr
         {
             try
             {
-                Resources.UnloadAsset(one.Value);
+                UnityEngine.Object.Destroy(one.Value);
             }
             catch (Exception)
             {
