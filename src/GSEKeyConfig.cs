@@ -27,6 +27,10 @@ public class GSEKeyConfig
             for (int i = 0; i < contents.Length; i++)
             {
                 string[] entries = contents[i].Split(',');
+                if (entries.Length < 2)
+                {
+                    continue;
+                }
                 KeyValueConst[entries[0]] = entries[1];
             }
         }
@@ -46,10 +50,12 @@ public class GSEKeyConfig
             {
                 toSave.Append(p.Key + "," + p.Value + "\n");
             }
-            FileStream fs = new FileStream(_infoExportPath, FileMode.Create, FileAccess.Write);
-            byte[] toSaveByte = System.Text.Encoding.UTF8.GetBytes(toSave.ToString());
-            fs.Write(toSaveByte, 0, toSaveByte.Length);
-            fs.Close();
+            using (FileStream fs = new FileStream(_infoExportPath, FileMode.Create, FileAccess.Write))
+            {
+                byte[] toSaveByte = System.Text.Encoding.UTF8.GetBytes(toSave.ToString());
+                fs.Write(toSaveByte, 0, toSaveByte.Length);
+                fs.Close();
+            }
         }
         catch (Exception e)
         {
