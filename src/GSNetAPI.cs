@@ -102,6 +102,7 @@ public class GSNetAPI
             {
                 MarkSocketError();
                 Debug.LogException(e);
+                return -1;
             }
         }
         catch (System.Exception e)
@@ -122,6 +123,7 @@ public class GSNetAPI
         {
             Debug.LogErrorFormat("Connect TimeOut, StartConnectTimeTick:{0} CfgTimeOut:{1}", startConnectTimeTick, connectTimeOut);
             SetAPIState(GSAPIState.CONNECT_TIMEOUT);
+            socketToServer.Close();
             onConnectTimeOut(this);////connect timeout
             return -1;
         }
@@ -189,6 +191,11 @@ public class GSNetAPI
                 }
                 System.Array.Copy(recvBuff, byteOffset, recvBuff, 0, recvedPackageLen);//move to buffer head
                 receivedBuffLen = recvedPackageLen;
+                if ((flag & GSDEFINE.GG_STX) != GSDEFINE.GG_STX)
+                {
+                    return 5;
+                }
+                recvedPackageLen -= 2;
                 byteOffset = 2;
             }
             ctrlFlag = (ushort)(flag & 3);
@@ -196,6 +203,8 @@ public class GSNetAPI
             if (pkLen < 0 || pkLen >= recvBuffSize - GSDEFINE.GG_NET_HEAD_SIZE)
             {
                 Debug.LogErrorFormat("Invalid Package BodyLen:{0} MaxMsgLen:{1} Info:{2}", pkLen, recvBuffSize - GSDEFINE.GG_NET_HEAD_SIZE, this.ToString());
+                System.Array.Copy(recvBuff, byteOffset, recvBuff, 0, recvedPackageLen);
+                receivedBuffLen = recvedPackageLen;
                 return 4;
             }
             byteOffset += 4;
@@ -289,6 +298,12 @@ public class GSNetAPI
             if (receivedLength > 0)
             {
                 receivedBuffLen += receivedLength;
+            }
+            else if (receivedLength == 0)
+            {
+                MarkSocketRecvError();
+                onRecvMsgFailed(this, 2);///Recv error
+                return -1;
             }
         }
         catch (System.Exception e)
@@ -387,6 +402,9 @@ public class GSNetAPI
 
                 break;
             case GSAPIState.CONNECT_TIMEOUT:
+
+                break;
+            case GSAPIState.RECV_FAILED:
 
                 break;
             default:
