@@ -14,7 +14,7 @@ public class GSSceneBakeTools : MonoBehaviour
         var mats = renderer.sharedMaterials;
         foreach (var mat in mats)
         {
-            if (mat.shader.name.Contains("Cutout"))
+            if (mat != null && mat.shader.name.Contains("Cutout"))
             {
                 return true;
             }
