@@ -4,7 +4,7 @@ public static class GSTime {
     {
         long now = System.DateTime.Now.Ticks;
         long diffSec = now - orgTime;
-        if (diffSec >= 10000000* timeOutSec)
+        if (diffSec >= 10000000L* timeOutSec)
         {
             return true;
         }
