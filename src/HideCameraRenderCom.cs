@@ -11,6 +11,11 @@ public class HideCameraRenderCom : MonoBehaviour
         m_Texture = new RenderTexture(Screen.width, Screen.height, 0);
     }
 
+    void OnDestroy()
+    {
+        Destroy(m_Texture);
+    }
+
     void OnRenderImage(RenderTexture source, RenderTexture destination)
     {
         Graphics.Blit(m_Texture, destination);
