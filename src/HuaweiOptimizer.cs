@@ -116,12 +116,12 @@ public class HuaweiOptimizer : U1MonoSingleton<HuaweiOptimizer>
         jsonCombiner.Append("{").
             Append("\"sceneId\":").Append(updateInfo.sceneID).Append(",").
             Append("\"level\":").Append(updateInfo.level).Append(",").
-            Append("\"fps\":").Append(updateInfo.fps).Append(",").
+            Append("\"fps\":").Append(updateInfo.fps.ToString(System.Globalization.CultureInfo.InvariantCulture)).Append(",").
             Append("\"objectCount\":").Append(updateInfo.objectCount).Append(",").
             Append("\"effect\":").Append(updateInfo.effect).Append(",").
-            Append("\"safePowerMode\":").Append(updateInfo.safePowerMode).Append(",").
+            Append("\"safePowerMode\":").Append(updateInfo.safePowerMode ? "true" : "false").Append(",").
             Append("\"latency\":").Append(updateInfo.latency).Append(",").
-            Append("\"loading\":").Append(updateInfo.loading).Append("}");
+            Append("\"loading\":").Append(updateInfo.loading ? "true" : "false").Append("}");
         return jsonCombiner.ToString();
     }
     public HWTemperature GetPhoneTemperature()
