@@ -438,19 +438,6 @@ public class LineEffectController : GSEMonoBehaviour
                 end = target.lastPos;
             }
 
-            if(target.trans != null && main)
-            {
-                end = target.trans.position;
-            }
-            else if(target.trans != null && !main)
-            {
-                end = target.trans.position + getSubTransformOffset() * Mathf.Clamp01(subOffsetScale);
-            }
-            else
-            {
-                end = target.lastPos;
-            }
-
             if (end == Vector3.zero)
             {
                 return false;
