@@ -167,7 +167,7 @@ public class LuaARUtil
     public static GameObject[] RaycastObjs(Vector2 scenePos)
     {
         PointerEventData pointerEventData = new PointerEventData(EventSystem.current);
-        pointerEventData.position = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
+        pointerEventData.position = scenePos;
 
         List<RaycastResult> results = new List<RaycastResult>();
         EventSystem.current.RaycastAll(pointerEventData, results);
