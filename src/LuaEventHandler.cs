@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
 
-public class LuaEventHandler : GSEMonoBehaviour,IPointerDownHandler,IPointerUpHandler,IPointerExitHandler,IUpdateSelectedHandler,IPointerClickHandler,IPointerEnterHandler {
+public class LuaEventHandler : GSEMonoBehaviour,IPointerDownHandler,IPointerUpHandler,IPointerExitHandler,IUpdateSelectedHandler,IPointerClickHandler,IPointerEnterHandler,ISubmitHandler {
     public FuncDelegate onPointDown;
     public FuncDelegate onPointUp;
     public FuncDelegate onPointExit;
