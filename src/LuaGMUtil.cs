@@ -39,7 +39,8 @@ public class LuaGMUtil
     public static void DetectLeakSetLuaInfo(int luaMemKB, int classCount, int luaobjCount, int csobjCount)
     {
         GSEDetectLeak detectLeak = UnityEngine.Object.FindObjectOfType<GSEDetectLeak>();
-        detectLeak.SetLuaInfo(luaMemKB, classCount, luaobjCount,csobjCount);
+        if(detectLeak != null)
+            detectLeak.SetLuaInfo(luaMemKB, classCount, luaobjCount,csobjCount);
     }
 
     public static void DetectLeakFullGC()
@@ -293,11 +294,12 @@ public class LuaGMUtil
 
      public static void EnableLuaDeadloopCheck(bool enable)
      {
-         LuaFunction.CheckDeadLoop = true;
+         LuaFunction.CheckDeadLoop = enable;
      }
 
      public static void EnableCSharpDeadloopCheck(bool enable)
      {
-         GSEDeadlockDetector.Init();
+         if (enable)
+             GSEDeadlockDetector.Init();
      }
 }
