@@ -409,7 +409,8 @@ public static class LuaObjectUtil
         Animation animation = compCache.CAnimation;
         if (animation == null) return;
 
-        animation.Stop();
+        if (string.IsNullOrEmpty(anim)) animation.Stop();
+        else animation.Stop(anim);
     }
 
     public static void AnimationPause(int id)
@@ -617,7 +618,7 @@ public static class LuaObjectUtil
         BGCUCompCache compCache = BGObjectInstanceIDManager.GetInstance().GetCompCacheBy(id);
         if (compCache == null) return;
         var tragetCache = BGObjectInstanceIDManager.GetInstance().GetCompCacheBy(targetID);
-        if (tragetCache)
+        if (tragetCache && tragetCache.CDataController != null)
         {
             var cdc = tragetCache.CDataController;
             CSCUnitCDesc unitCDesc = cdc.unitCDesc;
