@@ -388,7 +388,7 @@ public  class LuaUIUtil
                 worldPositionStart = worldPosStart.y;
                 worldPositionEnd = worldPosEnd.y;
             }
-            mousePosition = Mathf.Clamp(mousePosition, worldPositionStart, worldPositionEnd);
+            mousePosition = Mathf.Clamp(mousePosition, Mathf.Min(worldPositionStart, worldPositionEnd), Mathf.Max(worldPositionStart, worldPositionEnd));
             if (Math.Abs(worldPositionEnd - worldPositionStart) > 0.000001f)
             {
                 rate = (mousePosition - worldPositionStart) / (worldPositionEnd - worldPositionStart);
