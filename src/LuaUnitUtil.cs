@@ -170,7 +170,7 @@ public static class LuaUnitUtil
 
         if (comp != null)
         {
-            if (comp.CEffectController != null)
+            if (comp.CEffectController != null && comp.CDataController != null)
             {
                 Material _m = comp.CDataController.MeshRenderer.material;
                 if (_m != null)
@@ -193,7 +193,7 @@ public static class LuaUnitUtil
 
         if (comp != null)
         {
-            if (comp.CEffectController != null)
+            if (comp.CEffectController != null && comp.CDataController != null)
             {
                 Material _m = comp.CDataController.MeshRenderer.material;
                 if (_m != null)
