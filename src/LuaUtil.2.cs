@@ -317,11 +317,11 @@ public class LuaUtil:BaseLua
         Vector3 axis; float angle;
         transformQuaternion.ToAngleAxis(out angle, out axis);
 
-        // Forward axes within about 0.8 degrees of each other (dot above 0.9999) return source
-        // itself rather than the identity rotation.
+        // Forward axes within about 0.8 degrees of each other (dot above 0.9999) return the
+        // identity rotation.
         if (Vector3.Dot(from, to) > 0.9999f)
         {
-            transformQuaternion = source;
+            transformQuaternion = Quaternion.identity;
         }
         else
         {
