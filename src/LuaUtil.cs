@@ -1250,7 +1250,7 @@ public class LuaUtil
 
     public static Quaternion GetFromToQuaternion(Quaternion a, Quaternion b)
     {
-        return a * b;
+        return Quaternion.FromToRotation(a * Vector3.forward, b * Vector3.forward);
     }
 
     public static Quaternion QuaternionSlerp(Quaternion a, Quaternion b, float t)
@@ -2379,15 +2379,18 @@ public class LuaUtil
     {
         string content = string.Empty;
 
-        AndroidJavaClass classPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject objActivity = classPlayer.GetStatic<AndroidJavaObject>("currentActivity");
-        AndroidJavaObject objIntent = objActivity.Call<AndroidJavaObject>("getIntent");
-
-        bool hasExtra = objIntent.Call<bool>("hasExtra", key);
-        if (hasExtra == true)
+        using (AndroidJavaClass classPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+        using (AndroidJavaObject objActivity = classPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
+        using (AndroidJavaObject objIntent = objActivity.Call<AndroidJavaObject>("getIntent"))
         {
-            AndroidJavaObject objBundle = objIntent.Call<AndroidJavaObject>("getExtras");
-            content = objBundle.Call<string>("getString", key);
+            bool hasExtra = objIntent.Call<bool>("hasExtra", key);
+            if (hasExtra == true)
+            {
+                using (AndroidJavaObject objBundle = objIntent.Call<AndroidJavaObject>("getExtras"))
+                {
+                    content = objBundle.Call<string>("getString", key);
+                }
+            }
         }
         GSELog.LogImpt("GetIntentExtraString " + key + ": " + content);
 
@@ -2910,7 +2913,7 @@ public class LuaUtil
             return isPlayTimeline;
         }
         UICameratransfer.isPlayTimeline = false;
-        return true;
+        return false;
     }
 
     public static void OpenOrCloseCullingMask(GameObject cameraObj, bool isOpen)
@@ -2988,7 +2991,7 @@ public class LuaUtil
         }
 
         int j = 0;
-        matName = matName + " (Instance) (UnityEngine.Material)";
+        matName = matName + " (Instance)";
         int oldMatLength = skm.materials.Length;
         int newMatLength = oldMatLength - 1;
         Material[] newMat = new Material[newMatLength];
