@@ -68,7 +68,7 @@ public class MaterialController : MonoBehaviour, IMaterialPropertyController
 			{
 				Transform transform = stack.Pop();
 				Renderer component2 = transform.GetComponent<Renderer>();
-				if (component2 != null)
+				if (component2 != null && !renderers.Contains(component2))
 				{
 					renderers.Add(component2);
 				}
@@ -96,6 +96,10 @@ public class MaterialController : MonoBehaviour, IMaterialPropertyController
 			materials.CopyTo(array, 0);
 			for (int l = 0; l < materials.Length; l++)
 			{
+				if (materials[l] == null)
+				{
+					continue;
+				}
 				MaterialInfo materialInfo = new MaterialInfo();
 				materialInfo.oriMat = materials[l];
 				materialInfo.mat = UnityEngine.Object.Instantiate(materialInfo.oriMat);
