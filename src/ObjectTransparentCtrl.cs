@@ -53,6 +53,10 @@ public class ObjectTransparentCtrl : GSEMonoBehaviour
 	{
 		if (!(MeshRenderer == null))
 		{
+			if (propertyBlock == null)
+			{
+				propertyBlock = new MaterialPropertyBlock();
+			}
 			MeshRenderer.GetPropertyBlock(propertyBlock);
 			propertyBlock.SetFloat(key, value);
 			MeshRenderer.SetPropertyBlock(propertyBlock);
