@@ -309,6 +309,7 @@ public class GSEVerManifest
 	{
 		mValid = b.mValid;
 		mNeedObbDownload = b.mNeedObbDownload;
+		mSkipPatchDownload = b.mSkipPatchDownload;
 		mPkgVer = b.mPkgVer;
 		mManifestFormat = b.mManifestFormat;
 		mChannel = b.mChannel;
