@@ -80,7 +80,7 @@ public class ParticleGroupPropertyTool : MonoBehaviour
             }
             if (modifyDelayToggle)
             {
-                pair.Value.ps.startDelay += deltaDelay;
+                pair.Value.ps.startDelay = (startDelayToggle ? startDelay : pair.Value.startDelay) + deltaDelay;
             }
             if (maxParticlesToggle)
             {
