@@ -19,6 +19,11 @@ public class ParticleScaleController : GSEMonoBehaviour
 			paticleSystem = GetComponent<ParticleSystem>();
 		}
 		
+		if(paticleSystem == null)
+		{
+			return;
+		}
+		
 		InitializeIfNeeded();
 		
 		if(originScale < 0.0f)
@@ -45,6 +50,10 @@ public class ParticleScaleController : GSEMonoBehaviour
 	private void OnDisable()
 	{
 		inited = false;
+		if(paticleSystem == null)
+		{
+			return;
+		}
 		paticleSystem.startSize = originScale;
 		paticleSystem.startSpeed = originSpeed;
 	}
