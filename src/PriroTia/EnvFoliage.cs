@@ -217,16 +217,16 @@ namespace PriroTia
                 {
                     uint childdepth = depth + 1;
                     childNodes = new FQuadTreeNode<T>[4];
-                    Vector3 center = new Vector3(bounds.center.x - halfSize.x, bounds.center.y, bounds.center.z - halfSize.z);
+                    Vector3 center = new Vector3(bounds.center.x - halfSize.x * 0.5f, bounds.center.y, bounds.center.z - halfSize.z * 0.5f);
                     childNodes[0] = new FQuadTreeNode<T>(new Bounds(center, halfSize), childdepth);
 
-                    center = new Vector3(bounds.center.x - halfSize.x, bounds.center.y, bounds.center.z + halfSize.z);
+                    center = new Vector3(bounds.center.x - halfSize.x * 0.5f, bounds.center.y, bounds.center.z + halfSize.z * 0.5f);
                     childNodes[1] = new FQuadTreeNode<T>(new Bounds(center, halfSize), childdepth);
 
-                    center = new Vector3(bounds.center.x + halfSize.x, bounds.center.y, bounds.center.z + halfSize.z);
+                    center = new Vector3(bounds.center.x + halfSize.x * 0.5f, bounds.center.y, bounds.center.z + halfSize.z * 0.5f);
                     childNodes[2] = new FQuadTreeNode<T>(new Bounds(center, halfSize), childdepth);
 
-                    center = new Vector3(bounds.center.x + halfSize.x, bounds.center.y, bounds.center.z - halfSize.z);
+                    center = new Vector3(bounds.center.x + halfSize.x * 0.5f, bounds.center.y, bounds.center.z - halfSize.z * 0.5f);
                     childNodes[3] = new FQuadTreeNode<T>(new Bounds(center, halfSize), childdepth);
                 }
 
