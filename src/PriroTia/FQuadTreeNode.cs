@@ -73,7 +73,9 @@ namespace PriroTia
     [Serializable]
     public struct FAABB
     {
+        [SerializeField]
         private Vector2 _center;
+        [SerializeField]
         private Vector2 _extents;
 
         public FAABB(FAABB other)
