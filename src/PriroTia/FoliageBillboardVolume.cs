@@ -157,6 +157,18 @@ namespace PriroTia
             
             ProfileBegin("InitFoliageBlock");
             foliageBlocks = new FQuadTreeNode<FoliageBillboardBlock>[foliageTypeCount];
+            if (foliageBlockMaterials != null)
+            {
+                for (int i = 0; i < foliageBlockMaterials.Length; ++i)
+                {
+                    if (foliageBlockMaterials[i] == null)
+                        continue;
+                    if (Application.isPlaying)
+                        Destroy(foliageBlockMaterials[i]);
+                    else
+                        DestroyImmediate(foliageBlockMaterials[i]);
+                }
+            }
             foliageBlockMaterials = new Material[foliageTypeCount];
 
             Bounds volumeBounds = new Bounds(transform.position, volumeSize);
