@@ -24,7 +24,10 @@ namespace PriroTia
         {
             _camera = gameObject.GetComponent<Camera>();
             isCameraMoved = true;
-            worldToClipMatrix = _camera.projectionMatrix * _camera.worldToCameraMatrix;
+            if (_camera)
+            {
+                worldToClipMatrix = _camera.projectionMatrix * _camera.worldToCameraMatrix;
+            }
             if (sceneRenderer != null)
             {
                 sceneRenderer.RefreshDetector(this);
@@ -64,7 +67,7 @@ namespace PriroTia
 
         public override bool IsDetected(Bounds bounds)
         {
-            float boundsMaxLength = bounds.size.x;
+            float boundsMaxLength = Mathf.Max(bounds.size.x, Mathf.Max(bounds.size.y, bounds.size.z));
             float distCheck = boundsMaxLength + radius;
 
             if ((bounds.center - boundingSphere.position).sqrMagnitude > distCheck * distCheck)
@@ -83,6 +86,7 @@ namespace PriroTia
         void UpdateBoundingSphere()
         {
             RaycastHit[] hits = Physics.RaycastAll(_camera.transform.position, _camera.transform.forward, 200, terrainLayerMask);
+            System.Array.Sort(hits, (a, b) => a.distance.CompareTo(b.distance));
             if (hits.Length > 0)
             {
                 boundingSphere = new BoundingSphere(hits[0].point, radius);
