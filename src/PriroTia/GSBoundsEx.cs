@@ -298,7 +298,7 @@ namespace PriroTia
 
         public void UpdateData(System.Collections.Generic.List<EnvItemInstanceProperty> instProps, int instCnt)
         {
-            InitBuffer(instCnt);
+            InitBuffer(Mathf.Max(instCnt, 1));
             for (int idx = 0; idx < instCnt; ++idx)
             {
                 EnvItemInstanceProperty itemInstProp = instProps[idx];
