@@ -15,6 +15,11 @@ namespace PriroTia
             GSShaderGlobalMgr.EnableGlobalPointLight(true);
         }
         
+        private void Update()
+        {
+            SetPointLight();
+        }
+
         void SetPointLight()
         {
             GSShaderGlobalMgr.SetGlobalPointLight(new Vector4(transform.position.x, transform.position.y, transform.position.z, radius * radius), color * Mathf.Max(0f, intensity));
