@@ -135,6 +135,7 @@ namespace PriroTia
                 if (tex.width != width || tex.height != height || format != tex.format)
                 {
                     PriroTiaUtil.LogImpt("combine texture array, size and format must same! ");
+                    PriroTiaUtil.ProfileEnd();
                     return null;
                 }
             }
