@@ -91,6 +91,7 @@ namespace PriroTia
             if (rtShadowMap != null)
             {
                 rtShadowMap.Release();
+                if (Application.isPlaying) Destroy(rtShadowMap); else DestroyImmediate(rtShadowMap);
                 rtShadowMap = null;
             }
         }
@@ -182,7 +183,7 @@ namespace PriroTia
             PriroTiaUtil.ProfileBegin("UpdateShadowCamera");
             int layerMask = lightCamera.cullingMask;
             var getBounds = GetCameraBounds(mainLight.transform.worldToLocalMatrix, out rendererBounds, layerMask);
-            rendererBounds.center += new Vector3(0, 0, -rendererBounds.extents.z * 0.5f);
+            rendererBounds.center += new Vector3(0, 0, -rendererBounds.extents.z);
             // Not update
             if (!getBounds || ((!updateCameraEveryFrame) && (shadowMapBounds.IsBoundsContainsBounds(rendererBounds))))
             {
@@ -202,14 +203,14 @@ namespace PriroTia
             shadowMapBounds = b;
             shadowCamera.transform.position = shadowCamera.transform.TransformPoint(b.center);
             shadowCamera.nearClipPlane = 0;
-            shadowCamera.farClipPlane = b.extents.z;
+            shadowCamera.farClipPlane = b.extents.z * 2;
             shadowCamera.aspect = b.extents.x / b.extents.y;
-            shadowCamera.orthographicSize = b.extents.y / 2;
-            float scaleX = b.extents.x / 2; float scaleY = b.extents.y / 2; float farSize = b.extents.z;
+            shadowCamera.orthographicSize = b.extents.y;
+            float scaleX = b.extents.x; float scaleY = b.extents.y; float farSize = b.extents.z;
             var shadowCamPos = mainLight.transform.localToWorldMatrix * new Vector4(b.center.x, b.center.y, b.center.z, 1);
 
             viewMatrix = Matrix4x4.TRS(shadowCamPos, mainLight.transform.rotation, new Vector3(1, 1, -1)).inverse;
-            projectMatrix = Matrix4x4.Ortho(-scaleX, scaleX, -scaleY, scaleY, 0, b.extents.z);
+            projectMatrix = Matrix4x4.Ortho(-scaleX, scaleX, -scaleY, scaleY, 0, b.extents.z * 2);
             PriroTiaUtil.ProfileEnd();
             return true;
         }
