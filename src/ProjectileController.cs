@@ -86,12 +86,12 @@ public class ProjectileController : GSEMonoBehaviour
 
         float height = destPos.y - transform.position.y;
 
-        float Vvalue = height / time + (gravity / 2) * time;
+        float Vvalue = time > 0 ? height / time + (gravity / 2) * time : 0.0f;
 
         Vector3 dir = new Vector3(p.x, 0, p.y);
 
         velocity = dir.normalized * (projectileInfo.launchSpeed) + (Vvalue) * Vector3.up;
-        efxTimer = time;
+        efxTimer = Mathf.Max(time, Mathf.Epsilon);
         efxLastTimer = efxTimer;
     }
 }
