@@ -84,7 +84,7 @@ public class RedirectParticleDirection : MonoBehaviour
     public void Clear()
     {
         tragetTrans = null;
-        targetId = 0;
+        targetId = -1;
         targetNodeName = ParticleSystemCommonParams.TargetNodeName;
         lastTargetPos = Vector3.zero;
         state = RPDState.InActive;
