@@ -336,7 +336,7 @@ public class RootAgent: BaseAgent
             return EBTStatus.BT_FAILURE;
         }
         CSCUnitSDesc targetDesc = CSCGameDB.GetInstance().GetUnitSDesc(target.resID);
-        if(targetDesc.is_passive_monster > 0)
+        if(targetDesc != null && targetDesc.is_passive_monster > 0)
         {
             return EBTStatus.BT_SUCCESS;
         }
@@ -704,7 +704,7 @@ public class RootAgent: BaseAgent
         if (unit != null)
         {
             CSCUnitSDesc desc = CSCGameDB.GetInstance().GetUnitSDesc(unit.resID);
-            if (desc.is_passive_monster > 0)
+            if (desc != null && desc.is_passive_monster > 0)
             {
                 return EBTStatus.BT_SUCCESS;
             }
