@@ -23,6 +23,7 @@ public class SeperateCanvasText : MonoBehaviour
     List<MonoBehaviour> tempTexts = new List<MonoBehaviour>();
     void Start()
     {
+        SeperateCanvasTextMgr.Init();
         InitSeperateCanvas();
         RebuildSeperate();
     }
@@ -50,15 +51,18 @@ public class SeperateCanvasText : MonoBehaviour
                 canvas.name = root.name;
                 canvas.localPosition = Vector2.zero;
                 canvas.offsetMin = Vector2.zero;
-                canvas.offsetMax = Vector2.one;
+                canvas.offsetMax = Vector2.zero;
                 canvas.localScale = Vector3.one;
 
                 canvas.anchorMin = Vector2.zero;
                 canvas.anchorMax = Vector2.one;
                 canvas.pivot = new Vector2(0.5f, 0.5f);
 
-                canvas.SetParent(root.parent, false);
-                root.SetParent(canvas, true);
+                if (root.parent != canvas)
+                {
+                    canvas.SetParent(root.parent, false);
+                    root.SetParent(canvas, true);
+                }
 
                 originCanvas.worldCamera = rootCanvas.worldCamera;
             }
