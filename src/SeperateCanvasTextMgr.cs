@@ -77,6 +77,7 @@ public class SeperateCanvasTextMgr : MonoBehaviour
         if (rootDic.ContainsKey(index))
         {
             Destroy(rootDic[index].canvas.gameObject);
+            rootDic.Remove(index);
         }
     }
 
