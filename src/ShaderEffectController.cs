@@ -53,4 +53,13 @@ public class ShaderEffectController : GSEMonoBehaviour
             Mat.SetFloat(key, UnityEngine.Random.RandomRange(minValue, maxValue) * originValue);
         }
     }
+
+    void OnDestroy()
+    {
+        if (mat != null)
+        {
+            Destroy(mat);
+            mat = null;
+        }
+    }
 }
