@@ -203,7 +203,7 @@ public class ShakeFlyController : GSEMonoBehaviour , IBGCUDroneController
         {
             stateMachine.OnUpdate(Time.deltaTime);
         }
-        if (reset)
+        if (reset && stateMachine != null)
         {
             reset = false;
             stateMachine.Start();
@@ -263,6 +263,7 @@ public class ShakeFlyController : GSEMonoBehaviour , IBGCUDroneController
             if (csbuTarget == null)
             {
                 GSELog.LogInfo("target and csbutarget null");
+                path = null;
                 return;
             }
 
