@@ -41,7 +41,7 @@ public class ShowTextStepByStep : MonoBehaviour
         timer += Time.deltaTime;
         var curTextIndex = (int)Math.Ceiling(timer / timeCilp);
 
-        if (curTextIndex >= content.Length)
+        if (timeCilp <= 0 || curTextIndex >= content.Length)
         {
             text.text = content;
             content = string.Empty;
