@@ -22,10 +22,10 @@ public class SimplePlanarShadow : MonoBehaviour
             materials.Clear();
             foreach (var r in renders)
             {
-                var m = r.sharedMaterials;
+                var m = r.materials;
                 foreach (var mm in m)
                 {
-                    if (mm.shader.name == "U1/Obj/PlanarShadow")
+                    if (mm != null && mm.shader.name == "U1/Obj/PlanarShadow")
                     {
                         materials.Add(mm);
 
@@ -49,8 +49,18 @@ public class SimplePlanarShadow : MonoBehaviour
 
         for (int i = 0; i < materials.Count; i++)
         {
-            materials[i].SetVector("_ShadowPlane", new Vector4(0.0f, 1.0f, 0.0f, objs[i].transform.position.y + 0.1f));
+            materials[i].SetVector("_ShadowPlane", new Vector4(0.0f, 1.0f, 0.0f, objs[i].transform.position.y + heightOffset));
             materials[i].SetVector("_ShadowProjDir", lightDirection);
         }
+    }
+
+    private void OnDestroy()
+    {
+        foreach (var mat in materials)
+        {
+            if (mat != null)
+                Destroy(mat);
+        }
+        materials.Clear();
     }
 }
