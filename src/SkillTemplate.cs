@@ -49,6 +49,8 @@ public class SkillTemplate
 			if(incStageDescList[stageIdx].stage_type == (int)SkillStageType.SHOOT_POINT)
 			{
 				CSCSkillStageDesc shootStage = incStageDescList[stageIdx];
+				skillEvent.AddEvent(new TimerEvent(durationAll));
+				durationAll = 0;
 				int hitCount = shootStage.hit_count;
 				if(hitCount <= 0)
 				{
@@ -75,7 +77,10 @@ public class SkillTemplate
 					}));
 				}
 
-				SkillTemplateUtil.PlayAtkHitSound(param.casterObj, param.skillCDesc);
+				skillEvent.AddEvent(new OneTimeEvent(delegate
+				{
+					SkillTemplateUtil.PlayAtkHitSound(param.casterObj, param.skillCDesc);
+				}));
 			}
 		}
 
@@ -474,6 +479,10 @@ public class SkillTemplate
 				if(skillstage != null)
 				{
 					move_speed = skillstage.stage_param1;
+					if(skillstage.stage_type == (int)SkillStageType.STRAIGHT_BULLET_POINT)
+					{
+						shootbymove = true;
+					}
 				}
 				else
 				{
