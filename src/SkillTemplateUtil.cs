@@ -67,7 +67,7 @@ class SkillTemplateUtil
     }
 
 
-    public static void DoBulletShootEvent(ref SimpSkillStartParam param, Vector3 startPos, string atkAnchor, bool moveOnGround, bool isCurve, string bulletEfx, string hitEfx, CSCSkillStageDesc skillstage, Vector3 targetPos, int bulletEffectLevel, int hitEffectLevel, int uniqID = 0 )
+    public static void DoBulletShootEvent(ref SimpSkillStartParam param, Vector3 startPos, string atkAnchor, bool moveOnGround, bool isCurve, string hitEfx, string bulletEfx, CSCSkillStageDesc skillstage, Vector3 targetPos, int bulletEffectLevel, int hitEffectLevel, int uniqID = 0 )
     {
 
         if (atkAnchor == null || atkAnchor.Length == 0)
@@ -88,6 +88,7 @@ class SkillTemplateUtil
         if (skillstage != null)
         {
             bulletSpeed = skillstage.stage_param1;
+            isTrackBullet = (skillstage.stage_type == (int)SKILL_EVENT_TYPE.EVENT_BULLET_TRACK);
         }
         else
         {
@@ -134,7 +135,7 @@ class SkillTemplateUtil
 
         if (skillstage != null)
         {
-            BulletConf bulletConf = new BulletConf(startPos, targetPos, param.skillCDesc.hitEfx1, param.skillCDesc.bulletEfx, param.casterObjID, param.targetObjID, bulletSpeed, bulletEffectLevel, hitEffectLevel, uniqID, param.skillInst.skillInstID, skillstage.stage_type, (param.skillCDesc.hit_efx1_follow_anchor > 0));
+            BulletConf bulletConf = new BulletConf(startPos, targetPos, hitEfx, bulletEfx, param.casterObjID, param.targetObjID, bulletSpeed, bulletEffectLevel, hitEffectLevel, uniqID, param.skillInst.skillInstID, skillstage.stage_type, (param.skillCDesc.hit_efx1_follow_anchor > 0));
             bulletConf.skillID = param.skillCDesc.id;  // add for pt项目播放音效用
             if (isCurve)
             {
