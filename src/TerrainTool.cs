@@ -190,10 +190,10 @@ public class TerrainTool : MonoBehaviour
         float rad = angle * Mathf.PI / 180;
         float tmp = 1;
         tmp = Mathf.Abs(Mathf.Sin(rad)) + Mathf.Abs(Mathf.Cos(rad));
-        int newMatWidth = SmallestPOTScale(oriWidth, newSizeW);
-        int newMatHeight = SmallestPOTScale(oriHeight, newSizeH);
+        int newMatWidth = newSizeW;
+        int newMatHeight = newSizeH;
         oriData = ResizeAlphamapData(oriData, oriWidth, oriHeight, alphamapLayers, 0, newMatWidth, newMatHeight);
-        oriData = RotateAlphamapData(oriData, newMatWidth, newMatHeight, alphamapLayers, 0, angle, newMatWidth / 2, newMatHeight / 2);
+        oriData = RotateAlphamapData(oriData, newMatWidth, newMatHeight, alphamapLayers, 0, 0, newMatWidth / 2, newMatHeight / 2);
         oriData = ResampleAlphamapData(oriData, newMatWidth, newMatHeight, alphamapLayers);
         newTerrain.terrainData.alphamapResolution = newMatWidth;
         newTerrain.terrainData.SetAlphamaps(0, 0, oriData);
