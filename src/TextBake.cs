@@ -46,6 +46,7 @@ public class TextBake : MonoBehaviour,IClippable
 		set
 		{
 			_size = value;
+			_sizeScale = _size*1.0f/TextBakeMgr.defaultSize;
 			isBakeDirty = true;
 		}
 	}
@@ -60,7 +61,7 @@ public class TextBake : MonoBehaviour,IClippable
 	public bool shadow
 	{
 		get{ return _shadow;}
-		set{ _shadow = value;}
+		set{ _shadow = value; isDirty = true;}
 	}
 	public bool _lastShadow = false;
 	public bool cacheCharacter = true;
@@ -89,7 +90,8 @@ public class TextBake : MonoBehaviour,IClippable
 		{
 			return;
 		}
-		RebuildMesh();
+		isBakeDirty = true;
+		isDirty = true;
 	}
 
 
@@ -102,6 +104,11 @@ public class TextBake : MonoBehaviour,IClippable
 	private void OnDisable()
 	{
 		drawable = false;
+		if (m_ParentMask != null)
+		{
+			m_ParentMask.RemoveClippable(this);
+			m_ParentMask = null;
+		}
 	}
 
 	int index = 0;
@@ -180,6 +187,8 @@ public class TextBake : MonoBehaviour,IClippable
                 GSELog.LogWarn("TextBake have one uncached character:" + _text[i] + "【" + _text + "】");
                 bakeStr+=_text[i];
                 isBakeDirty = true;
+                Array.Clear(vertices, 4 * (i + offset), 4);
+                Array.Clear(uv, 4 * (i + offset), 4);
                 continue;
 			}
 			
@@ -314,7 +323,7 @@ public class TextBake : MonoBehaviour,IClippable
 				info.uvBottomLeft 
 			}; 
 			cache.advance = info.advance * _sizeScale;
-			chInfos.Add (_bakeStr [i], cache);
+			chInfos[_bakeStr [i]] = cache;
 		}
 	}
 
@@ -328,6 +337,7 @@ public class TextBake : MonoBehaviour,IClippable
 		if (isBakeDirty) {
 			PreBakeText ();
 			this.isBakeDirty = false;
+			this.isDirty = true;
 		}
 
 		if (isDirty) 
@@ -339,6 +349,17 @@ public class TextBake : MonoBehaviour,IClippable
 	private void OnDestroy()
 	{
 		Font.textureRebuilt -= OnFontTextureRebuilt;
+		if (mesh != null)
+		{
+			if (Application.isPlaying)
+			{
+				Destroy(mesh);
+			}
+			else
+			{
+				DestroyImmediate(mesh);
+			}
+		}
 
         U1MonoSingleton<WillRenderCanvasMgr>.Instance.UnRegist(RebuldCull, 51);
     }
