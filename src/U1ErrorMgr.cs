@@ -263,6 +263,7 @@ public class U1ErrorMgr
                     }
 
                     _exceptionCaught = true;
+                    _logStackTraceback(stackTrace);
 
                     BuglyAgent.ReportException(name, message, stackTrace);
 
@@ -311,6 +312,11 @@ public class U1ErrorMgr
                     }
 
                     Debug.LogWarning(string.Format("[Bugly error]{0}:{1}\n{2}" , reason, detail, stackTrace));
+
+                    _exceptionCaught = true;
+                    _logStackTraceback(stackTrace);
+
+                    BuglyAgent.ReportException(reason, detail ?? message, stackTrace);
                 }
             }
             catch
