@@ -58,7 +58,10 @@ public class U1G
         s_objIDMgr = new BGObjectInstanceIDManager();
         s_simpSkillMgr = new BGSimpSkillMgr();
 
-        U1ErrorMgr.Init();
+        if (!s_init)
+        {
+            U1ErrorMgr.Init();
+        }
 
         GSEGameInit.OnGameRestart();
 		//===
