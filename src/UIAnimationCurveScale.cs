@@ -15,8 +15,8 @@ public class UIAnimationCurveScale : UIAnimationCurveBase
 	
 	public override void PlayDo()
 	{
-		// The deltas are set only in PlayDo, so until Play is called they stay 0 and the scale
-		// holds at startLocalScale.
+		// The deltas are also set in UpdateDo, so the scale moves toward endLocalScale even when
+		// the effect starts without Play.
 		deltaScaleX = endLocalScale.x - startLocalScale.x;
 		deltaScaleY = endLocalScale.y - startLocalScale.y;
 	}
@@ -24,6 +24,8 @@ public class UIAnimationCurveScale : UIAnimationCurveBase
 	public override void UpdateDo()
 	{
 		// For example, start 1, end 2 and curve 0.25 give 1.25. z scale is always set to 0.
+		deltaScaleX = endLocalScale.x - startLocalScale.x;
+		deltaScaleY = endLocalScale.y - startLocalScale.y;
 		float posX = this.startLocalScale.x + animCurve.Evaluate(animPassedTime) * this.deltaScaleX;
 		float posY = this.startLocalScale.y + animCurve.Evaluate(animPassedTime) * this.deltaScaleY;
 		this.transform.localScale = new Vector3(posX, posY,0);
