@@ -142,9 +142,9 @@ public class UIArmyBelongFlagCtrl : MonoBehaviour
 			return;
 		}
 
-		// The growth is not clamped, so the last frame can overshoot mScaleEnd, e.g. 0.98 + 0.05
-		// gives 1.03.
-		float rootScaleY = mLineRootTr.localScale.y + Time.deltaTime * mScaleSpeed;
+		// The growth is clamped, so the last frame stops at mScaleEnd, e.g. 0.98 + 0.05
+		// gives 1.
+		float rootScaleY = Mathf.Min(mLineRootTr.localScale.y + Time.deltaTime * mScaleSpeed, mScaleEnd);
 		mLineRootTr.localScale = new Vector3(mLineRootOriginScale.x, rootScaleY, mLineRootOriginScale.z);
 		if (rootScaleY >= mScaleEnd)
 		{
