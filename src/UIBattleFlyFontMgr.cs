@@ -75,6 +75,7 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
         public List<Image> mFontImg;
         public List<int> mFlyNum;
         public List<Dictionary<int, tagEventArgs>> mFlyEvens;
+        public Vector3 mOffsetPos;
     }
     //---------------------
 
@@ -198,7 +199,7 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
             if (mFlyFontObjs[i].mNetID == netID)
             {
                 mFlyFontObjs[i].mIsDead = true;
-                return;
+                continue;
             }
         }
     }
@@ -415,6 +416,7 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
             {
                 moveChild = (Transform)UnityEngine.Object.Instantiate(numTrans, Vector3.zero, Quaternion.identity);
                 moveChild.SetParent(moveTrans);
+                moveChild.name = str;
             }
 
             numTrans = moveChild;
@@ -453,6 +455,7 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
 
         float halfWidth = width * (float)num * 0.5f;
         mOffsetPos = DesignPosToScreenPos(new Vector2(-halfWidth, 0.0f));
+        flyBar.mOffsetPos = mOffsetPos;
 
         //只显示需要显示的节点, 其他隐藏
         Transform flyChild = moveTrans.Find("num1");
@@ -584,6 +587,7 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
 
             if (!flyBar.mIsDead)
             {
+                mOffsetPos = flyBar.mOffsetPos;
                 SetFlyPos(false, flyBar.mNodeRectTransform, GetSoldierHeadWorldPos(flyBar.mSoldierTr, flyBar.mBaseHight, flyBar.mOverHeadPixel));
             }
 
