@@ -135,6 +135,7 @@ public class UIBattleFlyFontMgr_NEW : GSEMonoBehaviour
 		if (null != flyBar)
 		{
 			flyBar.mRootNode.SetActive(true);
+			flyBar.mIcoImg.active = true;
 			for (int i = 0; i < flyBar.mNumImg.Count; ++i)
 			{
 				flyBar.mNumImg[i].active = false;
@@ -183,6 +184,7 @@ public class UIBattleFlyFontMgr_NEW : GSEMonoBehaviour
 			case 4:
 			default:
 				flyBar.mPlusImg.active = false;
+				flyBar.mIcoImg.active = false;
 				if (count > 0)
 				{
 					fontColor = Color.green;
