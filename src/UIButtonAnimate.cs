@@ -24,6 +24,10 @@ public class UIButtonAnimate : GSEMonoBehaviour,IPointerDownHandler,IPointerUpHa
 		{
 			onPointDown(eventData);
 		}
+		if (mPointDown)
+		{
+			return;
+		}
 		mPointDown = true;
 		// The scale is saved before shrinking, so the restore gets back the exact original instead
 		// of dividing, e.g. 1 becomes 0.93 and then returns to 1.
