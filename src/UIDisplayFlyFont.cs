@@ -138,6 +138,7 @@ public class UIDisplayFlyFont : UIDisplayBase
         {
             ClearFlyFont(i);
         }
+        mFlyFontObjs.Clear();
         mOffsetPos = Vector3.zero;
     }
 
@@ -524,7 +525,7 @@ public class UIDisplayFlyFont : UIDisplayBase
         Vector3 movePoint2 = fDownStayScale * endPoint;
         Vector3 stayPoint3 = endPoint - movePoint2;
 
-        float time3 = halfSecond * fUpStayScale;
+        float time3 = halfSecond * fDownStayScale;
         float time4 = halfSecond - time3;
         Dictionary<int, tagEventArgs> nextDownEvts = new Dictionary<int, tagEventArgs>();
         tagEventArgs nextDownGrid = GetMoveEvent(fontItem.mMoveRectTransform, moveType2, time3, movePoint2, stayPoint3);
