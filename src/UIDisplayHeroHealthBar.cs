@@ -56,7 +56,7 @@ public class UIDisplayHeroHealthBar : UIDisplayHealthBarBase
         int showType = 1;
         showType = (int)U1G.BGConfigManager.TryGetDouble("cuui_hp_showtype", showType);
 
-        mDecreaseSpd = 1f / timeMax;
+        mDecreaseSpd = timeMax > 0 ? 1f / timeMax : 0f;
         mApearDelay = 0;
         if (apearDelay > 0)
         {
@@ -377,8 +377,8 @@ public class UIDisplayHeroHealthBar : UIDisplayHealthBarBase
         if (Mathf.Abs(mHPMax) <= float.Epsilon)
             return;
 
-		int markCount = (int)Mathf.Ceil(mHPMax / mHeroMarkHp) - 1;
-		if (markCount < 1)
+		int markCount = Mathf.Max((int)Mathf.Ceil(mHPMax / mHeroMarkHp) - 1, 0);
+		if (markCount < 1 && mMarkObjs.Count == 0)
 		{
 			return;
 		}
@@ -429,6 +429,7 @@ public class UIDisplayHeroHealthBar : UIDisplayHealthBarBase
             for (int i = markCount; i < countCurMark; ++i)
             {
 				HeroMarkInfo info = mMarkObjs[i];
+				info.mMarkScale = float.PositiveInfinity;
 				info.mMarkSprite.fdTransform.localScale = Vector3.zero;
 			}
 		}
