@@ -32,8 +32,8 @@ public class UIDisplayNpcInfo : UIDisplayBase
     public void Create(Camera renderCamera, bool bShow, float height, int resId, int netId, float maxHp, float maxHd,bool isRed,float maxMP)
     {
         mUICamera = renderCamera;       
-        mHaveNPCInfo = true;
         ShowNpcInfo(bShow,height, resId, netId, maxHp, maxHd, isRed, maxMP);
+        mHaveNPCInfo = true;
     }
 
     public void Update() 
@@ -47,7 +47,7 @@ public class UIDisplayNpcInfo : UIDisplayBase
     // 释放
     public void Release()
     {
-        ClearNpcInfo(true);
+        ClearNpcInfo(false);
     }
 
     void SetGMNpcInfoPos(Vector3 vecScreenPos)
@@ -134,7 +134,7 @@ public class UIDisplayNpcInfo : UIDisplayBase
         }
         else if (!bShow)
         {
-            ClearNpcInfo(true);
+            ClearNpcInfo(false);
         }
     }
 
