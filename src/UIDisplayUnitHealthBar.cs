@@ -256,7 +256,12 @@ public class UIDisplayUnitHealthBar : UIDisplayHealthBarBase
 
     public override void SetIsFogHide(bool isFogVisible)
     {
-        if (mTransInfo == null || mTransInfo.mUnitBarCanvas== null || mShowType == eShowType.eForceAlwaysShow)
+        if (mShowType == eShowType.eForceAlwaysShow)
+        {
+            return;
+        }
+        mCanBeShow = isFogVisible;
+        if (mTransInfo == null || mTransInfo.mUnitBarCanvas== null)
         {
             return;
         }
@@ -264,7 +269,6 @@ public class UIDisplayUnitHealthBar : UIDisplayHealthBarBase
         {
             AppearHealthBar(false);
         }
-        mCanBeShow = isFogVisible;
         if (mShowType == UIDisplayHealthBarBase.eShowType.eAlwaysShow)
         {
             NotifyShow(mShowType);
