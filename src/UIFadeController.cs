@@ -60,9 +60,9 @@ public class UIFadeController : MonoBehaviour
         // over 2 s gives alpha 0.75 after 0.5 s.
         mCurValue = Mathf.Lerp(mStartValue, mEndValue, Mathf.Clamp01((mDuration - mRemainTime) / mDuration));
         mCGCom.alpha = mCurValue;
-        // The fade stops only once alpha reaches 0. The object deactivates itself when the target
+        // The fade stops once the set time has run out. The object deactivates itself when the target
         // was 0 or below.
-        if (mCurValue <= 0)
+        if (mRemainTime <= 0)
         {
             if (mEndValue <= 0)
             {
