@@ -117,7 +117,7 @@ public abstract class UIHealthBarBase : UIHealthBarRoot
         }
         var hpTween = DOTween.To(() => { return mTransInfo.mHpImg.fillAmount; }, (x) => {
             mTransInfo.mHpImg.fillAmount = x;
-        }, mCurrHpAmount, 0.2f).SetEase(Ease.OutSine);
+        }, mCurrHpAmount, 0.2f).SetEase(Ease.OutSine).SetTarget(this);
         hpTween.OnStart(() => { mTransInfo.isAnimOver = false; });
         hpTween.OnComplete(() => { mTransInfo.isAnimOver = true; });
     }
@@ -195,6 +195,7 @@ public abstract class UIHealthBarBase : UIHealthBarRoot
         }
         mNetID = 0;
         mShowType = HpShowType.eAttackShow;
+        DOTween.Kill(this);
         BGObjectPoolManager.Instance.Destroy(mTransInfo.mHpBarCanvas.gameObject, -1f);
         mTransInfo.Reset();
         mTransInfo = null;
