@@ -49,6 +49,7 @@ public class UIHeroHealthBar : UIHealthBarBase
         if (mHpBarStyle == HpBarStyle.eNormal)
         {
             mTxtState.enabled = false;
+            mTransInfo.mHpImg.SpriteName = "progress_hp_scene_player";
             mTransInfo.mHpFrame.localScale = Vector3.zero;
             mTransInfo.mIconImg.localScale = Vector3.zero;
             mTransInfo.mTimerImg.localScale = Vector3.zero;
@@ -182,6 +183,7 @@ public class UIHeroHealthBar : UIHealthBarBase
 class UIHeroTopTips : UIUnitTopTipsBase
 {
     public static string HeroTopTipsPath = "Prefab/UIPrefab/UIBattle/OverHead_FD/hero_top_tips_fd";
+    private Sequence mSqTxtChange;
     public UIHeroTopTips()
     {
 
@@ -196,7 +198,12 @@ class UIHeroTopTips : UIUnitTopTipsBase
             InitTopTips(HeroTopTipsPath);
         }
         mTopTipsInfo.mTopTipsTxt.text = strTips;
+        if (mSqTxtChange != null)
+        {
+            mSqTxtChange.Kill();
+        }
         Sequence sqTxtChange = DOTween.Sequence();
+        mSqTxtChange = sqTxtChange;
         sqTxtChange.Append(DOTween.To(() =>
         {
             return mTopTipsInfo.mTopTipsTxt.text;
@@ -216,6 +223,11 @@ class UIHeroTopTips : UIUnitTopTipsBase
 
     public override void Hide()
     {
+        if (mSqTxtChange != null)
+        {
+            mSqTxtChange.Kill();
+            mSqTxtChange = null;
+        }
         ActiveTopTips(false);
     }
 }
