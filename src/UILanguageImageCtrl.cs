@@ -6,13 +6,18 @@ public class UILanguageImageCtrl : GSEMonoBehaviour
 {
     public List<Sprite> imageList;
     Image img;
+    string baseSpriteName;
 
     private void OnEnable()
     {
         img = this.transform.GetComponent<Image>();
         if (img != null)
         {
-            string fileName = img.sprite.name + "_" + StringMapUtil.CurLanguageType.ToString();
+            if (baseSpriteName == null)
+            {
+                baseSpriteName = img.sprite.name;
+            }
+            string fileName = baseSpriteName + "_" + StringMapUtil.CurLanguageType.ToString();
             foreach (Sprite sp in imageList)
             {
                 if (sp.name == fileName)
@@ -33,7 +38,7 @@ public class UILanguageImageCtrl : GSEMonoBehaviour
                     }
                 default:
                     {
-                        string fileName2 = img.sprite.name + "_" + (int)LanguageType.Traditional;
+                        string fileName2 = baseSpriteName + "_" + (int)LanguageType.Traditional;
                         foreach (Sprite sp in imageList)
                         {
                             if (sp.name == fileName2)
