@@ -178,6 +178,7 @@ public class UILuaCrashEditorWnd : MonoBehaviour
             mCloseTrans = mBGImg.Find("clost_btn");
             Button closeBtn = mCloseTrans.GetComponent<Button>();
             mCloseRect = mCloseTrans.GetComponent<RectTransform>();
+            closeBtn.onClick.RemoveListener(OnCloseWnd);
             closeBtn.onClick.AddListener(OnCloseWnd);
         }
         else
