@@ -233,8 +233,16 @@ public class UIMineModelLogic : GSEMonoBehaviour
         var alpha = bShow ? 1.0f : 0.0f;
         if (mFadeInMatCtrls.Count >= 2)
         {
-            mFadeInMatCtrls[0].ChangeStandardMaterial("Material/r_youjing01/youjing_d.mat");
-            mFadeInMatCtrls[1].ChangeAlpha(1.0f);
+            if (bShow)
+            {
+                mFadeInMatCtrls[0].ChangeStandardMaterial("Material/r_youjing01/youjing_d.mat");
+            }
+            else
+            {
+                mFadeInMatCtrls[0].EnableTransparent();
+                mFadeInMatCtrls[0].ChangeAlpha(alpha);
+            }
+            mFadeInMatCtrls[1].ChangeAlpha(alpha);
         }
     }
 
