@@ -19,6 +19,10 @@ class UINormalHarmFlyFont : UIBattleFlyFontBase
             UIHealthBarRoot.InitRootCanvas();
             transInfo = InitBarTrans(isHero);
         }
+        else
+        {
+            ApplyFlyFontStyle(transInfo, isHero);
+        }
         
         if (isHero)
         {
@@ -28,6 +32,21 @@ class UINormalHarmFlyFont : UIBattleFlyFontBase
         {
             PlayEnemyAnim(transInfo, hitVal);
         }
+    }
+
+    private void ApplyFlyFontStyle(FlyFontTransInfo transInfo, bool isHeroHit)
+    {
+        if (isHeroHit)
+        {
+            mFontMeshs[0] = LuaUtil.CreateResource("FlyFonts/dmgNor_player.mat") as Material;
+            transInfo.mFlyFontTxt.font = LuaUtil.CreateResource("FlyFonts/dmgNor_player.fontsettings") as Font;
+        }
+        else
+        {
+            mFontMeshs[0] = LuaUtil.CreateResource("FlyFonts/dmgNor_enemy.mat") as Material;
+            transInfo.mFlyFontTxt.font = LuaUtil.CreateResource("FlyFonts/dmgNor_enemy.fontsettings") as Font;
+        }
+        transInfo.mFlyFontMesh.materials = mFontMeshs;
     }
 
     /// <summary>
@@ -41,17 +60,7 @@ class UINormalHarmFlyFont : UIBattleFlyFontBase
         transInfo.mMeshTxtTran = trHarmObj.transform.Find("txt_state");
         transInfo.mFlyFontTxt = transInfo.mMeshTxtTran.GetComponent<TextMesh>();
         transInfo.mFlyFontMesh = transInfo.mMeshTxtTran.GetComponent<MeshRenderer>();
-        if (isHeroHit)
-        {
-            mFontMeshs[0] = LuaUtil.CreateResource("FlyFonts/dmgNor_player.mat") as Material;
-            transInfo.mFlyFontTxt.font = LuaUtil.CreateResource("FlyFonts/dmgNor_player.fontsettings") as Font;
-        }
-        else
-        {
-            mFontMeshs[0] = LuaUtil.CreateResource("FlyFonts/dmgNor_enemy.mat") as Material;
-            transInfo.mFlyFontTxt.font = LuaUtil.CreateResource("FlyFonts/dmgNor_enemy.fontsettings") as Font;
-        }
-        transInfo.mFlyFontMesh.materials = mFontMeshs;
+        ApplyFlyFontStyle(transInfo, isHeroHit);
 
         transInfo.mFlyFontTran.SetParent(UIHealthBarRoot.arrHpNode[(int)UIHealthBarRoot.HpBarType.eFlyFontRt]);
         transInfo.mFlyFontTran.localScale = Vector3.one;
