@@ -31,7 +31,7 @@ public class UIPageMark : GSEMonoBehaviour {
                     int addCount = pageCount - toggleList.Count;
                     for(int i = 0; i < addCount ; i++ )
                     {
-                        toggleList.Add(CreateToggle(i+1));
+                        toggleList.Add(CreateToggle(toggleList.Count + 1));
                     }
                 }
             }
@@ -45,7 +45,7 @@ public class UIPageMark : GSEMonoBehaviour {
                 }
             }
         }
-        if (currentPageIndex >= 0)
+        if (currentPageIndex >= 0 && currentPageIndex < toggleList.Count)
         {
             toggleList[currentPageIndex].isOn = true;
         }
