@@ -32,9 +32,9 @@ public class UIPageView : GSEMonoBehaviour,  IBeginDragHandler ,  IEndDragHandle
 		if (isDragging)
 			return;
 
-		if (isAutoForward && autoIndex == pages.Count - 1) {
+		if (isAutoForward && autoIndex >= pages.Count - 1) {
 			isAutoForward = false;
-		} else if (!isAutoForward && autoIndex == 0) {
+		} else if (!isAutoForward && autoIndex <= 0) {
 			isAutoForward = true;
 		}
 
