@@ -270,7 +270,10 @@ public class UISmallMapLogic : GSEMonoBehaviour
             string strPrefab = GetPrefabPath(isRed, nType);
             if (strPrefab == string.Empty)
                 return;
-            mapItem.mSoldierMapPoint = BGObjectPoolManager.Instance.InstantiateObejctFromBundle(strPrefab, "ui_small_map",true).transform;
+            var pointObj = BGObjectPoolManager.Instance.InstantiateObejctFromBundle(strPrefab, "ui_small_map",true);
+            if (pointObj == null)
+                return;
+            mapItem.mSoldierMapPoint = pointObj.transform;
             if (mapItem.mSoldierMapPoint == null)
                 return;          
         }
@@ -278,6 +281,7 @@ public class UISmallMapLogic : GSEMonoBehaviour
         mapItem.mSoldierObj = soldierObj;
         // Clears the cached fog renderer so that the next Update looks it up on the new soldier.
         mapItem.mFow = null;
+        mapItem.mHasFow = true;
         mapItem.mSoldierMapPoint.localScale = new Vector3(1.0f, 1.0f, 1.0f);
         mapItem.mSoldierMapPoint.SetParent(mBgTrans, false);
         mapItem.mSoldierMapPoint.gameObject.SetActive(true);
