@@ -33,6 +33,8 @@ public class UIUnitTopObjCtrl : BGCUCompElement
 	
 	public override void OnDestroy ()
 	{
+		ReleaseHealthBarObject();
+		ReleaseFlyFontObject();
 		compCache = null;
 	}
 	
@@ -213,7 +215,9 @@ public class UIUnitTopObjCtrl : BGCUCompElement
 		deadSeq.AppendInterval(1f);
 		deadSeq.AppendCallback(ActiveFlyFontObject);
 		if (null != mUnitTopTipsObj) {
+			mUnitTopTipsObj.Hide();
 			mUnitTopTipsObj.Release();
+			mUnitTopTipsObj = null;
 		}
 	}
 	
