@@ -88,7 +88,7 @@ public class UnitShineEffect : GSEMonoBehaviour {
             }
 
             // Example: a period of 2 with 0.5 seconds elapsed gives t = 0.25 on the curve.
-            float t = shinedTime / shinePeriod;
+            float t = shinePeriod > 0 ? shinedTime / shinePeriod : 0f;
             float alpha = alphaCurve.Evaluate(t);
             shineColor.a = alpha;
             compCache.CSpeColorCtrl.SetSpeColorOfID(3, 999f, shineColor, true);
