@@ -6,12 +6,22 @@
  * bool and calls it. New always raises a Lua error, and GetClassType pushes the shared classType.
  */
 using System;
+using System.Collections.Generic;
 using LuaInterface;
  using UnityEngine.Events;
 
 public class UnityEvent_boolWrap
 {
 	private static Type classType = typeof(UnityEngine.Events.UnityEvent<bool>);
+
+	private class LuaListener
+	{
+		public UnityEngine.Events.UnityEvent<bool> evt;
+		public LuaFunction func;
+		public UnityEngine.Events.UnityAction<bool> action;
+	}
+
+	private static List<LuaListener> luaListeners = new List<LuaListener>();
 	
 	/// <summary>
 	/// Bound to New. luaL_error raises a Lua error, so scripts can never build this event and must
@@ -57,6 +67,7 @@ public class UnityEvent_boolWrap
 		// Two slots are expected: the event at index 1, as with colon-call syntax, and the
 		// listener at index 2.
 		LuaScriptMgr.CheckArgsCount(L, 2);
+		LuaFunction func = null;
 		UnityEngine.Events.UnityEvent<bool> obj = (UnityEngine.Events.UnityEvent<bool>)LuaScriptMgr.GetNetObjectSelf(L, 1, "UnityEngine.Events.UnityEvent<bool>");
 		UnityEngine.Events.UnityAction<bool> arg0 = null;
 		LuaTypes funcType2 = LuaDLL.lua_type_32(L, 2);
@@ -67,7 +78,7 @@ public class UnityEvent_boolWrap
 		}
 		else
 		{
-			LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 2);
+			func = LuaScriptMgr.GetLuaFunction(L, 2);
 			// The Lua function is wrapped, not called now. Each firing passes a closure to
 			// LuaDelegateColletor.AddFuncDelegate that pushes param0 and calls func with one
 			// argument. The top value returned by BeginPCall is passed to both PCall and EndPCall.
@@ -85,6 +96,15 @@ public class UnityEvent_boolWrap
 		}
 		
 		obj.AddListener(arg0);
+
+		if (func != null)
+		{
+			LuaListener entry = new LuaListener();
+			entry.evt = obj;
+			entry.func = func;
+			entry.action = arg0;
+			luaListeners.Add(entry);
+		}
 		return 0;
 	}
 	
@@ -92,6 +112,7 @@ public class UnityEvent_boolWrap
 	static int RemoveListener(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
+		LuaFunction func = null;
 		UnityEngine.Events.UnityEvent<bool> obj = (UnityEngine.Events.UnityEvent<bool>)LuaScriptMgr.GetNetObjectSelf(L, 1, "UnityEngine.Events.UnityEvent<bool>");
 		UnityEngine.Events.UnityAction<bool> arg0 = null;
 		LuaTypes funcType2 = LuaDLL.lua_type_32(L, 2);
@@ -102,7 +123,7 @@ public class UnityEvent_boolWrap
 		}
 		else
 		{
-			LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 2);
+			func = LuaScriptMgr.GetLuaFunction(L, 2);
 			arg0 = (param0) =>
 			{
 				LuaDelegateColletor.AddFuncDelegate(delegate
@@ -116,6 +137,21 @@ public class UnityEvent_boolWrap
 
 		}
 		
+		if (func != null)
+		{
+			for (int i = 0; i < luaListeners.Count; i++)
+			{
+				LuaListener entry = luaListeners[i];
+
+				if (ReferenceEquals(entry.evt, obj) && entry.func.Equals(func))
+				{
+					arg0 = entry.action;
+					luaListeners.RemoveAt(i);
+					break;
+				}
+			}
+		}
+
 		obj.RemoveListener(arg0);
 		return 0;
 	}

@@ -88,6 +88,23 @@ namespace LuaInterface
             }
             reference = -1;
         }
+
+        /// <summary>
+        /// Two references are equal when they name the same Lua function of the live state.
+        /// </summary>
+        public override bool Equals(object o)
+        {
+            LuaFunction f = o as LuaFunction;
+            if (f == null || f.state != state || state != LuaScriptMgr.lua)
+            {
+                return false;
+            }
+            Push(L);
+            f.Push(L);
+            bool same = LuaDLL.lua_rawequal(L, -1, -2) != 0;
+            LuaDLL.lua_pop(L, 2);
+            return same;
+        }
     }
 
     public class LuaTable
