@@ -87,7 +87,7 @@ namespace WELLANO
                             continue;
                         }
                     }
-                    else if (fileSize > item.zipFilesize)
+                    if (fileSize >= item.zipFilesize)
                     {
                         GSEFileUtil.RemoveFile(localPath);
                     }
