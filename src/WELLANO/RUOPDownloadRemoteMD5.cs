@@ -44,6 +44,8 @@ namespace WELLANO
         {
             updateContext.remotePatchList.clear();
             updateContext.remotePatchListLast.clear();
+            localpath = GSEFileUtil.CombinePath(GSEFileUtil.GetWritablePath(), ResUpdateMgr.DEFAULT_REMOTE_PATCHLIST);
+            urlprefix = updateContext.PatchlistPrefixInfo.GetCdnPrifix();
             updateContext.remotePatchListLast.parseFile(localpath, urlprefix);
 
             StartDownload();
