@@ -133,9 +133,10 @@ namespace WELLANO
 											return;
                                         }
 
+										int progressIndex = i;
 										GSEG.Scheduler.RunFunctionOnMainThread(delegate ()
 										{
-											GSEG.ResUpdateMgr.InternalSendMessageToCallback(ResUpdatorEvent.RUE_EXTRACT_PROGRESS, i, files.Length);
+											GSEG.ResUpdateMgr.InternalSendMessageToCallback(ResUpdatorEvent.RUE_EXTRACT_PROGRESS, progressIndex, files.Length);
 										}
 										);
 									}
@@ -185,6 +186,7 @@ namespace WELLANO
 				catch (Exception e)
                 {
 					GSELogBase.LogErr(e.ToString());
+					ErrorCode = 21006;
 
 				}
 			};
