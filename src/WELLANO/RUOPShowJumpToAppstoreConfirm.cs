@@ -42,10 +42,11 @@ namespace WELLANO
 					GSELog.LogImpt(e.ToString());
 				}
 
+				wwwAppStoreUrl.Dispose();
 				wwwAppStoreUrl = null;
 			}
 
-			if (www.isDone)
+			if (www != null && www.isDone)
             {
                 JsonData jsonData = null;
                 try
@@ -63,6 +64,8 @@ namespace WELLANO
 
                 GSEG.ResUpdateMgr.InternalSendMessageToCallback(ResUpdatorEvent.RUE_SHOW_JUMP_TO_APPSTORE_CONFIRM, 0, 0, jsonData);
                 DoFinish();
+                www.Dispose();
+                www = null;
             }
 
             return deltaTime;
