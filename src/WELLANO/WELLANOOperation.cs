@@ -14,7 +14,7 @@ namespace WELLANO
         private float mTime = 0f; 
         private bool mIsDone = false;
 
-        Dictionary<string, int> _intResults;
+        Dictionary<string, int> _intResults = new Dictionary<string, int>();
 
         public float DoUpdate(float deltaTime)
         {
