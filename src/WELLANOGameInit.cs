@@ -177,9 +177,12 @@ public class WELLANOGameInit
         GSEVerManifest manOnDisk = new GSEVerManifest();
         byte[] manOnDiskContent = GSEG.GSEFileSystem.ReadFile(WELLANO.ResUpdateMgr.GetPatchResManPath());
 
-        if (manInPkgContent != null && manOnDiskContent != null)
+        if (manInPkgContent != null)
         {
             manInPkg.ParseFromBytes(manInPkgContent);
+        }
+        if (manInPkgContent != null && manOnDiskContent != null)
+        {
             manOnDisk.ParseFromBytes(manOnDiskContent);
 
             // 本机磁盘上的版本比包内版本新
