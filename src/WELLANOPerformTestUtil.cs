@@ -220,6 +220,7 @@ public class WELLANOPerformTestUtil {
         {
             //恢复参数
             Application.targetFrameRate = srcFrame;
+            GameObject.Destroy(testGPUScoreObj);
             callback(0);
         }
         else {
