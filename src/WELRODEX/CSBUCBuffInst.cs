@@ -354,6 +354,10 @@ public class CSBUCBuffInst
 		CSCBuffEffectDesc[] arr = BuffSDesc.effects;
 		for (int i = 0; i < arr.Length; i++)
 		{
+			if (arr[i] == null)
+			{
+				continue;
+			}
 			CSSkillEffectBase checkFuncInfo = CSSkillProc.GetSkillEffect(arr[i].type);
 			if (checkFuncInfo != null)
 			{
@@ -424,12 +428,12 @@ public class CSBUCBuffInst
 
 	public CSBattleObj GetRootCasterTarget()
 	{
-		return RootCaster;
+		return RootCasterTarget;
 	}
 
 	public int GetRootCasterTargetID()
 	{
-		return RootCaster.netID;
+		return RootCasterTarget.netID;
 	}
 
 	public CSCBuffSDesc GetBuffSDesc()
