@@ -130,9 +130,12 @@ namespace WELRODEX
 							inst.hitTargetNetID = unitId;
 							inst.isRemoved = true;
 							inst.keepFrame = SVR_BULLET_KEEP_FRAME;
+							break;
 						}
 					}
 				}
+				if(inst.isRemoved)
+					continue;
 				//check if time up
 				if(inst.flyTimer <= 0.0)
 				{
