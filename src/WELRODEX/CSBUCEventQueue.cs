@@ -143,7 +143,7 @@ namespace WELRODEX
 		{
 			int curIdx = this.mMessageQueue.GetInt (1);
 			this.mMessageQueue.SetInt (curIdx++, 987683);
-			this.mMessageQueue.SetInt (curIdx++, targetID);
+			this.mMessageQueue.SetInt (curIdx++, this.owner.netID);
 			this.mMessageQueue.SetInt (curIdx++, targetID);
 
 			this.mMessageQueue.SetDouble (curIdx++, targetPosX);
