@@ -125,7 +125,7 @@ namespace WELRODEX{
             fixMul = 0;
             fixAbs = 0;
             //target类型不符合
-            if (CSSkillTargetProc.IsUnitFitTargetFilter(target, (int)caster.AttrContainer.GetVal(CSEUnitAttr.CSEUNIT_ATTR_CAMP), (int)fixfuncDesc.param5))
+            if (!CSSkillTargetProc.IsUnitFitTargetFilter(target, (int)caster.AttrContainer.GetVal(CSEUnitAttr.CSEUNIT_ATTR_CAMP), (int)fixfuncDesc.param5))
             {
                 return;
             }
