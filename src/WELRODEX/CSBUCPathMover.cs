@@ -310,6 +310,7 @@ namespace WELRODEX
                 curDir = moveCenter - pos;
                 curDir.Normalize();
                 nextPos = pos + curDir * owner.speed * delta;
+                pos = nextPos;
             }
             else
             {
