@@ -128,7 +128,8 @@ namespace WELRODEX
             if (mSkillSDesc.skilltype == (int)SkillType.Heal)
             {
                 var targetarg = (CSBattleUnit)attacker.mgr.GetUnitByID(targetID);
-                targetarg.BeHealed();
+                if (targetarg != null)
+                    targetarg.BeHealed();
                 mCureReselectTick = mSkillSDesc.targeting_method_param3;
             }
 			
@@ -146,7 +147,7 @@ namespace WELRODEX
                 }
             }
 
-            if (mSkillSDesc.target_reject_radius > 0)
+            if (mSkillSDesc.target_reject_radius > 0 && attacker.mgr.GetUnitByID(targetID) != null)
             {
                 int teamFilter, unitFilter;
                 CSSkillTargetProc.TargetFilterToFilterInCellPartition(mSkillSDesc.target_filter, (int)attacker.LuaData.GetUnitAttr((int)UnitAttr.enumUnitAttrCellPartitionTable), out teamFilter, out unitFilter);
@@ -424,11 +425,15 @@ namespace WELRODEX
                     CSCUnitCDesc uDesc = CSCGameDB.GetInstance().GetUnitCDesc(target.GetResID());
                     lastBulletFlyHeight = uDesc.fly_height;
                 }
+                else
+                {
+                    lastBulletFlyHeight = 0;
+                }
                 bullet.flyHeight = 0;
                 if((mSkillSDesc.target_filter & 32) > 0){
                     double dis = targetPos.Distance(bullet.pos);
                     double flyTime = dis / bullet.flySpeed;
-                    bullet.flyHeightSpeed = lastBulletFlyHeight / (flyTime);
+                    bullet.flyHeightSpeed = flyTime > 0 ? lastBulletFlyHeight / (flyTime) : 0;
                 }else{
                     bullet.flyHeightSpeed = 0;
                 }
