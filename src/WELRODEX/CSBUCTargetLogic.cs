@@ -402,7 +402,8 @@ namespace WELRODEX
                         }
                         else
                         {
-                            isHeroDead = true;
+                            isHeroDead = false;
+                            owner.EventQueue.LuaCSEID_HERO_TARGET_CHG(FIGHTING_EVENTDEF.INVALID_UNIT_ID, curTarget.netID);
                         }
                     }
                     else
@@ -623,7 +624,15 @@ namespace WELRODEX
 		public void LockTarget(int targetNetID, double time)
 		{
 			targetlockTimer = time;
+            if (curTarget != null)
+            {
+                curTarget.DisSelect(owner.resID);
+            }
             curTarget = owner.mgr.GetUnitByID(targetNetID);
+            if (curTarget != null)
+            {
+                curTarget.BeSelect(owner.resID);
+            }
 		}
 
         private bool targetInRange = false;
@@ -660,7 +669,7 @@ namespace WELRODEX
 			{
 				attackRangeType = sourceObj.LuaData.GetUnitAttr((int)FightingDefine.Attr.SKILL_RANGE_FOR_BUILDING);
 			}
-			else
+			else if ((attackType & (int)FightingDefine.FilterType.BUILDING_OBSTACLE) > 0)
 			{
 				attackRangeType = sourceObj.LuaData.GetUnitAttr((int)FightingDefine.Attr.SKILL_RANGE_FOR_OBSTACLE);
 			}
