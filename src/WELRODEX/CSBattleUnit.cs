@@ -655,7 +655,7 @@ namespace WELRODEX {
 
             // 防止DisSelect被连续调用
             CSCUnitAttrDesc RejectBySameSrc = CSCGameDB.GetInstance().GetUnitAttrDesc(selectorResID);
-            if (RejectBySameSrc.reject_select_same_target > 0 && beSelectedMark.ContainsKey(selectorResID) && beSelectedMark[selectorResID] > 0) {
+            if (RejectBySameSrc != null && RejectBySameSrc.reject_select_same_target > 0 && beSelectedMark.ContainsKey(selectorResID) && beSelectedMark[selectorResID] > 0) {
                 beSelectedMark[selectorResID] -= 1;
             }
         }
@@ -671,7 +671,7 @@ namespace WELRODEX {
 
         public void AddBeSelectedMarkCountByResID(int selectorResID, int count) {
             CSCUnitAttrDesc RejectBySameSrc = CSCGameDB.GetInstance().GetUnitAttrDesc(selectorResID);
-            if (RejectBySameSrc.reject_select_same_target > 0) {
+            if (RejectBySameSrc != null && RejectBySameSrc.reject_select_same_target > 0) {
                 if (!beSelectedMark.ContainsKey(selectorResID)) {
                     beSelectedMark.Add(selectorResID, 0);
                 }
