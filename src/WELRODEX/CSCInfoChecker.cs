@@ -249,7 +249,7 @@ namespace WELRODEX
         public void AddCheckInfoResWait(int idx, string str)
         {
             GSELog.LogImpt("CSCInfoChecker.AddCheckInfoResWait [" + idx + "] " + str);
-            if (_infoCheckIndex > idx)
+            if (_infoCheckIndex >= idx)
             {
                 for (int i = 0; i < _infoCheckCache.Count;)
 		        {
