@@ -50,7 +50,7 @@ namespace WELRODEX
             FileStream fileStream = null;
             try
             {
-                fileStream = new FileStream(file, FileMode.Open);
+                fileStream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(fileStream);
 
