@@ -487,10 +487,17 @@ namespace WELRODEX
 			CSCUnitSDesc unitDesc = CSCGameDB.GetInstance().GetUnitSDesc(owner.resID);
 			if (unitDesc.obstacle_type == (int)SceneBlockType.RECTANGLE)
 			{
+				if (mRctangleObstacle != -1)
+					owner.mgr.navigation.RemoveObstacle(mRctangleObstacle);
 				mRctangleObstacle = SetRectangleObstacle((float)pos.x, (float)pos.y, (float)unitDesc.param1, (float)unitDesc.param2);
 			}
 			else if (unitDesc.obstacle_type == (int)SceneBlockType.CHEST)
 			{
+				if (mBlankRctangleObstacle != null)
+				{
+					for (int i = 0; i < mBlankRctangleObstacle.Length; i++)
+						owner.mgr.navigation.RemoveObstacle(mBlankRctangleObstacle[i]);
+				}
 				mBlankRctangleObstacle = SetBlankRectangleObstacle((float)pos.x, (float)pos.y,
 																	(float)unitDesc.param1,
 																	(float)unitDesc.param2,
@@ -569,7 +576,7 @@ namespace WELRODEX
                 if (mSkillMoveDuration <= 0)
                 {
                     owner.SendMsg((int)CSLuaEnum.CSMSG_SKILL_MOVE_OVER, null);
-                    _SetMoveMode((int)CSLuaEnum.CSMSG_SKILL_MOVE_OVER);
+                    _SetMoveMode((int)CSLuaEnum.MM_NO);
                 }
             }
         }
