@@ -107,7 +107,7 @@ namespace WELRODEX
 					{
 						var hpA = unitA.AttrContainer.GetVal(CSDefine.UNIT_ATTR_HP) - unitA.AttrContainer.GetVal(CSDefine.UNIT_ATTR_HURT);
 						var hpB = unitB.AttrContainer.GetVal(CSDefine.UNIT_ATTR_HP) - unitB.AttrContainer.GetVal(CSDefine.UNIT_ATTR_HURT);
-						if (hpA > hpB)
+						if (hpA < hpB)
 						{
 							return -1;
 						}
@@ -198,7 +198,7 @@ namespace WELRODEX
 				}
 				else
 				{
-					return 1;
+					return 0;
 				}
 			});
 
