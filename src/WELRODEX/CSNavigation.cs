@@ -265,7 +265,7 @@ namespace WELRODEX
                 }
                 go = GameObject.CreatePrimitive(PrimitiveType.Cube);
                 go.transform.position = new Vector3(x, y, z);
-                go.transform.localScale = new Vector3(halfsizeX, halfsizeY, halfsizeZ);
+                go.transform.localScale = new Vector3(halfsizeX * 2, halfsizeY * 2, halfsizeZ * 2);
                 dictObstacleObjects.Add(ret, go);
             }
             return ret;
@@ -378,6 +378,11 @@ namespace WELRODEX
             {
                 for (int i = 0; i < list.Count; ++i)
                 {
+                    LineRenderer oldLr = ((GameObject)list[i]).GetComponent<LineRenderer>();
+                    if (oldLr != null)
+                    {
+                        Object.Destroy(oldLr.sharedMaterial);
+                    }
                     Object.Destroy((GameObject)list[i]);
                 }
                 list.Clear();
@@ -439,7 +444,7 @@ namespace WELRODEX
                 if (CSNavigation.navGetObstacleCylinder(navIndex, (uint)index, ref x, ref y, ref z, ref height, ref radius) > 0)
                 {
                     go = GameObject.CreatePrimitive(PrimitiveType.Cylinder);
-                    go.transform.position = new Vector3(x, y, z);
+                    go.transform.position = new Vector3(-x, y, z);
 					go.transform.localScale = new Vector3 (radius*2, height*0.5f, radius*2);
                     dictObstacleObjects.Add(index, go);
                 }
@@ -450,8 +455,8 @@ namespace WELRODEX
                 if (CSNavigation.navGetObstacleBox(navIndex, (uint)index, ref bminX, ref bminY, ref bminZ, ref bmaxX, ref bmaxY, ref bmaxZ) > 0)
                 {
                     go = GameObject.CreatePrimitive(PrimitiveType.Cube);
-                    go.transform.position = new Vector3((bminX+bmaxX)*0.5f, (bminY+bmaxY)*0.5f, (bminZ+bmaxZ)*0.5f);
-					go.transform.localScale = new Vector3 ((bmaxX-bminX)*0.5f,(bmaxY-bminY)*0.5f,(bmaxZ-bminZ)*0.5f);
+                    go.transform.position = new Vector3(-(bminX+bmaxX)*0.5f, (bminY+bmaxY)*0.5f, (bminZ+bmaxZ)*0.5f);
+					go.transform.localScale = new Vector3 ((bmaxX-bminX),(bmaxY-bminY),(bmaxZ-bminZ));
                     dictObstacleObjects.Add(index, go);
                 }
             }
@@ -463,8 +468,8 @@ namespace WELRODEX
                     ref rotX, ref rotY) > 0)
                 {
                     go = GameObject.CreatePrimitive(PrimitiveType.Cube);
-                    go.transform.position = new Vector3(posX,posY,posZ);
-                    go.transform.localScale = new Vector3(halfsizeX,halfsizeY,halfsizeZ);
+                    go.transform.position = new Vector3(-posX,posY,posZ);
+                    go.transform.localScale = new Vector3(halfsizeX*2,halfsizeY*2,halfsizeZ*2);
                     dictObstacleObjects.Add(index, go);
                 }
             }
