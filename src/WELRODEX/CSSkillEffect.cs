@@ -402,7 +402,7 @@ namespace WELRODEX {
         {
             CSBattleUnit summonUnit = buffInst.GetOwner() as CSBattleUnit;
             
-            if(effectDesc.param6>0 && summonUnit.LuaData.GetUnitAttr(eUnitAttr.SUMMON_UNIT_BY_OTHER_UNIT) != 0)
+            if(summonUnit == null || (effectDesc.param6>0 && summonUnit.LuaData.GetUnitAttr(eUnitAttr.SUMMON_UNIT_BY_OTHER_UNIT) != 0))
             {
                 return;
             }
