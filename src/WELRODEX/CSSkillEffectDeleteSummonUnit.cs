@@ -65,7 +65,7 @@ namespace WELRODEX
 				}
 			}
 
-			if(includeSpellField == 0) {
+			if(includeSpellField == 0 && (opCount == 0 || opCount < maxCount)) {
 				List<int> spellfieldIDs = target.mgr.SpellFieldMgr.GetSpellFiledInCircle(pos, radius);
 				for(int i = 0; i < spellfieldIDs.Count; ++i) {
 					CSSpellfield surroField = target.mgr.SpellFieldMgr.GetSpellField(spellfieldIDs[i]);
