@@ -23,7 +23,7 @@ namespace WELRODEX
 		{
             CSBattleUnit att = buffInst.Owner as CSBattleUnit;
             att.StateCtrl.RemoveSimpleState(SimpleState.CS_SIMPLE_STATE_HEALTH_ABSORB);
-			att.SendMsg(CSBUMsgType.CS_BUC_MSG_ATTR_ADD, CSBUCMsgParamAttrAdd.Alloc(CSBAttrDef.CS_BATTLE_ATTR_HEALTH_ABSORB, 0, 0));
+			att.SendMsg(CSBUMsgType.CS_BUC_MSG_ATTR_ADD, CSBUCMsgParamAttrAdd.Alloc(CSBAttrDef.CS_BATTLE_ATTR_HEALTH_ABSORB, -(double)effectDesc.param1, 0));
 		}
 	}
 }
