@@ -154,6 +154,8 @@ namespace WELRODEX{
             double dodgeRate = 0;
             double dodgeValue = 0;
             dodgeValue = targetDodge - casterDodgeDeo;
+            if (dodgeValue < 0)
+                dodgeValue = 0;
             dodgeRate = dodgeValue / (ModelNumber.DodgeModelNumber_300 + 2 * dodgeValue);
             if (dodgeRate < 0)
                 dodgeRate = 0;
@@ -178,7 +180,7 @@ namespace WELRODEX{
             {
                 blood = 0;
             }     
-                 caster.AttrContainer.SetUnitAttrDouble( (int)( CSEUnitAttr.CSEUNIT_ATTR_HP ), softHP + ret );
+                 caster.AttrContainer.SetUnitAttrDouble( (int)( CSEUnitAttr.CSEUNIT_ATTR_HP ), softHP + blood );
             return retRealDmg;
         }
 
