@@ -90,6 +90,10 @@ namespace WELRODEX
             CSPoint2D targetPos = new CSPoint2D();
             CSBattleUnit target = CSSkillTargetProc.GetBaseTargetAndPoint(skillCDData.skillSDesc.target_filter, skillCDData.skillSDesc.target_filter_and, skillCDData.skillSDesc.target_filter2, skillCDData.skillSDesc.targeting_method, owner as CSBattleUnit,
                 skillCDData.skillSDesc.targeting_method_param1, skillCDData.skillSDesc.targeting_method_param2, skillCDData.skillSDesc.targeting_method_param3, skillCDData.skillSDesc.targeting_method_param4, skillCDData.skillSDesc.id, ref point, ref targetPos);
+            if (target == null)
+            {
+                return;
+            }
             BeginSkill(consumeSkillId, target, point);
 
             skillCDData.cd = skillCDData.skillSDesc.cooldown;
@@ -365,6 +369,10 @@ namespace WELRODEX
                 CSPoint2D point = new CSPoint2D();
                 target = CSSkillTargetProc.GetBaseTargetAndPoint(skillSDesc.target_filter, skillSDesc.target_filter_and, skillSDesc.target_filter2, skillSDesc.targeting_method, owner as CSBattleUnit,
                     skillSDesc.targeting_method_param1, skillSDesc.targeting_method_param2, skillSDesc.targeting_method_param3, skillSDesc.targeting_method_param4, skillSDesc.id, ref targetPos, ref point);
+                if (target == null)
+                {
+                    return false;
+                }
             }
 
             int targetID = target.netID;
@@ -400,6 +408,7 @@ namespace WELRODEX
                     instance.Begin(skillID, instId, owner as CSBattleUnit, targetID, targetPos, false, originSkillID);
                     break;
                 }
+                instance = null;
             }
 			if(instance == null)
 			{
@@ -809,6 +818,7 @@ namespace WELRODEX
             bool hasStunState = owner.LuaData.HasSimpleState(UNIT_STATE.STUN);
             if (hasStunState)
             {
+                U1Profile.EndSample();
                 return;
             }
             CSBUCLuaSharedData luaData = owner.LuaData;
@@ -997,7 +1007,10 @@ namespace WELRODEX
                             && CanCastThisSkill(skillsCDs[i].skillSDesc, target, false))
                         {
                             BeginSkill(skillsCDs[i].skillID, target, point);
-                            NoticeTriggerSkill((int)SKILL_TRIGGER.CHARACTER_ATTACK);
+                            if (triggerEvent != (int)SKILL_TRIGGER.CHARACTER_ATTACK)
+                            {
+                                NoticeTriggerSkill((int)SKILL_TRIGGER.CHARACTER_ATTACK);
+                            }
                             skillsCDs[i].cd = skillsCDs[i].skillSDesc.cooldown * owner.LuaData.GetUnitAttr((int)UNIT_ATTR.COOLDOWN);
                             skillsCDs[i].triggerCounter = skillsCDs[i].triggerCounter + 1;
                             return true;
