@@ -358,7 +358,7 @@ namespace WELRODEX
                             CSBattleUnit target = mgr.GetUnitByID(arrTargetIDs[kx]);
                                 
                             //排除自己
-                            if (arrTargetIDs[kx] != caster.netID && target != null && !firstTarget.BuffCtrl.HasBuff((int)rangeParam4))
+                            if (arrTargetIDs[kx] != caster.netID && target != null && !target.BuffCtrl.HasBuff((int)rangeParam4))
                             {
                                 ret[retTargetCount++] = target;
                                 
