@@ -25,7 +25,7 @@ namespace WELRODEX
 
             isActive = true;
 			this.owner = owner;
-			teamIdx =(int)owner.AttrContainer.GetVal(AttrIDDef.TEAMIDX);
+			TeamIdx =(int)owner.AttrContainer.GetVal(AttrIDDef.TEAMIDX);
 			playerIdx = (int)owner.AttrContainer.GetVal(AttrIDDef.PLAYERIDX);
 
 			BuffCtrl = AddComp<CSBuffCtrl>();
