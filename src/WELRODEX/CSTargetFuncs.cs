@@ -493,6 +493,24 @@ namespace WELRODEX
 			int unitCount = attacker.mgr.cellpartition.GetUnitInCircle(curPos.x, curPos.y, range, ref unitIds, cellFilter1, cellFilter2, filterAnd);
 			List<CSBattleUnit> candidates = CSBattleUnitArrayPool.AllocUnitList();
 			List<CSBattleUnit> urgentCandidates = CSBattleUnitArrayPool.AllocUnitList();
+			for (int u = 0; u < unitCount; u++)
+			{
+				CSBattleUnit unit = attacker.mgr.GetUnitByID(unitIds[u]);
+				if (unit != null && unitIds[u] != attacker.netID && CSSkillTargetProc.TargetSelectable(unit, false, false) && CSSkillTargetProc.SkillSelectable(attacker, unit))
+				{
+					if (CSSkillTargetProc.TargetFilterAgainWithParamAttacker(attacker, unit, targetFilter2)) if (unit.LuaData.GetUnitAttr(1) < unit.LuaData.GetUnitAttr(4)) if (unit.CanBeHealed()) if (CSSkillTargetProc.TargetArmorProp(unit, param1))
+					{
+						if (unit.LuaData.GetUnitAttr(54) < 1.0)
+						{
+							urgentCandidates.Add(unit);
+						}
+						else
+						{
+							candidates.Add(unit);
+						}
+					}
+				}
+			}
 			if (urgentCandidates.Count > 0)
 			{
 				urgentCandidates.Sort(delegate(CSBattleUnit a, CSBattleUnit b)
@@ -977,6 +995,10 @@ namespace WELRODEX
 						return target;
 					}
 				}
+			}
+			else
+			{
+				target = null;
 			}
 			int cellFilter1;
 			int cellFilter2;
