@@ -49,5 +49,32 @@ namespace Game.Tests.Effects
             HeadlessPlayer.Run(0.6f);
             Assert.Equal(0f, renderer.sharedMaterial.GetFloat("_Dissolve"), 4);
         }
+
+        [Fact]
+        public void OwnRendererIsCopiedOnceAndEmptySlotsAreLeftAlone()
+        {
+            HeadlessPlayer.Reset();
+            var root = new GameObject("model");
+            root.SetActive(false);
+            var renderer = root.AddComponent<MeshRenderer>();
+            renderer.sharedMaterials = new[] { new Material(Shader.Find("U1/Obj/Standard")), null };
+            var original = renderer.materials[0];
+            var ctrl = root.AddComponent<MaterialController>();
+            ctrl.includeSelf = true;
+            ctrl.deepTraversal = true;
+            root.SetActive(true);
+            Assert.NotSame(original, renderer.sharedMaterial);
+
+            // each Reset makes new copies from the originals, so a second one must not copy a destroyed copy
+            ctrl.Reset();
+            HeadlessPlayer.Tick(0.1f);
+            ctrl.Reset();
+            ctrl.SetMaterialPropertyFloat("_Dissolve", 2f);
+            Assert.Equal(2f, renderer.sharedMaterial.GetFloat("_Dissolve"));
+
+            ctrl.enabled = false;
+            Assert.Same(original, renderer.sharedMaterial);
+            Assert.Null(renderer.sharedMaterials[1]);
+        }
     }
 }

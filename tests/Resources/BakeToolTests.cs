@@ -34,5 +34,22 @@ namespace ResourcesTests
             Assert.True(rock.receiveShadows);
             Assert.True(hidden.receiveShadows);
         }
+
+        [Fact]
+        public void AnEmptyMaterialSlotDoesNotStopThePass()
+        {
+            HeadlessPlayer.Reset();
+            var root = new GameObject("scene_root");
+            var gap = Leaf(root.transform, "U1/Foliage_Cutout", 0);
+            gap.sharedMaterials = new[] { null, gap.sharedMaterial };
+            var foliage = Leaf(root.transform, "U1/Grass_Cutout", 0);
+
+            var tools = new GameObject("bake").AddComponent<GSSceneBakeTools>();
+            tools.layerMask = 1;
+            tools.FoliageRecivedShadows(false);
+
+            Assert.False(gap.receiveShadows);
+            Assert.False(foliage.receiveShadows);
+        }
     }
 }
