@@ -51,5 +51,31 @@ namespace ResourcesTests
             Assert.False(gap.receiveShadows);
             Assert.False(foliage.receiveShadows);
         }
+
+        [Fact]
+        public void ShadowCameraHoldsTheWholeBoxOfTheRenderersInView()
+        {
+            HeadlessPlayer.Reset();
+            var cam = new GameObject("cam");
+            cam.tag = "MainCamera";
+            cam.AddComponent<Camera>();
+            cam.transform.position = new Vector3(0, 0, -20);
+            new GameObject("a").AddComponent<MeshRenderer>().transform.position = new Vector3(-4, -2, 0);
+            new GameObject("b").AddComponent<MeshRenderer>().transform.position = new Vector3(4, 2, 6);
+
+            var go = new GameObject("shadow");
+            go.SetActive(false);
+            var collecter = go.AddComponent<GSShadowMapCollecter>();
+            collecter.mainLight = new GameObject("sun").AddComponent<Light>();
+            go.SetActive(true);
+            HeadlessPlayer.Tick(0.1f);
+
+            // light space box: x -4..4, y -2..2, z 0..6; the camera sits on its near face
+            Camera shadowCam = collecter.lightCamera;
+            Assert.Equal(2f, shadowCam.orthographicSize, 4);
+            Assert.Equal(2f, shadowCam.aspect, 4);
+            Assert.Equal(6f, shadowCam.farClipPlane, 4);
+            Assert.Equal(0f, shadowCam.transform.position.z, 4);
+        }
     }
 }
