@@ -39,5 +39,22 @@ namespace Game.Tests.Effects
             Assert.Equal(ground + ctrl.efxFixHeight, boom.y, 3);
             Assert.InRange(shell.transform.position.y, ground - 0.5f, ground + 0.5f);
         }
+
+        [Fact]
+        public void LaunchOntoThePointBelowExplodesThere()
+        {
+            HeadlessPlayer.Reset();
+            var shell = new GameObject("shell");
+            shell.transform.position = new Vector3(3f, 5f, 4f);
+            var ctrl = shell.AddComponent<ProjectileController>();
+            var explosion = new GameObject("explosion");
+            explosion.SetActive(false);
+
+            ctrl.Launch(new ProjectileInfo { explosionEfx = explosion, targetPos = new Vector3(3f, 0f, 4f), launchSpeed = 10f, gravity = 10f });
+            HeadlessPlayer.Run(0.1f);
+            Assert.True(explosion.activeSelf);
+            Assert.Equal(3f, explosion.transform.position.x, 3);
+            Assert.Equal(4f, explosion.transform.position.z, 3);
+        }
     }
 }

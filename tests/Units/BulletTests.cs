@@ -49,5 +49,21 @@ namespace Game.Tests.Units
             Assert.False(bullet.isActive);
             Assert.False(obj.activeSelf);
         }
+
+        [Fact]
+        public void ServerBulletOfAnAttackerAlreadyGoneIsRecycled()
+        {
+            BundleFixture.Start();
+            BundleFixture.AddBundle("bullet_pfb", "Prefab/FX/bullet", "{\"name\":\"bullet\",\"type\":\"GameObject\"}");
+            new GameObject("u1main").AddComponent<UILuaCrashEditorWnd>();
+
+            // attacker 12345 has no presentation object (left the battle before its bullet was made)
+            BulletConf conf = new BulletConf(Vector3.zero, new Vector3(3, 0, 0), "Prefab/FX/boom", "Prefab/FX/bullet",
+                12345, 0, 10f, 1, 1, 1, 1, 1, false);
+            BulletInst bullet = U1G.s_bulletMgr.CreateBullet(BULLET_TYPE.REAL, conf);
+            Assert.False(bullet.isActive);
+            Assert.False(bullet.bulletObj.activeSelf);
+            Frame();
+        }
     }
 }

@@ -146,6 +146,21 @@ namespace Game.Tests.Units
         }
 
         [Fact]
+        public void RemovedUnitDisappearsThoughTheTableHasNoRemovalRow()
+        {
+            using (BattleFixture f = NewBattle())
+            {
+                GameObject body;
+                GameObject go = DyingUnit(f, "FadeOut", 0.5f, out body);
+
+                // damage reason 12 is a removal (death reason 10); the effect table has no row 1 for it
+                LuaObjectUtil.StartDeathDisplay(go.GetInstanceID(), 12, 0, 1, 1, 0, 0f, 0, 0);
+                Frame(f);
+                Assert.False(body.activeSelf);
+            }
+        }
+
+        [Fact]
         public void U13_FakeShadowDrawsOneBlobUnderTheUnitEachFrame()
         {
             using (BattleFixture f = NewBattle())
