@@ -87,5 +87,52 @@ namespace Game.Tests.Effects
                 Assert.False(boom.activeSelf);      // recycled after its second
             }
         }
+
+        // The burn-down death swaps in its material, ramps the slice, then puts the body's material back and hides it.
+        [Fact]
+        public void BurnDownDeathBurnsTheBodyThenRevertsAndHidesIt()
+        {
+            HeadlessPlayer.Reset();
+            BundleFixture.Start();
+            BundleFixture.AddBundle("mat_burn", "Material/BurnDown.mat", "{\"name\":\"BurnDown\",\"type\":\"Material\"}");
+            ShaderConst.Init();
+            new GameObject("u1main").AddComponent<UILuaCrashEditorWnd>();
+            using (BattleFixture f = new BattleFixture())
+            {
+                LuaUtil.SetCurrentRaceID(BattleFixture.RaceID);
+                UnitPresentationTests.AddUnitDescs(ResID);
+                CSCUnitEffectCDesc death = UnitPresentationTests.Row<CSCUnitEffectCDesc>();
+                death.id = ResID * 100;
+                death.uefxclass = "BurnDown";
+                death.uefx_delay = 0.2f;
+                death.uefx_duration = 0.6f;
+                CSCGameDB.GetInstance().AddUnitEffectCDesc(death.id, death);
+                f.AddUnit(1, ResID, 1, 2, 3);
+                GameObject go = new GameObject("unit1");
+                GameObject body = new GameObject("body");
+                body.transform.SetParent(go.transform);
+                MeshRenderer renderer = body.AddComponent<MeshRenderer>();
+                Material mat = new Material(Shader.Find("U1/Obj/Standard"));
+                renderer.sharedMaterial = mat;
+                U1G.s_objIDMgr.AddObject(go);
+                LuaObjectUtil.GObjInitAsUnit(go.GetInstanceID(), ResID, 1, 0);
+                Frame(f);
+
+                LuaObjectUtil.StartDeathDisplay(go.GetInstanceID(), 0, 0, 1, 1, 0, 0f, 0, 0);
+                for (int i = 0; i < 6; i++)
+                {
+                    Frame(f);
+                }
+                Assert.StartsWith("BurnDown", renderer.sharedMaterial.name);
+                Assert.True(body.activeSelf);
+
+                for (int i = 0; i < 12; i++)
+                {
+                    Frame(f);
+                }
+                Assert.Equal(mat.shader, renderer.sharedMaterial.shader);
+                Assert.False(body.activeSelf);
+            }
+        }
     }
 }
