@@ -52,6 +52,37 @@ namespace Game.Tests.Effects
             }
         }
 
+        // A line fading out keeps the end where its target was when it began to die.
+        [Fact]
+        public void DyingLineKeepsItsEndWhileTheTargetMoves()
+        {
+            using (BattleFixture f = UnitPresentationTests.NewBattle())
+            {
+                var atker = NewUnitObject("atker", "weapon_01");
+                atker.transform.position = new Vector3(1f, 1f, 0f);
+                var target = NewUnitObject("target", "Bip01 Spine1");
+                target.transform.position = new Vector3(6f, 1f, 0f);
+                var go = new GameObject("lightning");
+                var ctrl = go.AddComponent<LineEffectController>();
+                var line = go.GetComponent<LineRenderer>();
+                line.sharedMaterial = new Material(Shader.Find("Efx/Lightning"));
+                ctrl.freshFrameRate = 10f;
+                ctrl.SetAtker(atker.GetInstanceID());
+                ctrl.AddTarget(target.GetInstanceID(), "Bip01 Spine1");
+                ctrl.UpdateState(LineEffectState.WillActive);
+                HeadlessPlayer.Tick(1f / 30f);
+
+                ctrl.UpdateDisappearMode(DisappearMode.WidthDecrease);
+                ctrl.UpdateDisappearDuration(0.5f);
+                ctrl.UpdateState(LineEffectState.WillDie);
+                HeadlessPlayer.Tick(1f / 30f);
+                target.transform.position = new Vector3(1f, 1f, 8f);
+                HeadlessPlayer.Tick(1f / 30f);
+                Assert.Equal(LineEffectState.Dying, ctrl.state);
+                Assert.Equal(new Vector3(6f, 1f, 0f), line.GetPosition(line.positionCount - 1));
+            }
+        }
+
         // A unit object registered and initialised as Lua does, its anchor a child at its origin.
         static GameObject NewUnitObject(string name, string anchor)
         {
