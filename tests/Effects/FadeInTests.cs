@@ -37,6 +37,8 @@ namespace Game.Tests.Effects
 
             HeadlessPlayer.Run(0.7f);
             Assert.False(fade.IsRunning());
+            renderer.GetPropertyBlock(block);
+            Assert.Equal(1f, block.GetColor("_Color").a, 3);     // the end alpha itself, not the last step's
             Assert.Equal("", used.GetTag("RenderType", false));
             Assert.False(used.IsKeywordEnabled("_ALPHABLEND_ON"));
         }
