@@ -1,3 +1,4 @@
+using ResourcesTests;
 using UnityEngine;
 using Xunit;
 
@@ -41,6 +42,29 @@ namespace Game.Tests.Effects
             Assert.Equal(1f, block.GetColor("_Color").a, 3);     // the end alpha itself, not the last step's
             Assert.Equal("", used.GetTag("RenderType", false));
             Assert.False(used.IsKeywordEnabled("_ALPHABLEND_ON"));
+        }
+
+        // A model fade started again while it runs still gives the model its own materials back at the end.
+        [Fact]
+        public void ModelFadeRunTwiceGivesItsMaterialsBack()
+        {
+            BundleFixture.Start();
+            BundleFixture.AddBundle("mat_inv", "Material/efx/mat_invisible.mat", "{\"name\":\"mat_invisible\",\"type\":\"Material\"}");
+            BGObjectPoolManager.Instance.LoadAsset<Material>("Material/efx/mat_invisible.mat").shader = Shader.Find("U1/Obj/Invisible");
+            ShaderConst.Init();
+            var model = new GameObject("model");
+            var renderer = model.AddComponent<MeshRenderer>();
+            renderer.sharedMaterial = new Material(Shader.Find("U1/Obj/Standard"));
+            var fade = model.AddComponent<FadeInComponent>();
+            Material own = renderer.sharedMaterial;
+
+            fade.EnableMaterial();
+            HeadlessPlayer.Run(0.3f);
+            fade.EnableMaterial();
+            Assert.StartsWith("mat_invisible", renderer.sharedMaterial.name);
+            HeadlessPlayer.Run(1.2f);
+            Assert.False(fade.IsRunning());
+            Assert.Same(own, renderer.sharedMaterial);
         }
     }
 }
