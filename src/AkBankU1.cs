@@ -239,13 +239,14 @@ public class AkBankU1 : AkUnityEventHandler
     private void WriteToText(string path, List<string> content)
     {
         // Passing false for append replaces any existing file, and the text is written as UTF-8.
-        StreamWriter writer = new StreamWriter(path, false, Encoding.UTF8);
-        for (int i = 0; i < content.Count; ++i)
+        using (StreamWriter writer = new StreamWriter(path, false, Encoding.UTF8))
         {
-            writer.WriteLine(content[i]);
+            for (int i = 0; i < content.Count; ++i)
+            {
+                writer.WriteLine(content[i]);
+            }
+            writer.Flush();
         }
-        writer.Flush();
-        writer.Close();
     }
 
     //为了兼容Wwise移动平包,部分逻辑需要函数回调
