@@ -1369,14 +1369,14 @@ public partial class BGAssetBundleManager
 
         if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(savePath)))
             System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(savePath));
-        var fs = System.IO.File.Open(savePath, System.IO.FileMode.OpenOrCreate);
-
         var ouput = new DebugRecordOuput();
         ouput.loadAssets = new List<DebugLoadAssetStr>(loadRecords.Values);
 
         byte[] datas = System.Text.Encoding.UTF8.GetBytes(UnityEngine.JsonUtility.ToJson(ouput));
-        fs.Write(datas, 0, datas.Length);
-        fs.Close();
+        using (var fs = System.IO.File.Open(savePath, System.IO.FileMode.OpenOrCreate))
+        {
+            fs.Write(datas, 0, datas.Length);
+        }
     }
     #endregion
 
