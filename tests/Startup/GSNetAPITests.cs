@@ -86,5 +86,54 @@ namespace Game.Tests.Startup
             }
             listener.Stop();
         }
+
+        [Fact]
+        public void ResyncsAfterStrayBytesAndBadLengthsAndReportsAClosedConnection()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+
+            var api = new GSNetAPI(64 * 1024, 64 * 1024);
+            bool connected = false;
+            int recvFailed = 0;
+            var received = new List<string>();
+            api.SetOnConnectDelegate(a => connected = true, (a, code) => throw new Exception("connect failed " + code), a => throw new Exception("timeout"));
+            api.SetOnRecvMsgDelegate((a, msg) => received.Add(Encoding.UTF8.GetString(msg.buffer)));
+            api.SetOnRecvMsgFailedDelegate((a, code) => recvFailed = code);
+
+            // a five-minute connect timeout does not run out at once
+            Assert.Equal(0, api.StartConnect("127.0.0.1", port, 300));
+            using (Socket server = listener.AcceptSocket())
+            {
+                RunUntil(api, () => connected);
+
+                // Three stray bytes, then a frame whose last two bytes come later.
+                var stray = new MemoryStream();
+                stray.Write(new byte[] { 1, 2, 3 });
+                stray.Write(Frame(0x66cc, Encoding.UTF8.GetBytes("hello")));
+                byte[] data = stray.ToArray();
+                server.Send(data, 0, data.Length - 2, SocketFlags.None);
+                Thread.Sleep(50);
+                api.Run();
+                Assert.Empty(received);
+                server.Send(data, data.Length - 2, 2, SocketFlags.None);
+                RunUntil(api, () => received.Count == 1);
+
+                // A header with a body length past the buffer is dropped; the frames after it are read.
+                byte[] bad = Frame(0x66cc, new byte[0]);
+                BitConverter.GetBytes(IPAddress.HostToNetworkOrder(0x40000000)).CopyTo(bad, 2);
+                server.Send(bad);
+                server.Send(Frame(0x66cc, Encoding.UTF8.GetBytes("again")));
+                Thread.Sleep(50);
+                api.Run();
+                server.Send(Frame(0x66cc, Encoding.UTF8.GetBytes("last")));
+                RunUntil(api, () => received.Count == 3);
+                Assert.Equal(new[] { "hello", "again", "last" }, received);
+            }
+            // the server closed the connection
+            RunUntil(api, () => recvFailed == 2);
+            listener.Stop();
+        }
     }
 }
