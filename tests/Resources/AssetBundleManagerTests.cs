@@ -50,5 +50,30 @@ namespace ResourcesTests
             mgr.UnloadUnusedBundle();
             Assert.False(BGAssetBundleManager.IsAssetBundleLoaded("tex"));
         }
+
+        [Fact]
+        public void SyncLoadDuringAsyncLoadCountsOnceAndFailedAsyncLoadEnds()
+        {
+            BundleFixture.Start();
+            BGAssetBundleManager mgr = BGAssetBundleManager.Instance;
+
+            // a sync load while the async load of the same bundle is under way
+            mgr.LoadAssetBundleAsyncWithDepby("tex", "test");
+            Assert.NotNull(mgr.LoadAssetBundle("tex", false));
+            BundleFixture.Frame();
+            BundleFixture.Frame();
+            Assert.Equal(2, mgr.GetLoadedBundle("tex").refCount);
+
+            // an async load of a missing bundle ends without an asset and leaves nothing loaded
+            var op = new ABAsyncAssetLoadOperation<TextAsset>(mgr, "nothere", "note", string.Empty);
+            for (int i = 0; i < 3; i++)
+            {
+                BundleFixture.Frame();
+                op.Update();
+            }
+            Assert.True(op.IsDone());
+            Assert.Null(op.GetAsset());
+            Assert.False(BGAssetBundleManager.IsAssetBundleLoaded("nothere"));
+        }
     }
 }
