@@ -20,9 +20,11 @@ namespace Game.Tests.UI
         {
             public readonly BattleFixture battle;
             public readonly GameObject unit;
+            public readonly List<string> tweenFailures = new List<string>();
 
             public OverHead()
             {
+                Application.logMessageReceived += OnLog;
                 BundleFixture.Start();
                 string canvas = "{\"type\":\"BGCUFastDecalCanvas\",\"fields\":{\"fdTransform\":{},\"sprites\":[{\"fdTransform\":{\"name\":\"img_hp\"}},{\"fdTransform\":{\"name\":\"img_hp_shadow\"}}]}}";
                 BundleFixture.AddBundle("ui_health_bar", Dir + "template_health_bar_monster_fd", string.Join(",",
@@ -88,8 +90,14 @@ namespace Game.Tests.UI
                 return UIHealthBarRoot.mUnitBarRoot.Find(name);
             }
 
+            void OnLog(string text, string stack, LogType type)
+            {
+                if (text.StartsWith("DOTween")) tweenFailures.Add(text);
+            }
+
             public void Dispose()
             {
+                Application.logMessageReceived -= OnLog;
                 battle.Dispose();
                 HeadlessPlayer.Reset();
             }
@@ -120,6 +128,15 @@ namespace Game.Tests.UI
                 Assert.True(bar.gameObject.activeSelf);
                 o.Run(0.5f);
                 Assert.False(bar.gameObject.activeSelf);
+
+                // a unit destroyed while its bar tweens a hit takes the bar with it
+                o.battle.SetAttr(1, BattleFixture.HP, 10);
+                o.Run(0.15f);
+                Assert.True(bar.gameObject.activeSelf);
+                UnityEngine.Object.Destroy(o.unit);
+                o.Run(0.3f);
+                Assert.False(bar.gameObject.activeInHierarchy);
+                Assert.Empty(o.tweenFailures);
             }
         }
 
@@ -215,6 +232,7 @@ namespace Game.Tests.UI
                     Assert.Equal("fly_3", fly.GetSpriteByName("num1").SpriteName);
                     Assert.Equal(Color.red, fly.GetSpriteByName("num1").color);
                     Assert.False(fly.GetSpriteByName("num2").active);
+                    Assert.False(fly.GetSpriteByName("res_ico").active);
 
                     LuaUtil.FlyFontMgrRelease();
                     HeadlessPlayer.Tick(0.05f);
@@ -270,6 +288,16 @@ namespace Game.Tests.UI
 
                 LuaUnitUtil.OnHideUnitTopTips(o.Id);
                 Assert.False(txt.gameObject.activeInHierarchy);
+                o.Run(0.7f);
+                Assert.Equal("wait.", txt.text);
+
+                // shown again with another text, only the new one cycles; death then ends the tips
+                LuaUnitUtil.OnCreateUnitTopTips(o.Id, "go");
+                o.Run(0.75f);
+                Assert.Equal("go.", txt.text);
+                LuaUnitUtil.OnDead(o.Id);
+                o.Run(0.7f);
+                Assert.Empty(o.tweenFailures);
             }
         }
     }

@@ -80,6 +80,11 @@ namespace Game.Tests.UI
             Assert.Equal(new[] { false, false, true }, mark.toggleList.ConvertAll(t => t.isOn));
             HeadlessPlayer.Run(3f);
             Assert.Equal(1f, scroll.horizontalNormalizedPosition, 2);
+
+            // a page added later gets the next dot
+            new GameObject("page3", typeof(RectTransform)).transform.SetParent(scroll.content, false);
+            HeadlessPlayer.Run(0.1f);
+            Assert.Equal(new[] { "toggle_1", "toggle_2", "toggle_3", "toggle_4" }, mark.toggleList.ConvertAll(t => t.name));
         }
     }
 }

@@ -23,6 +23,11 @@ namespace Game.Tests.UI
             btn.transform.localScale = Vector3.one * 2;
             btn.OnPointerUp(press);
             Assert.Equal(2f, btn.transform.localScale.x, 3);
+            // a second press while held shrinks it no further, and the release restores it
+            btn.OnPointerDown(press);
+            btn.OnPointerDown(press);
+            btn.OnPointerUp(press);
+            Assert.Equal(2f, btn.transform.localScale.x, 3);
 
             var item = new GameObject("item", typeof(RectTransform)).AddComponent<UIDragDropItem>();
             Vector3 atCallback = Vector3.zero;
