@@ -20,6 +20,10 @@ class UIAttackCritFlyFont : UIBattleFlyFontBase
             InitRootCanvas();
             fontInfo = InitBarTrans(isHero);
         }
+        else
+        {
+            ApplyFlyFontStyle(fontInfo, isHero);
+        }
 
         if (isHero)
         {
@@ -33,14 +37,8 @@ class UIAttackCritFlyFont : UIBattleFlyFontBase
     #endregion
 
     #region private方法
-    private FlyFontTransInfo InitBarTrans(bool isHeroHit)
+    private void ApplyFlyFontStyle(FlyFontTransInfo newTrans, bool isHeroHit)
     {
-        FlyFontTransInfo newTrans = new FlyFontTransInfo();
-        GameObject go = BGObjectPoolManager.Instance.InstantiateObejctFromBundle(AttackCritFlyFont, "ui_health_bar");
-        newTrans.mFlyFontTran = go.transform;
-        newTrans.mMeshTxtTran = go.transform.Find("txt_state");
-        newTrans.mFlyFontTxt = newTrans.mMeshTxtTran.GetComponent<TextMesh>();
-        newTrans.mFlyFontMesh = newTrans.mMeshTxtTran.GetComponent<MeshRenderer>();
         if (isHeroHit)
         {
             mFontMeshs[0] = LuaUtil.CreateResource("FlyFonts/dmgCri_player.mat") as Material;
@@ -52,6 +50,17 @@ class UIAttackCritFlyFont : UIBattleFlyFontBase
             newTrans.mFlyFontTxt.font = LuaUtil.CreateResource("FlyFonts/dmgCri_enemy.fontsettings") as Font;
         }
         newTrans.mFlyFontMesh.materials = mFontMeshs;
+    }
+
+    private FlyFontTransInfo InitBarTrans(bool isHeroHit)
+    {
+        FlyFontTransInfo newTrans = new FlyFontTransInfo();
+        GameObject go = BGObjectPoolManager.Instance.InstantiateObejctFromBundle(AttackCritFlyFont, "ui_health_bar");
+        newTrans.mFlyFontTran = go.transform;
+        newTrans.mMeshTxtTran = go.transform.Find("txt_state");
+        newTrans.mFlyFontTxt = newTrans.mMeshTxtTran.GetComponent<TextMesh>();
+        newTrans.mFlyFontMesh = newTrans.mMeshTxtTran.GetComponent<MeshRenderer>();
+        ApplyFlyFontStyle(newTrans, isHeroHit);
         newTrans.mFlyFontTran.SetParent(arrHpNode[(int)HpBarType.eFlyFontRt]);
 
         newTrans.mFlyFontTran.localScale = Vector3.one;
