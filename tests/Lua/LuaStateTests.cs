@@ -105,6 +105,24 @@ namespace Game.Tests.Lua
         }
 
         [Fact]
+        public void RemovedLuaListenerStopsFiring()
+        {
+            GameObject go = new GameObject("toggle");
+            Toggle toggle = go.AddComponent<Toggle>();
+            mgr.DoString(@"calls = 0
+                function onToggle(on) calls = calls + 1 end
+                function listen(t) t.onValueChanged:AddListener(onToggle) end
+                function unlisten(t) t.onValueChanged:RemoveListener(onToggle) end");
+            mgr.GetLuaFunction("listen").Call(toggle);
+            toggle.isOn = true;
+            mgr.GetLuaFunction("unlisten").Call(toggle);
+            toggle.isOn = false;
+            LuaDelegateColletor.RunAll();
+            Assert.Equal(1.0, mgr.DoString("return calls")[0]);
+            UnityEngine.Object.DestroyImmediate(go);
+        }
+
+        [Fact]
         public void EveryBinderClassBindsWhereScriptsReachIt()
         {
             // where each wrap puts its class (or enum), learnt by binding them all in one state
