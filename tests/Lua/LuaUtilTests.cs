@@ -101,5 +101,47 @@ namespace Game.Tests.Lua
             Assert.Equal(false, r[4]);
             Assert.Contains("invalid arguments to method: Rect.New", (string)r[5]);
         }
+
+        [Fact]
+        public void FromToQuaternionTurnsTheFirstForwardOntoTheSecondIgnoringRoll()
+        {
+            Quaternion a = Quaternion.Euler(0, 90, 0), b = Quaternion.Euler(30, 0, 0);
+            Assert.True(Vector3.Angle(LuaUtil.GetFromToQuaternion(a, b) * (a * Vector3.forward), b * Vector3.forward) < 0.1f);
+            Assert.True(Quaternion.Angle(LuaUtil.GetFromToQuaternion(a, a * Quaternion.Euler(0, 0, 40)), Quaternion.identity) < 0.1f);
+        }
+
+        [Fact]
+        public void SkinnedMeshLosesTheMaterialNamed()
+        {
+            GameObject unit = new GameObject("unit");
+            SkinnedMeshRenderer skm = new GameObject("body").AddComponent<SkinnedMeshRenderer>();
+            skm.transform.SetParent(unit.transform);
+            skm.sharedMaterials = new[] { new Material((Shader)null) { name = "skin" }, new Material((Shader)null) { name = "eyes" } };
+            LuaUtil.DelMatToSkinnedMeshRenderer(unit.transform, "skin");
+            Assert.Equal(new[] { "eyes (Instance)" }, skm.sharedMaterials.Select(m => m.name));
+            UnityEngine.Object.DestroyImmediate(unit);
+        }
+
+        [Fact]
+        public void ClickRateBetweenUIRunsFromStartToEndEitherWay()
+        {
+            Camera cam = new GameObject("uiCamera").AddComponent<Camera>();
+            Transform top = new GameObject("top").transform, bottom = new GameObject("bottom").transform;
+            top.position = new Vector3(0, 2, 10);
+            bottom.position = new Vector3(0, -2, 10);
+            Input.mousePosition = cam.WorldToScreenPoint(new Vector3(0, 1, 10));
+            try
+            {
+                Assert.Equal(0.25f, LuaUIUtil.GetClickPointRateBetweenUI(cam, top, bottom, false), 3);
+                Assert.Equal(0.75f, LuaUIUtil.GetClickPointRateBetweenUI(cam, bottom, top, false), 3);
+            }
+            finally
+            {
+                Input.mousePosition = Vector3.zero;
+                UnityEngine.Object.DestroyImmediate(cam.gameObject);
+                UnityEngine.Object.DestroyImmediate(top.gameObject);
+                UnityEngine.Object.DestroyImmediate(bottom.gameObject);
+            }
+        }
     }
 }
