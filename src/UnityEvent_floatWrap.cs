@@ -6,12 +6,22 @@
  * UnityAction<float>. Construction from Lua is refused by raising an error.
  */
 using System;
+using System.Collections.Generic;
 using LuaInterface;
  using UnityEngine.Events;
 
 public class UnityEvent_floatWrap
 {
 	private static Type classType = typeof(UnityEngine.Events.UnityEvent<float>);
+
+	private class LuaListener
+	{
+		public UnityEngine.Events.UnityEvent<float> evt;
+		public LuaFunction func;
+		public UnityEngine.Events.UnityAction<float> action;
+	}
+
+	private static List<LuaListener> luaListeners = new List<LuaListener>();
 	
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int _CreateUnityEvent_float(IntPtr L)
@@ -51,6 +61,7 @@ public class UnityEvent_floatWrap
 	static int AddListener(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
+		LuaFunction func = null;
 		UnityEngine.Events.UnityEvent<float> obj = (UnityEngine.Events.UnityEvent<float>)LuaScriptMgr.GetNetObjectSelf(L, 1, "UnityEngine.Events.UnityEvent<float>");
 		UnityEngine.Events.UnityAction<float> arg0 = null;
 		LuaTypes funcType2 = LuaDLL.lua_type_32(L, 2);
@@ -63,7 +74,7 @@ public class UnityEvent_floatWrap
 		}
 		else
 		{
-			LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 2);
+			func = LuaScriptMgr.GetLuaFunction(L, 2);
 			arg0 = (param0) =>
 			{
 				LuaDelegateColletor.AddFuncDelegate(delegate
@@ -78,6 +89,15 @@ public class UnityEvent_floatWrap
 		}
 		
 		obj.AddListener(arg0);
+
+		if (func != null)
+		{
+			LuaListener entry = new LuaListener();
+			entry.evt = obj;
+			entry.func = func;
+			entry.action = arg0;
+			luaListeners.Add(entry);
+		}
 		return 0;
 	}
 	
@@ -85,6 +105,7 @@ public class UnityEvent_floatWrap
 	static int RemoveListener(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
+		LuaFunction func = null;
 		UnityEngine.Events.UnityEvent<float> obj = (UnityEngine.Events.UnityEvent<float>)LuaScriptMgr.GetNetObjectSelf(L, 1, "UnityEngine.Events.UnityEvent<float>");
 		UnityEngine.Events.UnityAction<float> arg0 = null;
 		LuaTypes funcType2 = LuaDLL.lua_type_32(L, 2);
@@ -95,7 +116,7 @@ public class UnityEvent_floatWrap
 		}
 		else
 		{
-			LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 2);
+			func = LuaScriptMgr.GetLuaFunction(L, 2);
 			arg0 = (param0) =>
 			{
 				LuaDelegateColletor.AddFuncDelegate(delegate
@@ -109,6 +130,21 @@ public class UnityEvent_floatWrap
 
 		}
 		
+		if (func != null)
+		{
+			for (int i = 0; i < luaListeners.Count; i++)
+			{
+				LuaListener entry = luaListeners[i];
+
+				if (ReferenceEquals(entry.evt, obj) && entry.func.Equals(func))
+				{
+					arg0 = entry.action;
+					luaListeners.RemoveAt(i);
+					break;
+				}
+			}
+		}
+
 		obj.RemoveListener(arg0);
 		return 0;
 	}
