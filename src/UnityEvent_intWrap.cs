@@ -6,12 +6,22 @@
  * argument. New is registered but only raises an error.
  */
 using System;
+using System.Collections.Generic;
 using LuaInterface;
  using UnityEngine.Events;
 
 public class UnityEvent_intWrap
 {
 	private static Type classType = typeof(UnityEngine.Events.UnityEvent<int>);
+
+	private class LuaListener
+	{
+		public UnityEngine.Events.UnityEvent<int> evt;
+		public LuaFunction func;
+		public UnityEngine.Events.UnityAction<int> action;
+	}
+
+	private static List<LuaListener> luaListeners = new List<LuaListener>();
 	
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int _CreateUnityEvent_int(IntPtr L)
@@ -51,6 +61,7 @@ public class UnityEvent_intWrap
 	static int AddListener(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
+		LuaFunction func = null;
 		UnityEngine.Events.UnityEvent<int> obj = (UnityEngine.Events.UnityEvent<int>)LuaScriptMgr.GetNetObjectSelf(L, 1, "UnityEngine.Events.UnityEvent<int>");
 		UnityEngine.Events.UnityAction<int> arg0 = null;
 		LuaTypes funcType2 = LuaDLL.lua_type_32(L, 2);
@@ -61,7 +72,7 @@ public class UnityEvent_intWrap
 		}
 		else
 		{
-			LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 2);
+			func = LuaScriptMgr.GetLuaFunction(L, 2);
 			// The closure keeps both func and L, so later firings call into the same Lua state the
 			// listener was added from.
 			arg0 = (param0) =>
@@ -78,6 +89,15 @@ public class UnityEvent_intWrap
 		}
 		
 		obj.AddListener(arg0);
+
+		if (func != null)
+		{
+			LuaListener entry = new LuaListener();
+			entry.evt = obj;
+			entry.func = func;
+			entry.action = arg0;
+			luaListeners.Add(entry);
+		}
 		return 0;
 	}
 	
@@ -85,6 +105,7 @@ public class UnityEvent_intWrap
 	static int RemoveListener(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
+		LuaFunction func = null;
 		UnityEngine.Events.UnityEvent<int> obj = (UnityEngine.Events.UnityEvent<int>)LuaScriptMgr.GetNetObjectSelf(L, 1, "UnityEngine.Events.UnityEvent<int>");
 		UnityEngine.Events.UnityAction<int> arg0 = null;
 		LuaTypes funcType2 = LuaDLL.lua_type_32(L, 2);
@@ -95,7 +116,7 @@ public class UnityEvent_intWrap
 		}
 		else
 		{
-			LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 2);
+			func = LuaScriptMgr.GetLuaFunction(L, 2);
 			arg0 = (param0) =>
 			{
 				LuaDelegateColletor.AddFuncDelegate(delegate
@@ -109,6 +130,21 @@ public class UnityEvent_intWrap
 
 		}
 		
+		if (func != null)
+		{
+			for (int i = 0; i < luaListeners.Count; i++)
+			{
+				LuaListener entry = luaListeners[i];
+
+				if (ReferenceEquals(entry.evt, obj) && entry.func.Equals(func))
+				{
+					arg0 = entry.action;
+					luaListeners.RemoveAt(i);
+					break;
+				}
+			}
+		}
+
 		obj.RemoveListener(arg0);
 		return 0;
 	}
