@@ -7,12 +7,22 @@
  * error.
  */
 using System;
+using System.Collections.Generic;
 using LuaInterface;
  using UnityEngine.Events;
 
 public class UnityEvent_stringWrap
 {
 	private static Type classType = typeof(UnityEngine.Events.UnityEvent<string>);
+
+	private class LuaListener
+	{
+		public UnityEngine.Events.UnityEvent<string> evt;
+		public LuaFunction func;
+		public UnityEngine.Events.UnityAction<string> action;
+	}
+
+	private static List<LuaListener> luaListeners = new List<LuaListener>();
 	
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int _CreateUnityEvent_string(IntPtr L)
@@ -52,6 +62,7 @@ public class UnityEvent_stringWrap
 	static int AddListener(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
+		LuaFunction func = null;
 		UnityEngine.Events.UnityEvent<string> obj = (UnityEngine.Events.UnityEvent<string>)LuaScriptMgr.GetNetObjectSelf(L, 1, "UnityEngine.Events.UnityEvent<string>");
 		UnityEngine.Events.UnityAction<string> arg0 = null;
 		LuaTypes funcType2 = LuaDLL.lua_type_32(L, 2);
@@ -62,7 +73,7 @@ public class UnityEvent_stringWrap
 		}
 		else
 		{
-			LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 2);
+			func = LuaScriptMgr.GetLuaFunction(L, 2);
 			arg0 = (param0) =>
 			{
 				LuaDelegateColletor.AddFuncDelegate(delegate
@@ -77,6 +88,15 @@ public class UnityEvent_stringWrap
 		}
 		
 		obj.AddListener(arg0);
+
+		if (func != null)
+		{
+			LuaListener entry = new LuaListener();
+			entry.evt = obj;
+			entry.func = func;
+			entry.action = arg0;
+			luaListeners.Add(entry);
+		}
 		return 0;
 	}
 	
@@ -84,6 +104,7 @@ public class UnityEvent_stringWrap
 	static int RemoveListener(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
+		LuaFunction func = null;
 		UnityEngine.Events.UnityEvent<string> obj = (UnityEngine.Events.UnityEvent<string>)LuaScriptMgr.GetNetObjectSelf(L, 1, "UnityEngine.Events.UnityEvent<string>");
 		UnityEngine.Events.UnityAction<string> arg0 = null;
 		LuaTypes funcType2 = LuaDLL.lua_type_32(L, 2);
@@ -96,7 +117,7 @@ public class UnityEvent_stringWrap
 		}
 		else
 		{
-			LuaFunction func = LuaScriptMgr.GetLuaFunction(L, 2);
+			func = LuaScriptMgr.GetLuaFunction(L, 2);
 			arg0 = (param0) =>
 			{
 				LuaDelegateColletor.AddFuncDelegate(delegate
@@ -112,6 +133,21 @@ public class UnityEvent_stringWrap
 
 		}
 		
+		if (func != null)
+		{
+			for (int i = 0; i < luaListeners.Count; i++)
+			{
+				LuaListener entry = luaListeners[i];
+
+				if (ReferenceEquals(entry.evt, obj) && entry.func.Equals(func))
+				{
+					arg0 = entry.action;
+					luaListeners.RemoveAt(i);
+					break;
+				}
+			}
+		}
+
 		obj.RemoveListener(arg0);
 		return 0;
 	}
