@@ -1,9 +1,19 @@
 using System;
+using System.Collections.Generic;
 using LuaInterface;
 
 public class UnityEngine_Events_UnityEventWrap
 {
 	static Type classType = typeof(UnityEngine.Events.UnityEvent);
+
+	class LuaListener
+	{
+		public UnityEngine.Events.UnityEvent evt;
+		public LuaFunction func;
+		public UnityEngine.Events.UnityAction action;
+	}
+
+	static List<LuaListener> luaListeners = new List<LuaListener>();
 
 	public static void Register(IntPtr L)
 	{
@@ -43,6 +53,7 @@ public class UnityEngine_Events_UnityEventWrap
 	static int AddListener(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
+		LuaFunction func0 = null;
 		UnityEngine.Events.UnityEvent obj = (UnityEngine.Events.UnityEvent)LuaScriptMgr.GetNetObjectSelf(L, 1, "UnityEvent");
 		UnityEngine.Events.UnityAction arg0 = null;
 		LuaTypes funcType0 = LuaDLL.lua_type(L, 2);
@@ -53,7 +64,7 @@ public class UnityEngine_Events_UnityEventWrap
 		}
 		else
 		{
-			LuaFunction func0 = LuaScriptMgr.GetLuaFunction(L, 2);
+			func0 = LuaScriptMgr.GetLuaFunction(L, 2);
 			arg0 = () =>
 			{
 				LuaDelegateColletor.AddFuncDelegate(() =>
@@ -66,6 +77,15 @@ public class UnityEngine_Events_UnityEventWrap
 		}
 
 		obj.AddListener(arg0);
+
+		if (func0 != null)
+		{
+			LuaListener entry = new LuaListener();
+			entry.evt = obj;
+			entry.func = func0;
+			entry.action = arg0;
+			luaListeners.Add(entry);
+		}
 		return 0;
 	}
 
@@ -73,6 +93,7 @@ public class UnityEngine_Events_UnityEventWrap
 	static int RemoveListener(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 2);
+		LuaFunction func0 = null;
 		UnityEngine.Events.UnityEvent obj = (UnityEngine.Events.UnityEvent)LuaScriptMgr.GetNetObjectSelf(L, 1, "UnityEvent");
 		UnityEngine.Events.UnityAction arg0 = null;
 		LuaTypes funcType0 = LuaDLL.lua_type(L, 2);
@@ -83,7 +104,7 @@ public class UnityEngine_Events_UnityEventWrap
 		}
 		else
 		{
-			LuaFunction func0 = LuaScriptMgr.GetLuaFunction(L, 2);
+			func0 = LuaScriptMgr.GetLuaFunction(L, 2);
 			arg0 = () =>
 			{
 				LuaDelegateColletor.AddFuncDelegate(() =>
@@ -93,6 +114,21 @@ public class UnityEngine_Events_UnityEventWrap
 					func0.EndPCall(oldTop);
 				});
 			};
+		}
+
+		if (func0 != null)
+		{
+			for (int i = 0; i < luaListeners.Count; i++)
+			{
+				LuaListener entry = luaListeners[i];
+
+				if (ReferenceEquals(entry.evt, obj) && entry.func.Equals(func0))
+				{
+					arg0 = entry.action;
+					luaListeners.RemoveAt(i);
+					break;
+				}
+			}
 		}
 
 		obj.RemoveListener(arg0);
