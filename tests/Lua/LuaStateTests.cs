@@ -109,16 +109,19 @@ namespace Game.Tests.Lua
         {
             GameObject go = new GameObject("toggle");
             Toggle toggle = go.AddComponent<Toggle>();
+            Button button = go.AddComponent<Button>();
             mgr.DoString(@"calls = 0
                 function onToggle(on) calls = calls + 1 end
-                function listen(t) t.onValueChanged:AddListener(onToggle) end
-                function unlisten(t) t.onValueChanged:RemoveListener(onToggle) end");
-            mgr.GetLuaFunction("listen").Call(toggle);
+                function listen(t, b) t.onValueChanged:AddListener(onToggle) b.onClick:AddListener(onToggle) end
+                function unlisten(t, b) t.onValueChanged:RemoveListener(onToggle) b.onClick:RemoveListener(onToggle) end");
+            mgr.GetLuaFunction("listen").Call(toggle, button);
             toggle.isOn = true;
-            mgr.GetLuaFunction("unlisten").Call(toggle);
+            button.onClick.Invoke();
+            mgr.GetLuaFunction("unlisten").Call(toggle, button);
             toggle.isOn = false;
+            button.onClick.Invoke();
             LuaDelegateColletor.RunAll();
-            Assert.Equal(1.0, mgr.DoString("return calls")[0]);
+            Assert.Equal(2.0, mgr.DoString("return calls")[0]);
             UnityEngine.Object.DestroyImmediate(go);
         }
 
