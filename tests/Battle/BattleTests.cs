@@ -57,6 +57,32 @@ namespace Game.Tests.Battle
                 Assert.Equal(1, f.EventCount(2, 987858));
             }
         }
+
+        [Fact]
+        public void BulletStageHitsOneUnitOfThoseSideBySideInItsPath()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                // skill 1000's stage is a bullet (stage type 3) flying 10 a second for up to 2 s
+                BattleFixture.AddSkillDesc(1000, 5, 1, 11, 1, 10000);
+                CSCSkillStageDesc stage = CSCGameDB.GetInstance().GetSkillStageDesc(100001);
+                stage.stage_type = 3;
+                stage.stage_param1 = 10;
+                stage.stage_param2 = 2000;
+                BattleFixture.AddUnitDesc(100, 0.5, 1000);
+                BattleFixture.AddUnitDesc(200, 0.5);
+                CSCUnitCDesc c = Game.Tests.Units.UnitPresentationTests.Row<CSCUnitCDesc>();
+                c.id = 200;
+                CSCGameDB.GetInstance().AddUnitCDesc(200, c);
+                Dictionary<int, double> hp = new Dictionary<int, double> { { BattleFixture.HP, 100 }, { BattleFixture.HP_MAX, 100 } };
+                f.AddUnit(1, 100, 1, 0, 0, new Dictionary<int, double> { { BattleFixture.ATK, 30 }, { BattleFixture.SKILL_RANGE, 5 } });
+                f.AddUnit(2, 200, 2, 3, 0, hp);
+                f.AddUnit(3, 200, 2, 3, 0.6, hp);
+
+                f.Tick(1.0 / 15, 8);
+                Assert.Equal(170, f.Attr(2, BattleFixture.HP) + f.Attr(3, BattleFixture.HP));
+            }
+        }
     
 
         static void AddBuffDesc(int buffID, double durationMs, int maxLayer, int effectType, int trigger, params int[] effectParams)
@@ -85,6 +111,7 @@ namespace Game.Tests.Battle
             {
                 // buff 500: 1 s, up to 2 layers, on add (trigger 0) effect 2 adds 5 move speed a layer
                 AddBuffDesc(500, 1000, 2, 2, 0, BattleFixture.MSPD, 5);
+                AddBuffDesc(510, 1000, 1, 48, 0, 300);          // effect 48 adds 300 health absorb (attribute 68)
                 BattleFixture.AddUnitDesc(100, 0.5);
                 CSBattleUnit u = f.AddUnit(1, 100, 1, 0, 0, Speed(10));
 
@@ -95,10 +122,13 @@ namespace Game.Tests.Battle
                 Assert.Equal(20, f.Attr(1, BattleFixture.MSPD));
                 // the current-buff table Lua reads: count, then buff id and layer
                 Assert.Equal(new object[] { 1.0, 500.0, 2.0 }, f.lua.DoString("local b = U[1][6] return b[1], b[2], b[3]"));
+                u.BuffCtrl.AddBuff(510, 0, u, 1, 0, 1);
+                Assert.Equal(300, f.Attr(1, 68));
 
                 f.Tick(1.0 / 15, 16);
                 Assert.False(u.BuffCtrl.HasBuff(500));
                 Assert.Equal(10, f.Attr(1, BattleFixture.MSPD));
+                Assert.Equal(0, f.Attr(1, 68));
                 Assert.Equal(0.0, f.lua.DoString("return U[1][6][1]")[0]);
             }
         }
@@ -276,6 +306,16 @@ namespace Game.Tests.Battle
                 log.CloseLog();
                 Assert.Equal(written + "LB:after md5\n", System.IO.File.ReadAllText(file));
                 System.IO.File.Delete(file);
+
+                // waiting for the server: its line for the client's last line matches, and so does the next
+                CSCLog wait = new CSCLog();
+                wait.SetLogLevel(1);
+                wait.SetCheckMode((int)CSE_INFOCHECK_ACTION.CSE_INFOCHECK_WAIT);
+                wait.LogBtl("first");
+                wait.AddCheckInfoResOne(1, "first");
+                wait.LogBtl("second");
+                wait.AddCheckInfoResOne(2, "second");
+                Assert.Null(wait.GetCheckError());
             }
             finally
             {
