@@ -687,7 +687,7 @@ public class LuaUtil
         }
 
         Byte[] bytes = null;
-        using (FileStream fs = new FileStream(newPath, FileMode.Open))
+        using (FileStream fs = new FileStream(newPath, FileMode.Open, FileAccess.Read))
         {
             bytes = new byte[fs.Length];
             fs.Read(bytes, 0, (int)fs.Length);
