@@ -295,13 +295,32 @@ namespace tordetra
 		}
 
 		/// <summary>
-		/// Unlike the other getters, this calls native code with no init check and no try/catch, so
-		/// any exception from the native call reaches the caller.
+		/// Like the other getters, this checks init first and catches any exception from the native
+		/// call, returning an empty string on failure.
 		/// </summary>
 		public static string getDeviceProduct()
 		{
-			IntPtr p = tordetraHelperGetDeviceProduct(out strLenFromTordeTraHelper);
-			return GetStrFromIntPtr(p, strLenFromTordeTraHelper);
+			string result;
+			if (!inited && !init())
+			{
+				result = string.Empty;
+			}
+			else
+			{
+				try
+				{
+					IntPtr p = tordetraHelperGetDeviceProduct(out strLenFromTordeTraHelper);
+					result = GetStrFromIntPtr(p, strLenFromTordeTraHelper);
+					return result;
+				}
+				catch (Exception ex)
+				{
+					dllInitFail = true;
+					GSELogBase.LogErr(ex.ToString());
+				}
+				result = string.Empty;
+			}
+			return result;
 		}
 
 		/// <summary>
