@@ -1,428 +1,244 @@
-/*
- * Defines the leaf nodes for another boss's behavior tree in the same pattern. Each node casts the
- * agent to RootAgent, calls one method with fixed arguments and returns a status. Action nodes
- * pass the method's status through unchanged, RUNNING included. Condition nodes compare it with
- * BT_SUCCESS and reduce the outcome to success or failure. Besides the shared range, cast and
- * chase actions, this set adds a query on the target's buff, a distance-from-birth-position test,
- * a move back to the birth position and an always-success decorator.
- */
 using System;
-
 namespace behaviac
 {
-	/// <summary>
-	/// Inverts InDayliInst. Any status other than BT_SUCCESS, including BT_FAILURE, BT_RUNNING or
-	/// BT_INVALID, yields BT_SUCCESS, and a success yields BT_FAILURE.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Condition_bt_NormalBossBTree_XinBa_node26 : behaviac.Condition
-	{
-		/// <summary>
-		/// Unlike the actions, conditions set no result option, so update_impl alone decides the
-		/// reported status.
-		/// </summary>
-		public Condition_bt_NormalBossBTree_XinBa_node26()
-		{
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).InDayliInst();
-
-			EBTStatus opl_exp = (EBTStatus.BT_SUCCESS);
-			bool opl_return = (result != opl_exp);
-
-			return (opl_return ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
-		}
-	}
-
-	/// <summary>
-	/// Succeeds only on an exact BT_SUCCESS from IsHeroInMainCity. A RUNNING result counts as
-	/// failure, so this node never reports RUNNING.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Condition_bt_NormalBossBTree_XinBa_node28 : behaviac.Condition
-	{
-		public Condition_bt_NormalBossBTree_XinBa_node28()
-		{
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).IsHeroInMainCity();
-
-			EBTStatus opl_exp = (EBTStatus.BT_SUCCESS);
-			bool opl_return = (result == opl_exp);
-
-			return (opl_return ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
-		}
-	}
-
-	/// <summary>
-	/// Passes 15 unchanged to IsTargetFarAwayFromBornPos and maps the result the same way as
-	/// node28.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Condition_bt_NormalBossBTree_XinBa_node29 : behaviac.Condition
-	{
-		private Int32 opl_p0 = 15;
-
-		public Condition_bt_NormalBossBTree_XinBa_node29()
-		{
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).IsTargetFarAwayFromBornPos(opl_p0);
-
-			EBTStatus opl_exp = (EBTStatus.BT_SUCCESS);
-			bool opl_return = (result == opl_exp);
-
-			return (opl_return ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
-		}
-	}
-
-	/// <summary>
-	/// Returns MoveForwordBornPos's own status, so an unfinished move is reported as RUNNING, not
-	/// as success.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node5 : behaviac.Action
-	{
-		public Action_bt_NormalBossBTree_XinBa_node5()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).MoveForwordBornPos();
-
-			return result;
-		}
-	}
-
-	/// <summary>
-	/// Makes the same range call, with the same 8.0, 0.0 and 0 arguments, as node39 of the other
-	/// boss.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node32 : behaviac.Action
-	{
-		private Double method_p0 = 8.00000000000000000000000000000;
-		private Double method_p1 = 0.0000000000000000000000000;
-		private Int32 method_p2 = 0;
-
-		public Action_bt_NormalBossBTree_XinBa_node32()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).IsTargetInSpecialRange(method_p0, method_p1, method_p2);
-
-			return result;
-		}
-	}
-
-	/// <summary>
-	/// Casts skill 601201 and reports the cast's status.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node33 : behaviac.Action
-	{
-		private Int32 method_p0 = 601201;
-
-		public Action_bt_NormalBossBTree_XinBa_node33()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).CastSkill(method_p0);
-
-			return result;
-		}
-	}
-
-	/// <summary>
-	/// Calls Targethasbuff with the fixed id 60120102. This is a different RootAgent method from
-	/// the HasBuff used by the other boss.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node14 : behaviac.Action
-	{
-		private Int32 method_p0 = 60120102;
-
-		public Action_bt_NormalBossBTree_XinBa_node14()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).Targethasbuff(method_p0);
-
-			return result;
-		}
-	}
-
-	/// <summary>
-	/// Makes the same range call as node32, but with 3.0 as the first argument.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node8 : behaviac.Action
-	{
-		private Double method_p0 = 3.00000000000000000000000000000;
-		private Double method_p1 = 0.0000000000000000000000000;
-		private Int32 method_p2 = 0;
-
-		public Action_bt_NormalBossBTree_XinBa_node8()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).IsTargetInSpecialRange(method_p0, method_p1, method_p2);
-
-			return result;
-		}
-	}
-
-	/// <summary>
-	/// Casts skill 601202, with the cast's status passed through.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node9 : behaviac.Action
-	{
-		private Int32 method_p0 = 601202;
-
-		public Action_bt_NormalBossBTree_XinBa_node9()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).CastSkill(method_p0);
-
-			return result;
-		}
-	}
-
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node17 : behaviac.Action
-	{
-		public Action_bt_NormalBossBTree_XinBa_node17()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).IsTargetInRange();
-
-			return result;
-		}
-	}
-
-	/// <summary>
-	/// Turns its child's result into success. With m_bDecorateWhenChildEnds false, behaviac applies
-	/// this on every tick, so a RUNNING child is also reported as success instead of the decorator
-	/// waiting for the child to end.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class DecoratorAlwaysSuccess_bt_NormalBossBTree_XinBa_node19 : DecoratorAlwaysSuccess
-	{
-		public DecoratorAlwaysSuccess_bt_NormalBossBTree_XinBa_node19()
-		{
-			m_bDecorateWhenChildEnds = false;
-		}
-	}
-
-	/// <summary>
-	/// Leaves the skill choice to CastBestSkill.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node18 : behaviac.Action
-	{
-		public Action_bt_NormalBossBTree_XinBa_node18()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).CastBestSkill();
-
-			return result;
-		}
-	}
-
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node3 : behaviac.Action
-	{
-		public Action_bt_NormalBossBTree_XinBa_node3()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).IsNotTargetInRange();
-
-			return result;
-		}
-	}
-
-	/// <summary>
-	/// Returns InDayliInst's raw status, while node26 inverts the same call.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node10 : behaviac.Action
-	{
-		public Action_bt_NormalBossBTree_XinBa_node10()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).InDayliInst();
-
-			return result;
-		}
-	}
-
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node6 : behaviac.Action
-	{
-		public Action_bt_NormalBossBTree_XinBa_node6()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).MoveToHero();
-
-			return result;
-		}
-	}
-
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node22 : behaviac.Action
-	{
-		private Single method_p0 = 1f;
-
-		public Action_bt_NormalBossBTree_XinBa_node22()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).IsTargetInVisionRange(method_p0);
-
-			return result;
-		}
-	}
-
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node13 : behaviac.Action
-	{
-		public Action_bt_NormalBossBTree_XinBa_node13()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).MoveToTarget();
-
-			return result;
-		}
-	}
-
-	/// <summary>
-	/// Vision query with argument 2, where node22 passes 1.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node24 : behaviac.Action
-	{
-		private Single method_p0 = 2f;
-
-		public Action_bt_NormalBossBTree_XinBa_node24()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).IsTargetInVisionRange(method_p0);
-
-			return result;
-		}
-	}
-
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node4 : behaviac.Action
-	{
-		public Action_bt_NormalBossBTree_XinBa_node4()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).HeroIsFightting();
-
-			return result;
-		}
-	}
-
-	/// <summary>
-	/// Passes 1 and 5.0 unchanged to TimeSinceLastBeAttackTimeCmp.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node25 : behaviac.Action
-	{
-		private Int32 method_p0 = 1;
-		private Double method_p1 = 5.00000000000000000000000000000;
-
-		public Action_bt_NormalBossBTree_XinBa_node25()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).TimeSinceLastBeAttackTimeCmp(method_p0, method_p1);
-
-			return result;
-		}
-	}
-
-	/// <summary>
-	/// Makes the same MoveToTarget call as node13, in a separate class so that each tree position
-	/// has its own node.
-	/// </summary>
-	[GeneratedTypeMetaInfoAttribute]
-	internal class Action_bt_NormalBossBTree_XinBa_node11 : behaviac.Action
-	{
-		public Action_bt_NormalBossBTree_XinBa_node11()
-		{
-			m_resultOption = EBTStatus.BT_INVALID;
-		}
-
-		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
-		{
-			EBTStatus result = ((RootAgent)pAgent).MoveToTarget();
-
-			return result;
-		}
-	}
+public static class bt_NormalBossBTree_XinBa
+{
+    public static bool build_behavior_tree(behaviac.BehaviorTree bt)
+    {
+        bt.SetClassNameString("BehaviorTree");
+        bt.SetId(-1);
+        bt.SetName("NormalBossBTree_XinBa");
+        bt.IsFSM = false;
+        behaviac.Selector node0 = new behaviac.Selector();
+        node0.SetClassNameString("Selector");
+        node0.SetId(0);
+        bt.AddChild(node0);
+        {
+        behaviac.Sequence node1 = new behaviac.Sequence();
+        node1.SetClassNameString("Sequence");
+        node1.SetId(1);
+        node0.AddChild(node1);
+        {
+        behaviac.And node2 = new behaviac.And();
+        node2.SetClassNameString("And");
+        node2.SetId(2);
+        node1.AddChild(node2);
+        {
+        Condition_bt_NormalBossBTree_XinBa_node26 node26 = new Condition_bt_NormalBossBTree_XinBa_node26();
+        node26.SetClassNameString("Condition");
+        node26.SetId(26);
+        node2.AddChild(node26);
+        node2.SetHasEvents(node2.HasEvents() | node26.HasEvents());
+        }
+        {
+        behaviac.Or node27 = new behaviac.Or();
+        node27.SetClassNameString("Or");
+        node27.SetId(27);
+        node2.AddChild(node27);
+        {
+        Condition_bt_NormalBossBTree_XinBa_node28 node28 = new Condition_bt_NormalBossBTree_XinBa_node28();
+        node28.SetClassNameString("Condition");
+        node28.SetId(28);
+        node27.AddChild(node28);
+        node27.SetHasEvents(node27.HasEvents() | node28.HasEvents());
+        }
+        {
+        Condition_bt_NormalBossBTree_XinBa_node29 node29 = new Condition_bt_NormalBossBTree_XinBa_node29();
+        node29.SetClassNameString("Condition");
+        node29.SetId(29);
+        node27.AddChild(node29);
+        node27.SetHasEvents(node27.HasEvents() | node29.HasEvents());
+        }
+        node2.SetHasEvents(node2.HasEvents() | node27.HasEvents());
+        }
+        node1.SetHasEvents(node1.HasEvents() | node2.HasEvents());
+        }
+        {
+        Action_bt_NormalBossBTree_XinBa_node5 node5 = new Action_bt_NormalBossBTree_XinBa_node5();
+        node5.SetClassNameString("Action");
+        node5.SetId(5);
+        node1.AddChild(node5);
+        node1.SetHasEvents(node1.HasEvents() | node5.HasEvents());
+        }
+        node0.SetHasEvents(node0.HasEvents() | node1.HasEvents());
+        }
+        {
+        behaviac.Sequence node31 = new behaviac.Sequence();
+        node31.SetClassNameString("Sequence");
+        node31.SetId(31);
+        node0.AddChild(node31);
+        {
+        Action_bt_NormalBossBTree_XinBa_node32 node32 = new Action_bt_NormalBossBTree_XinBa_node32();
+        node32.SetClassNameString("Action");
+        node32.SetId(32);
+        node31.AddChild(node32);
+        node31.SetHasEvents(node31.HasEvents() | node32.HasEvents());
+        }
+        {
+        Action_bt_NormalBossBTree_XinBa_node33 node33 = new Action_bt_NormalBossBTree_XinBa_node33();
+        node33.SetClassNameString("Action");
+        node33.SetId(33);
+        node31.AddChild(node33);
+        node31.SetHasEvents(node31.HasEvents() | node33.HasEvents());
+        }
+        node0.SetHasEvents(node0.HasEvents() | node31.HasEvents());
+        }
+        {
+        behaviac.Sequence node7 = new behaviac.Sequence();
+        node7.SetClassNameString("Sequence");
+        node7.SetId(7);
+        node0.AddChild(node7);
+        {
+        Action_bt_NormalBossBTree_XinBa_node14 node14 = new Action_bt_NormalBossBTree_XinBa_node14();
+        node14.SetClassNameString("Action");
+        node14.SetId(14);
+        node7.AddChild(node14);
+        node7.SetHasEvents(node7.HasEvents() | node14.HasEvents());
+        }
+        {
+        Action_bt_NormalBossBTree_XinBa_node8 node8 = new Action_bt_NormalBossBTree_XinBa_node8();
+        node8.SetClassNameString("Action");
+        node8.SetId(8);
+        node7.AddChild(node8);
+        node7.SetHasEvents(node7.HasEvents() | node8.HasEvents());
+        }
+        {
+        Action_bt_NormalBossBTree_XinBa_node9 node9 = new Action_bt_NormalBossBTree_XinBa_node9();
+        node9.SetClassNameString("Action");
+        node9.SetId(9);
+        node7.AddChild(node9);
+        node7.SetHasEvents(node7.HasEvents() | node9.HasEvents());
+        }
+        node0.SetHasEvents(node0.HasEvents() | node7.HasEvents());
+        }
+        {
+        behaviac.Sequence node12 = new behaviac.Sequence();
+        node12.SetClassNameString("Sequence");
+        node12.SetId(12);
+        node0.AddChild(node12);
+        {
+        Action_bt_NormalBossBTree_XinBa_node17 node17 = new Action_bt_NormalBossBTree_XinBa_node17();
+        node17.SetClassNameString("Action");
+        node17.SetId(17);
+        node12.AddChild(node17);
+        node12.SetHasEvents(node12.HasEvents() | node17.HasEvents());
+        }
+        {
+        DecoratorAlwaysSuccess_bt_NormalBossBTree_XinBa_node19 node19 = new DecoratorAlwaysSuccess_bt_NormalBossBTree_XinBa_node19();
+        node19.SetClassNameString("DecoratorAlwaysSuccess");
+        node19.SetId(19);
+        node12.AddChild(node19);
+        {
+        Action_bt_NormalBossBTree_XinBa_node18 node18 = new Action_bt_NormalBossBTree_XinBa_node18();
+        node18.SetClassNameString("Action");
+        node18.SetId(18);
+        node19.AddChild(node18);
+        node19.SetHasEvents(node19.HasEvents() | node18.HasEvents());
+        }
+        node12.SetHasEvents(node12.HasEvents() | node19.HasEvents());
+        }
+        node0.SetHasEvents(node0.HasEvents() | node12.HasEvents());
+        }
+        {
+        behaviac.Sequence node15 = new behaviac.Sequence();
+        node15.SetClassNameString("Sequence");
+        node15.SetId(15);
+        node0.AddChild(node15);
+        {
+        Action_bt_NormalBossBTree_XinBa_node3 node3 = new Action_bt_NormalBossBTree_XinBa_node3();
+        node3.SetClassNameString("Action");
+        node3.SetId(3);
+        node15.AddChild(node3);
+        node15.SetHasEvents(node15.HasEvents() | node3.HasEvents());
+        }
+        {
+        behaviac.Selector node16 = new behaviac.Selector();
+        node16.SetClassNameString("Selector");
+        node16.SetId(16);
+        node15.AddChild(node16);
+        {
+        behaviac.Sequence node20 = new behaviac.Sequence();
+        node20.SetClassNameString("Sequence");
+        node20.SetId(20);
+        node16.AddChild(node20);
+        {
+        Action_bt_NormalBossBTree_XinBa_node10 node10 = new Action_bt_NormalBossBTree_XinBa_node10();
+        node10.SetClassNameString("Action");
+        node10.SetId(10);
+        node20.AddChild(node10);
+        node20.SetHasEvents(node20.HasEvents() | node10.HasEvents());
+        }
+        {
+        Action_bt_NormalBossBTree_XinBa_node6 node6 = new Action_bt_NormalBossBTree_XinBa_node6();
+        node6.SetClassNameString("Action");
+        node6.SetId(6);
+        node20.AddChild(node6);
+        node20.SetHasEvents(node20.HasEvents() | node6.HasEvents());
+        }
+        node16.SetHasEvents(node16.HasEvents() | node20.HasEvents());
+        }
+        {
+        behaviac.Sequence node21 = new behaviac.Sequence();
+        node21.SetClassNameString("Sequence");
+        node21.SetId(21);
+        node16.AddChild(node21);
+        {
+        Action_bt_NormalBossBTree_XinBa_node22 node22 = new Action_bt_NormalBossBTree_XinBa_node22();
+        node22.SetClassNameString("Action");
+        node22.SetId(22);
+        node21.AddChild(node22);
+        node21.SetHasEvents(node21.HasEvents() | node22.HasEvents());
+        }
+        {
+        Action_bt_NormalBossBTree_XinBa_node13 node13 = new Action_bt_NormalBossBTree_XinBa_node13();
+        node13.SetClassNameString("Action");
+        node13.SetId(13);
+        node21.AddChild(node13);
+        node21.SetHasEvents(node21.HasEvents() | node13.HasEvents());
+        }
+        node16.SetHasEvents(node16.HasEvents() | node21.HasEvents());
+        }
+        {
+        behaviac.Sequence node23 = new behaviac.Sequence();
+        node23.SetClassNameString("Sequence");
+        node23.SetId(23);
+        node16.AddChild(node23);
+        {
+        Action_bt_NormalBossBTree_XinBa_node24 node24 = new Action_bt_NormalBossBTree_XinBa_node24();
+        node24.SetClassNameString("Action");
+        node24.SetId(24);
+        node23.AddChild(node24);
+        node23.SetHasEvents(node23.HasEvents() | node24.HasEvents());
+        }
+        {
+        Action_bt_NormalBossBTree_XinBa_node4 node4 = new Action_bt_NormalBossBTree_XinBa_node4();
+        node4.SetClassNameString("Action");
+        node4.SetId(4);
+        node23.AddChild(node4);
+        node23.SetHasEvents(node23.HasEvents() | node4.HasEvents());
+        }
+        {
+        Action_bt_NormalBossBTree_XinBa_node25 node25 = new Action_bt_NormalBossBTree_XinBa_node25();
+        node25.SetClassNameString("Action");
+        node25.SetId(25);
+        node23.AddChild(node25);
+        node23.SetHasEvents(node23.HasEvents() | node25.HasEvents());
+        }
+        {
+        Action_bt_NormalBossBTree_XinBa_node11 node11 = new Action_bt_NormalBossBTree_XinBa_node11();
+        node11.SetClassNameString("Action");
+        node11.SetId(11);
+        node23.AddChild(node11);
+        node23.SetHasEvents(node23.HasEvents() | node11.HasEvents());
+        }
+        node16.SetHasEvents(node16.HasEvents() | node23.HasEvents());
+        }
+        node15.SetHasEvents(node15.HasEvents() | node16.HasEvents());
+        }
+        node0.SetHasEvents(node0.HasEvents() | node15.HasEvents());
+        }
+        bt.SetHasEvents(bt.HasEvents() | node0.HasEvents());
+        return true;
+    }
+}
 }
