@@ -13,7 +13,7 @@ namespace Game.Tests.Battle
         }
 
         [Fact]
-        public void B1_UnitsOfTwoTeamsCloseInAndRemovalDropsThem()
+        public void UnitsOfTwoTeamsCloseInAndRemovalDropsThem()
         {
             using (BattleFixture f = new BattleFixture())
             {
@@ -37,7 +37,7 @@ namespace Game.Tests.Battle
     
 
         [Fact]
-        public void B5_DamageSkillInRangeLowersHpAndRaisesUnitDeadAtZero()
+        public void DamageSkillInRangeLowersHpAndRaisesUnitDeadAtZero()
         {
             using (BattleFixture f = new BattleFixture())
             {
@@ -105,7 +105,7 @@ namespace Game.Tests.Battle
         }
 
         [Fact]
-        public void B6_BuffStacksLayersChangesAttributeAndExpires()
+        public void BuffStacksLayersChangesAttributeAndExpires()
         {
             using (BattleFixture f = new BattleFixture())
             {
@@ -135,7 +135,7 @@ namespace Game.Tests.Battle
     
 
         [Fact]
-        public void B4_TargetIsNearestEnemyThatPassesTheTeamAndUnitFilters()
+        public void TargetIsNearestEnemyThatPassesTheTeamAndUnitFilters()
         {
             using (BattleFixture f = new BattleFixture())
             {
@@ -160,7 +160,7 @@ namespace Game.Tests.Battle
     
 
         [Fact]
-        public void B3_AttributeIsBaseTimesMultiplierClampedAndCarriesCurrentHp()
+        public void AttributeIsBaseTimesMultiplierClampedAndCarriesCurrentHp()
         {
             using (BattleFixture f = new BattleFixture())
             {
@@ -187,7 +187,7 @@ namespace Game.Tests.Battle
     
 
         [Fact]
-        public void B7_MoverGoesRoundAStandingUnitAndTeleports()
+        public void MoverGoesRoundAStandingUnitAndTeleports()
         {
             using (BattleFixture f = new BattleFixture())
             {
@@ -214,7 +214,7 @@ namespace Game.Tests.Battle
     
 
         [Fact]
-        public void B8_SpellFieldHurtsEnemiesAroundItWhileItLivesThenGoes()
+        public void SpellFieldHurtsEnemiesAroundItWhileItLivesThenGoes()
         {
             using (BattleFixture f = new BattleFixture())
             {
@@ -249,7 +249,7 @@ namespace Game.Tests.Battle
     
 
         [Fact]
-        public void B9_PlayerModifierChangesItsOwnCopyOfADescriptor()
+        public void PlayerModifierChangesItsOwnCopyOfADescriptor()
         {
             AddBuffDesc(700, 1000, 2, 2, 0, BattleFixture.MSPD, 5);
             BattleFixture.AddUnitDesc(701, 0.5);
@@ -280,7 +280,7 @@ namespace Game.Tests.Battle
     
 
         [Fact]
-        public void B10_BattleLogWritesItsFileAndCheckerFlagsAMismatchWithTheServer()
+        public void BattleLogWritesItsFileAndCheckerFlagsAMismatchWithTheServer()
         {
             bool was = CSCLog.s_OpenCSLog;
             CSCLog.s_OpenCSLog = true;
@@ -325,7 +325,7 @@ namespace Game.Tests.Battle
     
 
         [Fact]
-        public void B11_QueryFacadeAnswersForTheCurrentBattleAndDefaultsForUnknownUnits()
+        public void QueryFacadeAnswersForTheCurrentBattleAndDefaultsForUnknownUnits()
         {
             using (BattleFixture f = new BattleFixture())
             {

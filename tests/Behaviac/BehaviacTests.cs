@@ -40,7 +40,7 @@ namespace Game.Tests.Behaviac
         }
 
         [Fact]
-        public void A1_MonsterBuildsItsTreeAndTheTickMovesItToTheTarget()
+        public void MonsterBuildsItsTreeAndTheTickMovesItToTheTarget()
         {
             using (BattleFixture f = new BattleFixture())
             {
@@ -58,7 +58,7 @@ namespace Game.Tests.Behaviac
         [Theory]
         [InlineData("NormNPC")]
         [InlineData("")]
-        public void A1_ReplacedAIStopsTheChase(string btName)
+        public void ReplacedAIStopsTheChase(string btName)
         {
             using (BattleFixture f = new BattleFixture())
             {
@@ -74,7 +74,7 @@ namespace Game.Tests.Behaviac
         }
 
         [Fact]
-        public void A2_HeroReachingThePositionLuaSetDropsItOnce()
+        public void HeroReachingThePositionLuaSetDropsItOnce()
         {
             using (BattleFixture f = new BattleFixture())
             {
@@ -97,7 +97,7 @@ namespace Game.Tests.Behaviac
         }
 
         [Fact]
-        public void A3_PetFarFromTheHeroIsBroughtToIt()
+        public void PetFarFromTheHeroIsBroughtToIt()
         {
             using (BattleFixture f = new BattleFixture())
             {
@@ -113,7 +113,7 @@ namespace Game.Tests.Behaviac
         }
 
         [Fact]
-        public void A5_NpcWithoutTargetFollowsTheHero()
+        public void NpcWithoutTargetFollowsTheHero()
         {
             using (BattleFixture f = new BattleFixture())
             {
@@ -133,7 +133,7 @@ namespace Game.Tests.Behaviac
         }
 
         [Fact]
-        public void A4_PassiveMonsterChasesOnlyWhileRecentlyInCombat()
+        public void PassiveMonsterChasesOnlyWhileRecentlyInCombat()
         {
             using (BattleFixture f = new BattleFixture())
             {

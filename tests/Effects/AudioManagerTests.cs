@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E14: AudioManager and AkBankU1 on the Wwise stand-in, whose events end on a later frame.
+    // AudioManager and AkBankU1 on the Wwise stand-in, whose events end on a later frame.
     [Collection("player")]
     public class AudioManagerTests
     {

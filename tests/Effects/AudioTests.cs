@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E14: audio components on the Wwise stand-in.
+    // Audio components on the Wwise stand-in.
     [Collection("player")]
     public class AudioTests
     {

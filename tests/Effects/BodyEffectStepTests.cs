@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E9: a ragdoll death display's steps play its effect at the anchor, then fade the body out.
+    // A ragdoll death display's steps play its effect at the anchor, then fade the body out.
     [Collection("player")]
     public class BodyEffectStepTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E11: camera render flags: the left-right mirror negates the projection's x axis.
+    // Camera render flags: the left-right mirror negates the projection's x axis.
     [Collection("player")]
     public class CameraRenderFlagTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E10: a camera-shake effect jitters the hero's camera offset for its duration, then puts it back.
+    // A camera-shake effect jitters the hero's camera offset for its duration, then puts it back.
     [Collection("player")]
     public class CameraShakeTests
     {

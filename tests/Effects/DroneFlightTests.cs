@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E3: an escort drone circles its center after birth, then on a hit order flies onto the target and shows its hit effect.
+    // An escort drone circles its center after birth, then on a hit order flies onto the target and shows its hit effect.
     [Collection("player")]
     public class DroneFlightTests
     {

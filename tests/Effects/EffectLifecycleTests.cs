@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E4: an effect instance restarts, measures and stops its particle systems and trails.
+    // An effect instance restarts, measures and stops its particle systems and trails.
     [Collection("player")]
     public class EffectLifecycleTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E13: an explosion trigger's blast that reaches a living unit is kept, and pushes its ragdoll bodies once when the
+    // An explosion trigger's blast that reaches a living unit is kept, and pushes its ragdoll bodies once when the
     // ragdoll death display turns the ragdoll on; once the ragdoll is on, an explosion from Lua pushes at once.
     [Collection("player")]
     public class ExplosionPushTests

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E7: a model fades in through its property block and gets its opaque materials back at the end.
+    // A model fades in through its property block and gets its opaque materials back at the end.
     [Collection("player")]
     public class FadeInTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E1: a lightning line, added at run time, runs from its attacker's anchor to its target's (found by
+    // A lightning line, added at run time, runs from its attacker's anchor to its target's (found by
     // their instance IDs, as the lightning skill sets them), follows them, and ends with no points.
     [Collection("player")]
     public class LineEffectTests

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E8: MaterialController animates a float on its own copies of the child materials.
+    // MaterialController animates a float on its own copies of the child materials.
     [Collection("player")]
     public class MaterialLerpTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E11: the mirror controller flips every registered camera while it is on, and unflips them when it goes off.
+    // The mirror controller flips every registered camera while it is on, and unflips them when it goes off.
     [Collection("player")]
     public class MirrorCameraTests
     {

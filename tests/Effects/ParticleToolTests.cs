@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E6: particle parameter tools scale a particle system while enabled and restore it when disabled.
+    // Particle parameter tools scale a particle system while enabled and restore it when disabled.
     [Collection("player")]
     public class ParticleToolTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E2: projectile flight controllers, added at run time and run as components in the player's frames.
+    // Projectile flight controllers, added at run time and run as components in the player's frames.
     [Collection("player")]
     public class ProjectileFlightTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E2: a launched projectile flies a parabola onto its target's ground point and sets off its explosion there.
+    // A launched projectile flies a parabola onto its target's ground point and sets off its explosion there.
     [Collection("player")]
     public class ProjectileLaunchTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E5: the CPU particle system builds one quad per live particle and stops after duration plus lifetime.
+    // The CPU particle system builds one quad per live particle and stops after duration plus lifetime.
     [Collection("player")]
     public class SimpleParticleTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.Effects
 {
-    // E12: transform helpers, run as components in the player's frames.
+    // Transform helpers, run as components in the player's frames.
     [Collection("player")]
     public class TransformHelperTests
     {

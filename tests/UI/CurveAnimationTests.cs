@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I13: a curve animation moves toward its end transform by the curve's value and reports its end once.
+    // A curve animation moves toward its end transform by the curve's value and reports its end once.
     [Collection("player")]
     public class CurveAnimationTests
     {

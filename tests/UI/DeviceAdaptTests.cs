@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I16: on a mobile platform the adaptor moves and sizes its rect; off mobile the touch area hides itself.
+    // On a mobile platform the adaptor moves and sizes its rect; off mobile the touch area hides itself.
     [Collection("player")]
     public class DeviceAdaptTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I9: a Text with UILanguageCtrl shows its word of the game data in the chosen language, and
+    // A Text with UILanguageCtrl shows its word of the game data in the chosen language, and
     // StringMapUtil.SwitchLanguage (its font-rebuild handler's refresh) swaps it next frame;
     // an Image with UILanguageImageCtrl takes its sprite of that language, else the traditional Chinese one.
     [Collection("player")]
@@ -38,7 +38,7 @@ namespace Game.Tests.UI
         }
 
         [Fact]
-        public void I9_LanguageCtrlSwapsTheTextForTheChosenLanguage()
+        public void LanguageCtrlSwapsTheTextForTheChosenLanguage()
         {
             HeadlessPlayer.Reset();
             bool hadKey = PlayerPrefs.HasKey("USER_LANGUAGE");

@@ -6,13 +6,13 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I20: the startup logo U1Main puts up holds the update flow back for 5 s on a Chinese system
+    // The startup logo U1Main puts up holds the update flow back for 5 s on a Chinese system
     // (3 s elsewhere), playing its sound and animation, then hands over to it and goes away.
     [Collection("player")]
     public class LogoTests
     {
         [Fact]
-        public void I20_LogoStaysFiveSecondsOnAChineseSystemThenStartsTheUpdateFlow()
+        public void LogoStaysFiveSecondsOnAChineseSystemThenStartsTheUpdateFlow()
         {
             string root = Path.Combine(Path.GetTempPath(), "u1logo_" + Guid.NewGuid().ToString("N"));
             SystemLanguage oldLanguage = Application.systemLanguage;

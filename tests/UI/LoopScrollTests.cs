@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I8: the recycling vertical list keeps about the visible count of items alive as it is dragged.
+    // The recycling vertical list keeps about the visible count of items alive as it is dragged.
     [Collection("player")]
     public class LoopScrollTests
     {

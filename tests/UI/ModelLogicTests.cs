@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I19: the battle UI's main-city model, as Lua drives UIBattleMainModelLogic: the whole model goes
+    // The battle UI's main-city model, as Lua drives UIBattleMainModelLogic: the whole model goes
     // on the UI layer, and a new trigger clears the ones still pending.
     [Collection("player")]
     public class ModelLogicTests
@@ -15,7 +15,7 @@ namespace Game.Tests.UI
         }
 
         [Fact]
-        public void I19_MainModelGoesOnTheLayerAndPlaysOnlyTheLastTrigger()
+        public void MainModelGoesOnTheLayerAndPlaysOnlyTheLastTrigger()
         {
             HeadlessPlayer.Reset();
             GameObject model = new GameObject("main_city");
@@ -40,7 +40,7 @@ namespace Game.Tests.UI
         // A model shown in the UI takes a material loaded from its bundle, keeping its own textures;
         // when it is hidden its old materials come back.
         [Fact]
-        public void I19_ModelTakesALoadedMaterialWithItsTexturesUntilHidden()
+        public void ModelTakesALoadedMaterialWithItsTexturesUntilHidden()
         {
             BundleFixture.Start();
             BundleFixture.AddBundle("mat_ui_model", "Material/UIModel.mat", "{\"name\":\"UIModel\",\"type\":\"Material\",\"fields\":{\"renderQueue\":3000}}");

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I1, I2, I3: what Lua shows over a unit (LuaUnitUtil.OnCreate*) through the unit's UIUnitTopObjCtrl,
+    // What Lua shows over a unit (LuaUnitUtil.OnCreate*) through the unit's UIUnitTopObjCtrl,
     // with the overhead prefabs in bundle "ui_health_bar" and the unit's HP from the battle.
     [Collection("player")]
     public class OverHeadTests
@@ -104,7 +104,7 @@ namespace Game.Tests.UI
         }
 
         [Fact]
-        public void I1_HealthBarFillTweensToHpAfterAHitAndHidesAfterTwoSeconds()
+        public void HealthBarFillTweensToHpAfterAHitAndHidesAfterTwoSeconds()
         {
             using (OverHead o = new OverHead())
             {
@@ -141,7 +141,7 @@ namespace Game.Tests.UI
         }
 
         [Fact]
-        public void I5_UnitBarShowsTheHitAsAWhiteStripThenFadesAway()
+        public void UnitBarShowsTheHitAsAWhiteStripThenFadesAway()
         {
             using (OverHead o = new OverHead())
             {
@@ -189,7 +189,7 @@ namespace Game.Tests.UI
         }
 
         [Fact]
-        public void I4_ResourceFlyNumberRisesFadesAndFallsBack()
+        public void ResourceFlyNumberRisesFadesAndFallsBack()
         {
             using (OverHead o = new OverHead())
             {
@@ -243,7 +243,7 @@ namespace Game.Tests.UI
         }
 
         [Fact]
-        public void I2_HarmFlyFontShowsTheValueThenFadesOutAndIsHidden()
+        public void HarmFlyFontShowsTheValueThenFadesOutAndIsHidden()
         {
             using (OverHead o = new OverHead())
             {
@@ -268,7 +268,7 @@ namespace Game.Tests.UI
         }
 
         [Fact]
-        public void I3_TopTipsCycleTheDotsUntilHidden()
+        public void TopTipsCycleTheDotsUntilHidden()
         {
             using (OverHead o = new OverHead())
             {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I7: the paged scroll view turns the page on a long drag, eases the scroll rect to it and tells who listens.
+    // The paged scroll view turns the page on a long drag, eases the scroll rect to it and tells who listens.
     [Collection("player")]
     public class PageViewTests
     {

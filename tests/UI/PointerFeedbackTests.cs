@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I14: a pressed button shrinks and is restored once; a dragged item follows the pointer on its plane.
+    // A pressed button shrinks and is restored once; a dragged item follows the pointer on its plane.
     [Collection("player")]
     public class PointerFeedbackTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I15: raycast filters. The guide mask blocks raycasts everywhere but the hole over its target, and hands the hole
+    // Raycast filters. The guide mask blocks raycasts everywhere but the hole over its target, and hands the hole
     // to its material.
     [Collection("player")]
     public class RaycastFilterTests

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I6: minimap markers placed from the battle units' positions, as Lua drives UISmallMapLogic.
+    // Minimap markers placed from the battle units' positions, as Lua drives UISmallMapLogic.
     [Collection("player")]
     public class SmallMapTests
     {
@@ -20,7 +20,7 @@ namespace Game.Tests.UI
         }
 
         [Fact]
-        public void I6_MarkersFollowTheirUnitsAndHideOutsideTheMap()
+        public void MarkersFollowTheirUnitsAndHideOutsideTheMap()
         {
             BundleFixture.Start();
             BundleFixture.AddBundle("ui_small_map", "Prefab/UIPrefab/SmallMap/red_soldier",

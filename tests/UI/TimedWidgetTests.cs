@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I12: a clicked button stays locked for its disable time; the typewriter writes its text out over the given time.
+    // A clicked button stays locked for its disable time; the typewriter writes its text out over the given time.
     [Collection("player")]
     public class TimedWidgetTests
     {

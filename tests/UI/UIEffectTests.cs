@@ -4,14 +4,14 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I18: Lua's LuaUIUtil.PlayUIEffect hangs a particle effect on a UI node, scaled for the screen
+    // Lua's LuaUIUtil.PlayUIEffect hangs a particle effect on a UI node, scaled for the screen
     // and sorted with it; when its particles have run, the callback comes and the effect is hidden,
     // ready to be played again.
     [Collection("player")]
     public class UIEffectTests
     {
         [Fact]
-        public void I18_UIEffectPlaysScaledThenCallsBackAndHides()
+        public void UIEffectPlaysScaledThenCallsBackAndHides()
         {
             const string path = "Prefab/FX/UI/fx_ui_glow";
             BundleFixture.Start();

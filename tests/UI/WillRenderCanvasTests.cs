@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I11: before the canvases render each frame, the registered callbacks run in their priority order.
+    // Before the canvases render each frame, the registered callbacks run in their priority order.
     [Collection("player")]
     public class WillRenderCanvasTests
     {

@@ -6,13 +6,13 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I10: hovering a UIShowWordTips element on the PC puts up the word tip of its id after the
+    // Hovering a UIShowWordTips element on the PC puts up the word tip of its id after the
     // configured delay, sized to the text and kept inside the screen; leaving takes it away.
     [Collection("player")]
     public class WordTipsTests
     {
         [Fact]
-        public void I10_HoverShowsTheTipAfterItsDelayAndExitRemovesIt()
+        public void HoverShowsTheTipAfterItsDelayAndExitRemovesIt()
         {
             BundleFixture.Start();
             BundleFixture.AddBundle("ui_comm3", "Prefab/UIPrefab/Comm/ui_tips_word",

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    // I17: a UI element follows its 3D target through the main camera onto the UI camera, and collapses during a timeline.
+    // A UI element follows its 3D target through the main camera onto the UI camera, and collapses during a timeline.
     [Collection("player")]
     public class WorldToUITests
     {

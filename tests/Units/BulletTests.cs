@@ -17,7 +17,7 @@ namespace Game.Tests.Units
         }
 
         [Fact]
-        public void U9_BulletFliesToItsTargetSpawnsTheHitEffectAndIsRecycled()
+        public void BulletFliesToItsTargetSpawnsTheHitEffectAndIsRecycled()
         {
             BundleFixture.Start();
             BundleFixture.AddBundle("bullet_pfb", "Prefab/FX/bullet", "{\"name\":\"bullet\",\"type\":\"GameObject\"}");

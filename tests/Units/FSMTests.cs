@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Game.Tests.Units
 {
-    // U10: the FSM library that turrets and drones run.
+    // The FSM library that turrets and drones run.
     public class FSMTests
     {
         [Fact]

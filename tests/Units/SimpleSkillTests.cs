@@ -32,7 +32,7 @@ namespace Game.Tests.Units
         }
 
         [Fact]
-        public void U8_ShootSkillFiresTheAttackTriggerAndABullet()
+        public void ShootSkillFiresTheAttackTriggerAndABullet()
         {
             BundleFixture.Start();
             BundleFixture.AddBundle("bullet_pfb", "Prefab/FX/bullet", "{\"name\":\"bullet\",\"type\":\"GameObject\"}");

@@ -51,7 +51,7 @@ namespace Game.Tests.Units
         }
 
         [Fact]
-        public void U3_AnimatorFollowsMovementAndAppliesQueuedTriggers()
+        public void AnimatorFollowsMovementAndAppliesQueuedTriggers()
         {
             using (BattleFixture f = UnitPresentationTests.NewBattle())
             {
@@ -62,7 +62,7 @@ namespace Game.Tests.Units
                 GameObject go = new GameObject("unit1");
                 Animator animator = go.AddComponent<Animator>();
                 animator.runtimeAnimatorController = new RuntimeAnimatorController();
-                animator.runtimeAnimatorController.name = "U3_unit";
+                animator.runtimeAnimatorController.name = "unit_display";
                 animator.runtimeAnimatorController.parameters = new[] {
                     Param("Hor", AnimatorControllerParameterType.Float), Param("Ver", AnimatorControllerParameterType.Float),
                     Param("Attack01", AnimatorControllerParameterType.Trigger), Param("Skill01", AnimatorControllerParameterType.Trigger) };
@@ -98,7 +98,7 @@ namespace Game.Tests.Units
         }
 
         [Fact]
-        public void U2_BornMoverReachesItsTargetInTimeThenTheUnitTurnsToItsWay()
+        public void BornMoverReachesItsTargetInTimeThenTheUnitTurnsToItsWay()
         {
             using (BattleFixture f = UnitPresentationTests.NewBattle())
             {
@@ -132,7 +132,7 @@ namespace Game.Tests.Units
         }
 
         [Fact]
-        public void U6_BuffEffectIsAttachedScaledHiddenAndRecycled()
+        public void BuffEffectIsAttachedScaledHiddenAndRecycled()
         {
             using (BattleFixture f = NewEffectBattle())
             {
@@ -181,7 +181,7 @@ namespace Game.Tests.Units
         }
 
         [Fact]
-        public void U4_ShineRisesOverItsChargeTimeAndFallsThreeTimesFasterOnStop()
+        public void ShineRisesOverItsChargeTimeAndFallsThreeTimesFasterOnStop()
         {
             using (BattleFixture f = UnitPresentationTests.NewBattle())
             {
@@ -210,7 +210,7 @@ namespace Game.Tests.Units
         }
 
         [Fact]
-        public void U5_AnchoredEffectsFollowTheirAnchorOrStayBehindAndHideOnDeath()
+        public void AnchoredEffectsFollowTheirAnchorOrStayBehindAndHideOnDeath()
         {
             using (BattleFixture f = NewEffectBattle())
             {
@@ -239,7 +239,7 @@ namespace Game.Tests.Units
         }
 
         [Fact]
-        public void U12_CameraFollowsTheHeroAndTheWeaponGoesToItsHand()
+        public void CameraFollowsTheHeroAndTheWeaponGoesToItsHand()
         {
             BundleFixture.Start();
             BundleFixture.AddBundle("gun_pfb", "Prefab/Weapon/gun", "{\"name\":\"gun\",\"type\":\"GameObject\"}");
@@ -293,7 +293,7 @@ namespace Game.Tests.Units
         }
 
         [Fact]
-        public void U11_DronesSpawnAtTheCentreFlyAtTheTargetAndAreRecycled()
+        public void DronesSpawnAtTheCentreFlyAtTheTargetAndAreRecycled()
         {
             using (BattleFixture f = NewEffectBattle())
             {

@@ -66,7 +66,7 @@ namespace Game.Tests.Units
         }
 
         [Fact]
-        public void U1_RegisteredUnitFollowsItsBattleUnit()
+        public void RegisteredUnitFollowsItsBattleUnit()
         {
             using (BattleFixture f = NewBattle())
             {
@@ -109,7 +109,7 @@ namespace Game.Tests.Units
         }
 
         [Fact]
-        public void U7_DisappearDeathDisplayHidesTheUnit()
+        public void DisappearDeathDisplayHidesTheUnit()
         {
             using (BattleFixture f = NewBattle())
             {
@@ -161,7 +161,7 @@ namespace Game.Tests.Units
         }
 
         [Fact]
-        public void U13_FakeShadowDrawsOneBlobUnderTheUnitEachFrame()
+        public void FakeShadowDrawsOneBlobUnderTheUnitEachFrame()
         {
             using (BattleFixture f = NewBattle())
             {
