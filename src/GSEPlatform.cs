@@ -30,7 +30,7 @@ public class GSEPlatform
     {
         index = Mathf.Min(index, 4);
         index = Mathf.Max(index, 0);
-        return (int)index;
+        return index;
     }
 
     [System.ObsoleteAttribute("WELLANOQualityLevel is obsoleted!")]

@@ -18,7 +18,7 @@ namespace WELLANO
         {
             DateTime ts = new DateTime(1970, 1, 1);
             DateTime now = DateTime.UtcNow;
-            return (int) ((TimeSpan) (now - ts)).TotalSeconds;
+            return (int) (now - ts).TotalSeconds;
         }
         
         public override void OnBegin()
