@@ -69,8 +69,7 @@ namespace WELLANO
                 if (c.ErrCode != 0)
                 {
                     GSELog.LogImpt("RUOPInitUpdateEnvironment -> RUOPWaitRetry(RUOPInitUpdateEnvironment)");
-                    var waitRetry = new RUOPWaitRetry(new RUOPInitUpdateEnvironment(mContext), c.ErrCode);
-                    return waitRetry;
+                    return new RUOPWaitRetry(new RUOPInitUpdateEnvironment(mContext), c.ErrCode);
                 }
                 else
                 {
@@ -272,7 +271,6 @@ namespace WELLANO
             GSEG.OperationCtrl.RegisterRouterMap(typeof(RUOPShaderWarmup), (op) =>
             {
                 U1ReportMgr.reportHotUpdateInfo((int)UpdateReport.REPORT_SHADERWARMUP, "RUOPShaderWarmup");
-                var rUOPShaderWarmup = (RUOPShaderWarmup)op;
                 GSELog.LogImpt("RUOPShaderWarmup -> RUOPEnterLogin");
                 return new RUOPEnterLogin();
             });
@@ -300,8 +298,7 @@ namespace WELLANO
                 if (c.ErrCode == 2)
                 {
                     GSELog.LogImpt("OBBOPExtractRes -> RUOPWaitRetry(OBBOPDeleteObbFolder)");
-                    var waitRetry = new RUOPWaitRetry(new OBBOPExtractRes(mContext), 21006);
-                    return waitRetry;
+                    return new RUOPWaitRetry(new OBBOPExtractRes(mContext), 21006);
                 }
                 else if (c.ErrCode != 0)
                 {
@@ -451,7 +448,7 @@ namespace WELLANO
 
         public int GetFinalVersionCodeForServer()
         {
-            return mContext.LocalVerManifest.GetVersionCodeForServer(); ;
+            return mContext.LocalVerManifest.GetVersionCodeForServer();
         }
 
         public string GetFinalVersionString()

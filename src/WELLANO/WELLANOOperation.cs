@@ -128,8 +128,7 @@ namespace WELLANO
                 float leftDeltaTime = deltaTime;
                 while (leftDeltaTime > 0f)
                 {
-                    float temp = op.DoUpdate(leftDeltaTime);
-                    leftDeltaTime -= temp;
+                    leftDeltaTime -= op.DoUpdate(leftDeltaTime);
 
                     if (op.IsDone())
                     {
