@@ -101,7 +101,7 @@ namespace WELLANO
 
                 if (mFd.HasError())
                 {
-                    if(mFd.mainErrorCode == 22006)
+                    if(mFd.mainErrorCode == GSEFileDownloader.ErrMainFileCantWrite)
                     {
                         errCode = 21006;
                     }

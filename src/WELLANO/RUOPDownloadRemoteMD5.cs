@@ -72,7 +72,7 @@ namespace WELLANO
                 }
                 else
                 {
-                    if (mFD.mainErrorCode == 22006)
+                    if (mFD.mainErrorCode == GSEFileDownloader.ErrMainFileCantWrite)
                         this.ErrCode = 21006;
                     else
                         this.ErrCode = 21001;
