@@ -32,13 +32,13 @@ namespace WELLANO
 		public bool parseFile(string path,string prefix = "")
 		{
 			// When the read yields null, the list is cleared and false is returned.
-			string casaString = GSEFileUtil.GetFileStringData(path);
-			if (casaString == null)
+			string patchListString = GSEFileUtil.GetFileStringData(path);
+			if (patchListString == null)
 			{
 				_patchInfos.Clear();
 				return false;
 			}
-			return parseString(casaString,prefix);
+			return parseString(patchListString,prefix);
 		}
 
 		public bool parseString(string patchListString,string prefix)

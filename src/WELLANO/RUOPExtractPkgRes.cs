@@ -86,17 +86,17 @@ namespace WELLANO
 						if (isAndroid)
 						{
 
-							var fullfps = GSEFileUtil.GetPatchPath();
-							var foldtxt = GSEFileUtil.GetStreamingAssetsPath();
+							var patchPath = GSEFileUtil.GetPatchPath();
+							var streamingAssetPath = GSEFileUtil.GetStreamingAssetsPath();
 
 							GSELog.LogImpt("RUOPExtractPkgRes create folder1");
-							if (!Directory.Exists(fullfps))
+							if (!Directory.Exists(patchPath))
 							{
-								Directory.CreateDirectory(fullfps);
+								Directory.CreateDirectory(patchPath);
 							}
 
-							string infile = foldtxt + "files.txt";
-							string outfile = fullfps + "files.txt";
+							string infile = streamingAssetPath + "files.txt";
+							string outfile = patchPath + "files.txt";
 							GSELog.LogImpt("RUOPExtractPkgRes delete file1");
 							if (File.Exists(outfile))
 							{
@@ -117,8 +117,8 @@ namespace WELLANO
 								{
 
 									string[] strs = files[i].Split('|');
-									infile = foldtxt + strs[0];
-									outfile = fullfps + strs[0];
+									infile = streamingAssetPath + strs[0];
+									outfile = patchPath + strs[0];
 									{
 										GSELog.LogImpt("Extract File:>" + infile + " >> " + outfile);
 										string dirPath = Path.GetDirectoryName(outfile);
