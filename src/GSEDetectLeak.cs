@@ -27,9 +27,9 @@ public class GSEDetectLeak : MonoBehaviour
     void OnGUIModeCollectionCounters()
     {
         Dictionary<string, int> counterMap = GSEG.GSEMonoBehaviourCounter.GetCounters();
-        var ailable = new List<KeyValuePair<string, int>>(counterMap);
-        ailable.Sort(delegate (KeyValuePair<string, int> firstPair, KeyValuePair<string, int> nextPair) { return nextPair.Value.CompareTo(firstPair.Value); });
-        foreach (var item in ailable)
+        var sortedCounters = new List<KeyValuePair<string, int>>(counterMap);
+        sortedCounters.Sort(delegate (KeyValuePair<string, int> firstPair, KeyValuePair<string, int> nextPair) { return nextPair.Value.CompareTo(firstPair.Value); });
+        foreach (var item in sortedCounters)
         {
             GUILayout.Label(item.Key + ": " + item.Value);
         }
@@ -43,9 +43,9 @@ public class GSEDetectLeak : MonoBehaviour
     void OnGUIModeObjCounters()
     {
         Dictionary<string, int> counterMap = GSEG.GSEMonoBehaviourCounter.GetObjCounters();
-        var ailable = new List<KeyValuePair<string, int>>(counterMap);
-        ailable.Sort(delegate (KeyValuePair<string, int> firstPair, KeyValuePair<string, int> nextPair) { return nextPair.Value.CompareTo(firstPair.Value); });
-        foreach (var item in ailable)
+        var sortedCounters = new List<KeyValuePair<string, int>>(counterMap);
+        sortedCounters.Sort(delegate (KeyValuePair<string, int> firstPair, KeyValuePair<string, int> nextPair) { return nextPair.Value.CompareTo(firstPair.Value); });
+        foreach (var item in sortedCounters)
         {
             GUILayout.Label(item.Key + ": " + item.Value);
         }

@@ -209,9 +209,9 @@ public class MemPkg
 
         // Example: dataStart 40, offset 100 and len 20 copy bytes 140 to 159 of mData; the check
         // above rejects any entry whose end passes mData.Length.
-        byte[] ret1 = new byte[mpi.len];
-        Array.Copy(mData, mHead.dataStart + mpi.offset, ret1, 0, mpi.len);
-        return ret1;
+        byte[] fileBytes = new byte[mpi.len];
+        Array.Copy(mData, mHead.dataStart + mpi.offset, fileBytes, 0, mpi.len);
+        return fileBytes;
     }
     // 为环境制作包时  增加适配龙芯平台的 非加密压缩 文件
     public void AddExceptionFileData(string path,  string fullpath)

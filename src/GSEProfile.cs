@@ -49,11 +49,11 @@ public class GSEProfile
     [System.Diagnostics.Conditional("ENABLE_PROFILER")]//重新自定义内存分析信息，  这个方法调用较麻烦，需要阅读后恰当使用， 也可以适当大量埋点降低使用难度
     public static void ResetMonoMemAllocInfo()
     {
-        var enum2 = mMemInfoMap.GetEnumerator();
-        while (enum2.MoveNext())
+        var enumerator = mMemInfoMap.GetEnumerator();
+        while (enumerator.MoveNext())
         {
-            var count = enum2.Current;
-            var memInfo = count.Value;
+            var entry = enumerator.Current;
+            var memInfo = entry.Value;
             memInfo.blockCounter = 0;
             memInfo.memAllocAccum = 0;
             memInfo.lastMemValue = 0;

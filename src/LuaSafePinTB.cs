@@ -7,12 +7,12 @@ using LuaInterface;
 
 public class LuaSafePinTB
 {
-    protected unsafe LuaJitTValue* _testarr;
+    protected unsafe LuaJitTValue* _pinnedArr;
     protected int _max;
 
     public unsafe LuaSafePinTB(int max, int pinTBIdx)
     {
-        _testarr = (LuaJitTValue*)(void*)LuaJitAdapter.gse_c_get_pinned_array(pinTBIdx);
+        _pinnedArr = (LuaJitTValue*)(void*)LuaJitAdapter.gse_c_get_pinned_array(pinTBIdx);
         _max = max;
     }
 
@@ -28,11 +28,11 @@ public class LuaSafePinTB
 
     public unsafe double GetDouble(int idx)
     {
-        if (_testarr == null || idx < 0 || idx > _max)
+        if (_pinnedArr == null || idx < 0 || idx > _max)
         {
             return 0;
         }
-        return _testarr[idx].n;
+        return _pinnedArr[idx].n;
     }
 
     public void SetInt(int idx, int val)
@@ -42,10 +42,10 @@ public class LuaSafePinTB
 
     public unsafe void SetDouble(int idx, double val)
     {
-        if (_testarr == null || idx < 0 || idx > _max)
+        if (_pinnedArr == null || idx < 0 || idx > _max)
         {
             return;
         }
-        _testarr[idx].n = val;
+        _pinnedArr[idx].n = val;
     }
 }
