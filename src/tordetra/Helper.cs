@@ -42,84 +42,84 @@ namespace tordetra
 		/// <summary>
 		/// Native setup entry point, called only from init.
 		/// </summary>
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		public static extern void tordetraHelperInit();
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		public static extern void tordetraAddPrintFunction(IntPtr fp);
 
 		/// <summary>
 		/// The string functions return a pointer to characters and report their length through
 		/// strLen; this code reads that memory but never frees it.
 		/// </summary>
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetUDID(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetRegion(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetLanguage(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetManufacturer(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetDeviceModel(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetDeviceProduct(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetPlatform(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern int tordetraHelperGetTzOffset();
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetOS(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetOSVer(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetISP(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetNetworkType(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetMacAddr(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetIpAddr(out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern int tordetraHelperIs64Bit();
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern int tordetraHelperIsRoot();
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern int tordetraHelperGetScreenWidth();
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern int tordetraHelperGetScreenHeight();
 
 		/// <summary>
 		/// Called only from getMD5, which rejects null data before reaching it.
 		/// </summary>
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetMD5(string data, out int strLen);
 
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern IntPtr tordetraHelperGetBundleID(out int strLen);
 
 		/// <summary>
 		/// Receives the raw Lua state pointer plus the two callbacks, whose signature is the
 		/// delegate declared at the end of this class.
 		/// </summary>
-		[DllImport("tordetra", CallingConvention = CallingConvention.Cdecl)]
+		[DllImport(DLLNAME, CallingConvention = CallingConvention.Cdecl)]
 		private static extern void tordetraNetworkHelperInitLuaFunction(IntPtr l, Helper.LuaScriptMgrCallbackDelegate lockLua, Helper.LuaScriptMgrCallbackDelegate unlockLua);
 
 		/// <summary>
