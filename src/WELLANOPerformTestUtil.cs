@@ -38,7 +38,6 @@ public class WELLANOPerformTestUtil {
             this.CPUScore = cpu;
             this.GPUScore = gpu;
             this.pipeType = opty;
-            this.pipeType = opty;
             this.pipeTypeInt = (int)opty;
             this.MemorySize = mem;
         }
