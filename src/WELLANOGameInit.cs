@@ -148,7 +148,7 @@ public class WELLANOGameInit
         {
             GSELogBase.LogErr("Using RunTestLuaDownloader Begin");
             GSEFileDownloader downloader = new GSEFileDownloader();
-            downloader.Start(url, GSEFileUtil.CombinePath(GSEFileUtil.GetPatchPath(), "s.dat"));
+            downloader.Start(url, GSEFileUtil.CombinePath(GSEFileUtil.GetPatchPath(), LuaPkg.LuaPkgName));
             while (!downloader.IsDone() && !downloader.HasError())
             {
                 System.Threading.Thread.Sleep(100);

@@ -48,7 +48,7 @@ namespace WELLANO
                     var ritem = r[i];
                     bool add2Download = true;
 
-                    if (updateContext.testGetLuaonly && !ritem.localpath.Contains("s.dat") && !ritem.localpath.Contains("s2.dat"))
+                    if (updateContext.testGetLuaonly && !ritem.localpath.Contains(LuaPkg.LuaPkgName) && !ritem.localpath.Contains(LuaPkg.LuaPkg64Name))
                         continue;
 
                     for (int j = 0; j < l.Count; j++)

@@ -39,7 +39,7 @@ namespace WELLANO
                     FileMD5PatchList.Item serritem = serverFiles[i];
                     int filesizeOfFile = 0;
 
-                    if (updateContext.testGetLuaonly && !serritem.localpath.Contains("s.dat") && !serritem.localpath.Contains("s2.dat"))
+                    if (updateContext.testGetLuaonly && !serritem.localpath.Contains(LuaPkg.LuaPkgName) && !serritem.localpath.Contains(LuaPkg.LuaPkg64Name))
                         continue;
 
                     string mPatchFile = ResUpdateHelper.GetFileLocalPath(serritem.localpath);
