@@ -173,7 +173,7 @@ public class WELLANOGameInit
         bool useStreamMan = false;
         GSEVerManifest manInPkg = new GSEVerManifest();
 
-        byte[] manInPkgContent = GSEG.GSEFileSystem.ReadFileInPackage("res.man");
+        byte[] manInPkgContent = GSEG.GSEFileSystem.ReadFileInPackage(WELLANO.ResUpdateMgr.VerManifestFileName);
         GSEVerManifest manOnDisk = new GSEVerManifest();
         byte[] manOnDiskContent = GSEG.GSEFileSystem.ReadFile(WELLANO.ResUpdateMgr.GetPatchResManPath());
 
@@ -262,7 +262,7 @@ public class WELLANOGameInit
 
         RunTestLuaDownloader();
 
-        byte[] verManData = GSEG.GSEFileSystem.ReadFile("res.man");
+        byte[] verManData = GSEG.GSEFileSystem.ReadFile(WELLANO.ResUpdateMgr.VerManifestFileName);
         if (verManData != null)
         {
             GSELog.LogImpt("ProcExtractRes parseverman " + verManData);

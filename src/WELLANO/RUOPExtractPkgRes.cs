@@ -67,7 +67,7 @@ namespace WELLANO
 					GSELog.LogImpt(" RUOPExtractPkgRes Extract Task Begin");
 					var usePatchFolder = false;
 
-					var patchResManPath = GSEFileUtil.CombinePath(new string[] { GSEFileUtil.GetPatchPath(), "res.man" });
+					var patchResManPath = GSEFileUtil.CombinePath(new string[] { GSEFileUtil.GetPatchPath(), ResUpdateMgr.VerManifestFileName });
 
 					if (UpdateContext.PkgVerManifest.IsValid() && UpdateContext.LocalVerManifest.IsValid()
 						&& ! UpdateContext.PkgVerManifest.isVersionHigherThan(UpdateContext.LocalVerManifest)) {

@@ -25,7 +25,7 @@ namespace WELLANO
             mTask = new ThreadPoolTask(delegate()
             {
                 FileMD5PatchList patchlist = new FileMD5PatchList();
-                patchlist.parseFile(GSEFileUtil.CombinePath(GSEFileUtil.GetWritablePath(), "patchlist_r.dat"));
+                patchlist.parseFile(GSEFileUtil.CombinePath(GSEFileUtil.GetWritablePath(), ResUpdateMgr.DEFAULT_REMOTE_PATCHLIST));
                 List<string> delPatchFile = new List<string>();
 
                 List<FileMD5PatchList.Item> items = patchlist.getFiles();

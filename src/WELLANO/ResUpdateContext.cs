@@ -57,7 +57,7 @@ namespace WELLANO
 		public void RefreshVerManifest(string patchversion = null, bool updateResMan = false)
 		{
 
-			var pkgmanfileintmp = GSEG.GSEFileSystem.ReadFileInPackage("res.man");
+			var pkgmanfileintmp = GSEG.GSEFileSystem.ReadFileInPackage(ResUpdateMgr.VerManifestFileName);
 
 			PkgVerManifest = new GSEVerManifest();
 			if (pkgmanfileintmp != null)
