@@ -151,17 +151,17 @@ namespace WELRODEX
             float y1 = tmpData[(count - 1) * 3 + 1];
             float z1 = tmpData[(count - 1) * 3 + 2];
 
-            float num11 = (float)(x - posBeginX);
-            float num13 = (float)(y - posBeginY);
-            float num12 = (float)(z - posBeginZ);
+            float beginDx = (float)(x - posBeginX);
+            float beginDy = (float)(y - posBeginY);
+            float beginDz = (float)(z - posBeginZ);
 
-            double ret = System.Math.Sqrt(num11 * num11 + num13 * num13 + num12 * num12);
+            double ret = System.Math.Sqrt(beginDx * beginDx + beginDy * beginDy + beginDz * beginDz);
 
-            float num21 = (float)(x1 - posEndX);
-            float num23 = (float)(y1 - posEndY);
-            float num22 = (float)(z1 - posEndZ);
+            float endDx = (float)(x1 - posEndX);
+            float endDy = (float)(y1 - posEndY);
+            float endDz = (float)(z1 - posEndZ);
 
-            double dis2 = System.Math.Sqrt(num21 * num21 + num23 * num23 + num22 * num22);
+            double dis2 = System.Math.Sqrt(endDx * endDx + endDy * endDy + endDz * endDz);
             if (dis2 > 1.0f)
             {
                 return -1;
@@ -174,10 +174,10 @@ namespace WELRODEX
                 float vx = -tmpData[i * 3];
                 float vy = tmpData[i * 3 + 1];
                 float vz = tmpData[i * 3 + 2];
-                float num1 = (float)(vx - x);
-                float num3 = (float)(vy - y);
-                float num2 = (float)(vz - z);
-                len += System.Math.Sqrt(num1 * num1 + num3 * num3 + num2 * num2);
+                float dx = (float)(vx - x);
+                float dy = (float)(vy - y);
+                float dz = (float)(vz - z);
+                len += System.Math.Sqrt(dx * dx + dy * dy + dz * dz);
                 x = vx;
                 y = vy;
                 z = vz;
