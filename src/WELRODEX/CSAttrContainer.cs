@@ -145,10 +145,10 @@ namespace WELRODEX {
                 if (addVal >= 0) {
                     mLuaData.SetUnitAttr(syncAttrID, mLuaData.GetUnitAttr(syncAttrID) + addVal);
                 }
-                double temp = mLuaData.GetUnitAttr(baseAttr);
-                double temp2 = mLuaData.GetUnitAttr(syncAttrID);
-                if (temp2 > temp) {
-                    mLuaData.SetUnitAttr(syncAttrID, temp);
+                double baseVal = mLuaData.GetUnitAttr(baseAttr);
+                double syncVal = mLuaData.GetUnitAttr(syncAttrID);
+                if (syncVal > baseVal) {
+                    mLuaData.SetUnitAttr(syncAttrID, baseVal);
                 }
             }
         }
