@@ -54,33 +54,33 @@ namespace WELRODEX
 			// load agent tree data
 			behaviacAgent.btload(btFilePath);
 
-			string flag = string.Format("{0}_{1}", owner.resID, owner.netID);
+			string agentName = string.Format("{0}_{1}", owner.resID, owner.netID);
 			if(unitType == 2)
 			{
-				flag += "_pet";
+				agentName += "_pet";
 				behaviacAgent.SetIdFlag(2u);
 			}
 			else if(unitType == 4)
 			{
-				flag += "_building";
+				agentName += "_building";
 				behaviacAgent.SetIdFlag(4u);
 			}
 			else if(unitType == 8)
 			{
-				flag += "_monster";
+				agentName += "_monster";
 				behaviacAgent.SetIdFlag(8u);
 			}
 			else if(unitType == 16)
 			{
-				flag += "_resources";
+				agentName += "_resources";
 				behaviacAgent.SetIdFlag(16u);
 			}
 			else
 			{
-				flag += "_unkown";
+				agentName += "_unkown";
 				behaviacAgent.SetIdFlag(32u);
 			}
-            behaviacAgent.SetName(flag);
+            behaviacAgent.SetName(agentName);
 
             ExecuteBehaviacTree(btFilePath);
 		}
