@@ -27,15 +27,15 @@ namespace WELRODEX
 			int SkillEndRange = 0;
 			SkillEndRange = stageDesc.range_type;
 
-			int s5 = stageDesc.effect_param5;
-			bool s5bIncluSelf = false;
-			if (s5 >= 100)
+			int sortType = stageDesc.effect_param5;
+			bool includeSelf = false;
+			if (sortType >= 100)
 			{
-				s5bIncluSelf = true;
-				s5 -= 100;
+				includeSelf = true;
+				sortType -= 100;
 			}
 			//获取备选目标数组
-			target.MultTargetsLogic.ReselectMultTargets(SkillTargetFilterNewProtocol, SkillTargetMax, s5, SkillTargetRange,SkillEndRange,stageDesc.effect_param7,stageDesc.effect_param8,skillInst.SkillID,s5bIncluSelf);
+			target.MultTargetsLogic.ReselectMultTargets(SkillTargetFilterNewProtocol, SkillTargetMax, sortType, SkillTargetRange,SkillEndRange,stageDesc.effect_param7,stageDesc.effect_param8,skillInst.SkillID,includeSelf);
 		}
 
 		public override void ApplyByBuff(CSBUCBuffInst buffInst, CSBattleUnit target, CSCBuffEffectDesc effectDesc)
