@@ -297,7 +297,7 @@ namespace WELRODEX
             }
 		}
 
-		public void RefreshTargetsInRange(out CSBattleUnit maxThreadUnit, double skillRange = -1, int specialFilter = 0, double visionScale = 1.0f)
+		public void RefreshTargetsInRange(out CSBattleUnit maxThreatUnit, double skillRange = -1, int specialFilter = 0, double visionScale = 1.0f)
 		{
 			if (specialFilter == 0)
 			{
@@ -305,7 +305,7 @@ namespace WELRODEX
 			}
 			int targetTeamFilter = ownerAsBattleUnit.targetTeamFilter;
 
-            maxThreadUnit = null;
+            maxThreatUnit = null;
 
             CSPoint2D ownerPos = owner.GetCurPos();
 
@@ -351,7 +351,7 @@ namespace WELRODEX
                 if (hatredList[i].threat > maxThreat)
                 {
                     maxThreat = hatredList[i].threat;
-                    maxThreadUnit = unit;
+                    maxThreatUnit = unit;
                 }
             }
         }
@@ -376,13 +376,13 @@ namespace WELRODEX
                 curTarget.DisSelect(owner.resID);
 			}
 
-			CSBattleUnit maxThreadUnit = null;
-			RefreshTargetsInRange(out maxThreadUnit, visionScale:visionScale);
-			if (maxThreadUnit != null && maxThreadUnit.StateCtrl.HasState(FightingStateDef.CLOAKING) == false)
+			CSBattleUnit maxThreatUnit = null;
+			RefreshTargetsInRange(out maxThreatUnit, visionScale:visionScale);
+			if (maxThreatUnit != null && maxThreatUnit.StateCtrl.HasState(FightingStateDef.CLOAKING) == false)
 			{
-                if (curTarget != maxThreadUnit)
+                if (curTarget != maxThreatUnit)
                 {
-                    curTarget = maxThreadUnit;
+                    curTarget = maxThreatUnit;
                     SendMsg((int) FIGHTING_COMMON_MSG.RESTATE_CHANGED, CSBUCMsgParamTargetChg.Alloc(false));
                 }
                 else
@@ -411,7 +411,7 @@ namespace WELRODEX
                         owner.EventQueue.LuaCSEID_TARGET_CHG(oldTargetIndex, curTarget.netID);
                     }
                 }
-                oldTargetIndex = maxThreadUnit.netID;
+                oldTargetIndex = maxThreatUnit.netID;
 			}
 			else	//取消目标
 			{
