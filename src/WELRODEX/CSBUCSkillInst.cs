@@ -121,13 +121,13 @@ namespace WELRODEX
 				}
                 index++;
                 mStages.Add(stage);
-                stage = attacker.mgr.GetSkillStageDescFromPlayerDBModifier(attacker.playerIdx, (int)(skillID * 100 + index + 1));
+                stage = attacker.mgr.GetSkillStageDescFromPlayerDBModifier(attacker.playerIdx, skillID * 100 + index + 1);
             }
             mCureReselectTick = 0;
             mCureReselectTimer = 0;
             if (mSkillSDesc.skilltype == (int)SkillType.Heal)
             {
-                var targetarg = (CSBattleUnit)attacker.mgr.GetUnitByID(targetID);
+                var targetarg = attacker.mgr.GetUnitByID(targetID);
                 if (targetarg != null)
                     targetarg.BeHealed();
                 mCureReselectTick = mSkillSDesc.targeting_method_param3;
@@ -508,7 +508,7 @@ namespace WELRODEX
                             }
                         }
                     }
-                    targetCount = (int)count;
+                    targetCount = count;
                     targets = list.ToArray();
                 }
               

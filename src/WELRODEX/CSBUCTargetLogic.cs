@@ -591,7 +591,7 @@ namespace WELRODEX
                 checkMeetEnemyTimer = 0;
                 int teamIdx;
                 int specialFilter;
-                CSSkillTargetProc.TargetFilterToFilterInCellPartition((int)((int)Defines.TargetFilter.TARGET_ENEMY), (int)owner.LuaData.GetUnitAttr(FightingDefine.UnitAttr.TEAMIDX),out teamIdx,out specialFilter);
+                CSSkillTargetProc.TargetFilterToFilterInCellPartition((int)Defines.TargetFilter.TARGET_ENEMY, (int)owner.LuaData.GetUnitAttr(FightingDefine.UnitAttr.TEAMIDX),out teamIdx,out specialFilter);
 
                 CSPoint2D curPos = owner.GetCurPos();
                 double vision = owner.LuaData.GetUnitAttr(FightingDefine.UnitAttr.VISION);

@@ -52,10 +52,10 @@ namespace WELRODEX {
                CSBattleUnit caster, CSBattleUnit target,
                CSPoint2D targetPos, CSCSkillStageDesc stageDesc)
         {
-            int attr = (int)stageDesc.effect_param1;
+            int attr = stageDesc.effect_param1;
             double delta = (double)stageDesc.effect_param2;
             double ratio = (double)stageDesc.effect_param3;
-            int getAttrFix = (int)stageDesc.effect_param4;
+            int getAttrFix = stageDesc.effect_param4;
             
             if(getAttrFix > 0)
             {

@@ -106,7 +106,7 @@ namespace WELRODEX {
                                CSCSkillStageDesc stageDesc,
                                CSPoint2D targetPos)
         {
-            int seType = (int)stageDesc.effect_type;
+            int seType = stageDesc.effect_type;
             if (targetObj == null) {
                 return;
             }
