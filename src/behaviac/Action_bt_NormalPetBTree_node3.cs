@@ -10,8 +10,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result0 = ((RootAgent)pAgent).HeroPathFinding();
-			return result0;
+			EBTStatus result = ((RootAgent)pAgent).HeroPathFinding();
+			return result;
 		}
 	}
 }

@@ -9,10 +9,10 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result18 = ((RootAgent)pAgent).InDayliInst();
-			EBTStatus result19 = EBTStatus.BT_SUCCESS;
-			bool result20 = result18 != result19;
-			return result20 ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE;
+			EBTStatus opr_l = ((RootAgent)pAgent).InDayliInst();
+			EBTStatus opr_r = EBTStatus.BT_SUCCESS;
+			bool opr_exp = opr_l != opr_r;
+			return opr_exp ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE;
 		}
 	}
 
@@ -24,10 +24,10 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result0 = ((RootAgent)pAgent).IsHeroInMainCity();
-			EBTStatus result1 = EBTStatus.BT_SUCCESS;
-			bool result2 = result0 == result1;
-			return result2 ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE;
+			EBTStatus opr_l = ((RootAgent)pAgent).IsHeroInMainCity();
+			EBTStatus opr_r = EBTStatus.BT_SUCCESS;
+			bool opr_exp = opr_l == opr_r;
+			return opr_exp ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE;
 		}
 	}
 
@@ -41,10 +41,10 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result0 = ((RootAgent)pAgent).IsTargetFarAwayFromBornPos(opl_p0);
-			EBTStatus result1 = EBTStatus.BT_SUCCESS;
-			bool result2 = result0 == result1;
-			return result2 ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE;
+			EBTStatus opr_l = ((RootAgent)pAgent).IsTargetFarAwayFromBornPos(opl_p0);
+			EBTStatus opr_r = EBTStatus.BT_SUCCESS;
+			bool opr_exp = opr_l == opr_r;
+			return opr_exp ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE;
 		}
 	}
 
@@ -57,8 +57,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result1 = ((RootAgent)pAgent).MoveForwordBornPos();
-			return result1;
+			EBTStatus result = ((RootAgent)pAgent).MoveForwordBornPos();
+			return result;
 		}
 	}
 
@@ -73,8 +73,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result1 = ((RootAgent)pAgent).ProbalityInRange(method_p0);
-			return result1;
+			EBTStatus result = ((RootAgent)pAgent).ProbalityInRange(method_p0);
+			return result;
 		}
 	}
 
@@ -89,8 +89,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result1 = ((RootAgent)pAgent).CastSkill(method_p0);
-			return result1;
+			EBTStatus result = ((RootAgent)pAgent).CastSkill(method_p0);
+			return result;
 		}
 	}
 
@@ -109,8 +109,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result3 = ((RootAgent)pAgent).IsTargetInSpecialRange(method_p0, method_p1, method_p2);
-			return result3;
+			EBTStatus result = ((RootAgent)pAgent).IsTargetInSpecialRange(method_p0, method_p1, method_p2);
+			return result;
 		}
 	}
 
@@ -125,8 +125,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result1 = ((RootAgent)pAgent).CastSkill(method_p0);
-			return result1;
+			EBTStatus result = ((RootAgent)pAgent).CastSkill(method_p0);
+			return result;
 		}
 	}
 
@@ -145,8 +145,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result3 = ((RootAgent)pAgent).IsTargetInSpecialRange(method_p0, method_p1, method_p2);
-			return result3;
+			EBTStatus result = ((RootAgent)pAgent).IsTargetInSpecialRange(method_p0, method_p1, method_p2);
+			return result;
 		}
 	}
 
@@ -159,8 +159,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result1 = ((RootAgent)pAgent).MoveToTarget();
-			return result1;
+			EBTStatus result = ((RootAgent)pAgent).MoveToTarget();
+			return result;
 		}
 	}
 
@@ -179,8 +179,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result3 = ((RootAgent)pAgent).IsTargetInSpecialRange(method_p0, method_p1, method_p2);
-			return result3;
+			EBTStatus result = ((RootAgent)pAgent).IsTargetInSpecialRange(method_p0, method_p1, method_p2);
+			return result;
 		}
 	}
 
@@ -195,8 +195,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result1 = ((RootAgent)pAgent).CastSkill(method_p0);
-			return result1;
+			EBTStatus result = ((RootAgent)pAgent).CastSkill(method_p0);
+			return result;
 		}
 	}
 
@@ -209,8 +209,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result4 = ((RootAgent)pAgent).IsNotTargetInRange();
-			return result4;
+			EBTStatus result = ((RootAgent)pAgent).IsNotTargetInRange();
+			return result;
 		}
 	}
 
@@ -223,8 +223,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result1 = ((RootAgent)pAgent).InDayliInst();
-			return result1;
+			EBTStatus result = ((RootAgent)pAgent).InDayliInst();
+			return result;
 		}
 	}
 
@@ -237,8 +237,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result1 = ((RootAgent)pAgent).MoveToHero();
-			return result1;
+			EBTStatus result = ((RootAgent)pAgent).MoveToHero();
+			return result;
 		}
 	}
 
@@ -253,8 +253,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result5 = ((RootAgent)pAgent).IsTargetInVisionRange(method_p0);
-			return result5;
+			EBTStatus result = ((RootAgent)pAgent).IsTargetInVisionRange(method_p0);
+			return result;
 		}
 	}
 
@@ -267,8 +267,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result1 = ((RootAgent)pAgent).MoveToTarget();
-			return result1;
+			EBTStatus result = ((RootAgent)pAgent).MoveToTarget();
+			return result;
 		}
 	}
 
@@ -283,8 +283,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result7 = ((RootAgent)pAgent).IsTargetInVisionRange(method_p0);
-			return result7;
+			EBTStatus result = ((RootAgent)pAgent).IsTargetInVisionRange(method_p0);
+			return result;
 		}
 	}
 
@@ -297,8 +297,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result1 = ((RootAgent)pAgent).HeroIsFightting();
-			return result1;
+			EBTStatus result = ((RootAgent)pAgent).HeroIsFightting();
+			return result;
 		}
 	}
 
@@ -315,8 +315,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result3 = ((RootAgent)pAgent).TimeSinceLastBeAttackTimeCmp(method_p0, method_p1);
-			return result3;
+			EBTStatus result = ((RootAgent)pAgent).TimeSinceLastBeAttackTimeCmp(method_p0, method_p1);
+			return result;
 		}
 	}
 
@@ -329,8 +329,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result1 = ((RootAgent)pAgent).MoveToTarget();
-			return result1;
+			EBTStatus result = ((RootAgent)pAgent).MoveToTarget();
+			return result;
 		}
 	}
 

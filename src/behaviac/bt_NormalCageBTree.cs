@@ -23,8 +23,8 @@ namespace behaviac
 		}
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
-			EBTStatus result0 = ((RootAgent)pAgent).CastBestSkill();
-			return result0;
+			EBTStatus result = ((RootAgent)pAgent).CastBestSkill();
+			return result;
 		}
 	}
 

@@ -16,8 +16,8 @@ namespace behaviac
 
         protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
         {
-            EBTStatus result1 = ((RootAgent)pAgent).TimeSinceLastBeAttackTimeCmp(this.opl_p0/*Constant1*/, this.opl_p1/*Constant2*/);
-            bool opr_Eq = result1 == EBTStatus.BT_SUCCESS;
+            EBTStatus result = ((RootAgent)pAgent).TimeSinceLastBeAttackTimeCmp(this.opl_p0/*Constant1*/, this.opl_p1/*Constant2*/);
+            bool opr_Eq = result == EBTStatus.BT_SUCCESS;
 
             return opr_Eq ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE;
         }
