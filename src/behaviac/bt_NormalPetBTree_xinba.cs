@@ -16,9 +16,9 @@ namespace behaviac
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
 			EBTStatus result = ((RootAgent)pAgent).IsPetFarAwayFromPlayer((int)opl_p0);
-			EBTStatus result2 = EBTStatus.BT_SUCCESS;
+			EBTStatus expected = EBTStatus.BT_SUCCESS;
 		    {
-		        bool bIsValid = result == result2;
+		        bool bIsValid = result == expected;
 		        return (bIsValid ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
 		    }
 		}
@@ -123,9 +123,9 @@ namespace behaviac
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
 			EBTStatus result = ((RootAgent)pAgent).TargetTimeSinceLastBeAttackTimeCmp((int)opl_p0, (double)opl_p1);
-			EBTStatus result2 = EBTStatus.BT_SUCCESS;
+			EBTStatus expected = EBTStatus.BT_SUCCESS;
 		    {
-		        bool bIsValid = result == result2;
+		        bool bIsValid = result == expected;
 		        return (bIsValid ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
 		    }
 		}
@@ -145,9 +145,9 @@ namespace behaviac
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
 			EBTStatus result = ((RootAgent)pAgent).TargetTimeSinceLastAttackTimeCmp((int)opl_p0, (double)opl_p1);
-			EBTStatus result2 = EBTStatus.BT_SUCCESS;
+			EBTStatus expected = EBTStatus.BT_SUCCESS;
 		    {
-		        bool bIsValid = result == result2;
+		        bool bIsValid = result == expected;
 		        return (bIsValid ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
 		    }
 		}
@@ -199,9 +199,9 @@ namespace behaviac
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
 			EBTStatus result = ((RootAgent)pAgent).TargetTimeSinceLastBeAttackTimeCmp((int)opl_p0, (double)opl_p1);
-			EBTStatus result2 = EBTStatus.BT_SUCCESS;
+			EBTStatus expected = EBTStatus.BT_SUCCESS;
 		    {
-		        bool bIsValid = result == result2;
+		        bool bIsValid = result == expected;
 		        return (bIsValid ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
 		    }
 		}
@@ -221,9 +221,9 @@ namespace behaviac
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
 			EBTStatus result = ((RootAgent)pAgent).TargetTimeSinceLastAttackTimeCmp((int)opl_p0, (double)opl_p1);
-			EBTStatus result2 = EBTStatus.BT_SUCCESS;
+			EBTStatus expected = EBTStatus.BT_SUCCESS;
 		    {
-		        bool bIsValid = result == result2;
+		        bool bIsValid = result == expected;
 		        return (bIsValid ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
 		    }
 		}
@@ -466,9 +466,9 @@ namespace behaviac
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
 			EBTStatus result = ((RootAgent)pAgent).InDayliInst();
-			EBTStatus result2 = EBTStatus.BT_SUCCESS;
+			EBTStatus expected = EBTStatus.BT_SUCCESS;
 		    {
-		        bool bIsValid = !(result == result2);
+		        bool bIsValid = !(result == expected);
 		        return (bIsValid ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
 		    }
 		}
@@ -484,9 +484,9 @@ namespace behaviac
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
 			EBTStatus result = ((RootAgent)pAgent).IsHeroInMainCity();
-			EBTStatus result2 = EBTStatus.BT_SUCCESS;
+			EBTStatus expected = EBTStatus.BT_SUCCESS;
 		    {
-		        bool bIsValid = result == result2;
+		        bool bIsValid = result == expected;
 		        return (bIsValid ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
 		    }
 		}
@@ -504,9 +504,9 @@ namespace behaviac
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
 			EBTStatus result = ((RootAgent)pAgent).IsTargetFarAwayFromBornPos((int)opl_p0);
-			EBTStatus result2 = EBTStatus.BT_SUCCESS;
+			EBTStatus expected = EBTStatus.BT_SUCCESS;
 		    {
-		        bool bIsValid = result == result2;
+		        bool bIsValid = result == expected;
 		        return (bIsValid ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
 		    }
 		}
@@ -975,9 +975,9 @@ namespace behaviac
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
 			EBTStatus result = ((RootAgent)pAgent).TimeSinceLastBeAttackTimeCmp((int)opl_p0, (double)opl_p1);
-			EBTStatus result2 = EBTStatus.BT_SUCCESS;
+			EBTStatus expected = EBTStatus.BT_SUCCESS;
 		    {
-		        bool bIsValid = result == result2;
+		        bool bIsValid = result == expected;
 		        return (bIsValid ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
 		    }
 		}
@@ -997,9 +997,9 @@ namespace behaviac
 		protected override EBTStatus update_impl(Agent pAgent, EBTStatus childStatus)
 		{
 			EBTStatus result = ((RootAgent)pAgent).TimeSinceLastAttackTimeCmp((int)opl_p0, (double)opl_p1);
-			EBTStatus result2 = EBTStatus.BT_SUCCESS;
+			EBTStatus expected = EBTStatus.BT_SUCCESS;
 		    {
-		        bool bIsValid = result == result2;
+		        bool bIsValid = result == expected;
 		        return (bIsValid ? EBTStatus.BT_SUCCESS : EBTStatus.BT_FAILURE);
 		    }
 		}
