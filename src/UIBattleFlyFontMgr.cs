@@ -323,14 +323,14 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
 
         mFlyFontObjs.Add(flyBar);
 
-        int num = 0;
+        int digitCount = 0;
         int tempCount = Math.Abs(count);
         while (tempCount > 0)
         {
             int mod = Math.Abs(tempCount) % NUMCOUNT;
             tempCount = tempCount / NUMCOUNT;
             flyBar.mFlyNum.Add(mod);
-            ++num;
+            ++digitCount;
         }
 
         int numIndex = 1;
@@ -408,7 +408,7 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
 
         flyImg.color = color;
 
-        for (int i = num - 1; i >= 0; --i)
+        for (int i = digitCount - 1; i >= 0; --i)
         {
             string str = "num" + Convert.ToString(numIndex);
             Transform moveChild = moveTrans.Find(str);
@@ -453,7 +453,7 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
             flyBar.mFontImg.Add(flyIconImg);
         }
 
-        float halfWidth = width * (float)num * 0.5f;
+        float halfWidth = width * (float)digitCount * 0.5f;
         mOffsetPos = DesignPosToScreenPos(new Vector2(-halfWidth, 0.0f));
         flyBar.mOffsetPos = mOffsetPos;
 
@@ -462,7 +462,7 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
         int showIndex = 1;
         while (flyChild != null)
         {
-            if (showIndex > num)
+            if (showIndex > digitCount)
             {
                 flyChild.gameObject.SetActive(false);
             }

@@ -199,20 +199,20 @@ public class UIBattleFlyFontMgr_NEW : GSEMonoBehaviour
 		flyBar.mPlusImg.color = fontColor;
 
 		//设置数字显示
-		int getNum = 0;
+		int digitCount = 0;
 		int workCount = Math.Abs(count);
 		List<int> numArr = new List<int>();
 		while (workCount > 0)
 		{
-			int yu = Math.Abs(workCount)%NUMCOUNT;
+			int digit = Math.Abs(workCount)%NUMCOUNT;
 			workCount /= NUMCOUNT;
 
-			numArr.Add(yu);
-			++getNum;
+			numArr.Add(digit);
+			++digitCount;
 		}
 
 		int getIndex = 0;
-		for (int i = getNum - 1; i >= 0; --i)
+		for (int i = digitCount - 1; i >= 0; --i)
 		{
 			if (getIndex >= flyBar.mNumImg.Count)
 				continue;
@@ -232,7 +232,7 @@ public class UIBattleFlyFontMgr_NEW : GSEMonoBehaviour
 		}
 		
 		//设置位置
-		float barOffsetX = (getNum+1) * mImgOffsetX;
+		float barOffsetX = (digitCount+1) * mImgOffsetX;
 		flyBar.mIcoImg.fdTransform.localPosition = new Vector3(barOffsetX, 0, 0);
 
 		flyBar.mOffsetX = barOffsetX/2;

@@ -203,8 +203,8 @@ public class UIDisplayFlyFont : UIDisplayBase
             numCount++;
         }
 
-        int count1 = 1;
-        Transform tmpObjT = null;
+        int numIndex = 1;
+        Transform numTrans = null;
 
         Vector3 numPos = new Vector3(25, 0, 0);
 
@@ -264,19 +264,19 @@ public class UIDisplayFlyFont : UIDisplayBase
 
         for (int i = numCount - 1; i >= 0; i--)
         {
-            string name = "num" + System.Convert.ToString(count1);
+            string name = "num" + System.Convert.ToString(numIndex);
             Transform numT = move.Find(name);
             if (numT == null)
             {
-                numT = GameObject.Instantiate<Transform>(tmpObjT, Vector3.zero, Quaternion.identity);
+                numT = GameObject.Instantiate<Transform>(numTrans, Vector3.zero, Quaternion.identity);
                 numT.SetParent(move);
             }
-            tmpObjT = numT;
+            numTrans = numT;
             Image img = numT.GetComponent<Image>();
             img.sprite = GetSpriteByNum(flyfontItem.mFlyNum[i]);
             flyfontItem.mFontImg.Add(img);
 
-            count1++;
+            numIndex++;
 
             RectTransform rt = numT.GetComponent<RectTransform>();
             rt.anchoredPosition3D = numPos;
@@ -296,21 +296,21 @@ public class UIDisplayFlyFont : UIDisplayBase
         float fOffset = width * numCount * 0.5f;
         mOffsetPos = DesignPosToScreenPos(new Vector2(-fOffset,0.0f));
 
-        Transform tmp = move.Find("num1");
+        Transform flyChild = move.Find("num1");
         int startIdx = 1;
-        while ( tmp != null )
+        while ( flyChild != null )
         {
             if (startIdx > numCount)
             {
-                tmp.gameObject.SetActive(false);
+                flyChild.gameObject.SetActive(false);
             }
             else
             {
-                tmp.gameObject.SetActive(true);
+                flyChild.gameObject.SetActive(true);
             }
             startIdx += 1;
             string numName = "num" + System.Convert.ToString(startIdx);
-            tmp = move.Find(numName);
+            flyChild = move.Find(numName);
         }
 
         if( flyfontItem.mFlyEvens == null )
