@@ -136,10 +136,10 @@ public class OrbitFlyController : GSEMonoBehaviour, IBGCUDroneController
         // This smooths over about smoothFrame frames. With 3, each step keeps two thirds of the
         // old point and adds one third of the new one.
         newPos = CalcAverageValue(newPos, pos, smoothFrame);
-        Vector3 moveDir2 = (newPos - this.transform.position).normalized;
+        Vector3 newMoveDir = (newPos - this.transform.position).normalized;
 
         this.transform.position = newPos;
-        moveDir = CalcAverageValue(moveDir, moveDir2, smoothFrame);
+        moveDir = CalcAverageValue(moveDir, newMoveDir, smoothFrame);
         Quaternion rotation = Quaternion.LookRotation(moveDir);
 
         this.transform.rotation = rotation;

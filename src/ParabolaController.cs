@@ -35,9 +35,9 @@ public class ParabolaController : GSEMonoBehaviour
 		}
 		else
 		{
-			Vector3 position2 = base.transform.position;
-			position2.y = LuaUtil.TerrainSampleHeight(base.transform.position);
-			base.transform.position = position2;
+			Vector3 position = base.transform.position;
+			position.y = LuaUtil.TerrainSampleHeight(base.transform.position);
+			base.transform.position = position;
 			parabolaFinish = true;
 		}
 	}

@@ -90,32 +90,32 @@ public class ShakeFlyController : GSEMonoBehaviour , IBGCUDroneController
             float sinValue = Mathf.Sin(curSita) * radius;
             float y = UnityEngine.Random.Range(-yRandRange, yRandRange);
 
-            Vector3 pos1 = new Vector3(cosValue, y, sinValue);
+            Vector3 randomPos = new Vector3(cosValue, y, sinValue);
 
-            curDir = pos1 - curPos;
+            curDir = randomPos - curPos;
             curDir.Normalize();
         }
 
-        Vector3 pos2 = curPos + curDir * moveSpeed * deltaTime;
+        Vector3 nextPos = curPos + curDir * moveSpeed * deltaTime;
 
-        if (pos2.x * pos2.x + pos2.z * pos2.z > radius * radius)
+        if (nextPos.x * nextPos.x + nextPos.z * nextPos.z > radius * radius)
         {
             curDir = Vector3.zero - curPos; curDir.Normalize();
-            pos2 = curPos + curDir * moveSpeed * deltaTime;
+            nextPos = curPos + curDir * moveSpeed * deltaTime;
         }
 
-        curPos = pos2;
+        curPos = nextPos;
 
-        Vector3 pos3 = curPos;
+        Vector3 worldPos = curPos;
 
         if (root != null)
         {
-            pos3 = root.localToWorldMatrix * pos3;
+            worldPos = root.localToWorldMatrix * worldPos;
         }
 
-        pos3 += center.position;
+        worldPos += center.position;
 
-        newPos = CalcAverageValue(newPos, pos3, smoothFrame);
+        newPos = CalcAverageValue(newPos, worldPos, smoothFrame);
         Vector3 dir = (newPos - transform.position).normalized;
 
         transform.position = newPos;

@@ -153,10 +153,10 @@ public class TerrainTool : MonoBehaviour
         int alphamapLayers = oriTerrain.terrainData.alphamapLayers;
         float[,,] oriData = oriTerrain.terrainData.GetAlphamaps(0, 0, oriWidth, oriHeight);
         float rad = angle * Mathf.PI / 180;
-        float tmp = 1;
-        tmp = Mathf.Abs(Mathf.Sin(rad)) + Mathf.Abs(Mathf.Cos(rad));
-        int newMatWidth = SmallestPOTScale(oriWidth, (int)(oriWidth * tmp));
-        int newMatHeight = SmallestPOTScale(oriHeight, (int)(oriHeight * tmp));
+        float sizeScale = 1;
+        sizeScale = Mathf.Abs(Mathf.Sin(rad)) + Mathf.Abs(Mathf.Cos(rad));
+        int newMatWidth = SmallestPOTScale(oriWidth, (int)(oriWidth * sizeScale));
+        int newMatHeight = SmallestPOTScale(oriHeight, (int)(oriHeight * sizeScale));
         oriData = ResizeAlphamapData(oriData, oriWidth, oriHeight, alphamapLayers, 0, newMatWidth, newMatHeight);
         oriData = RotateAlphamapData(oriData, newMatWidth, newMatHeight, alphamapLayers, 0, angle, newMatWidth / 2, newMatHeight / 2);
         oriData = ResampleAlphamapData(oriData, newMatWidth, newMatHeight, alphamapLayers);
@@ -170,10 +170,10 @@ public class TerrainTool : MonoBehaviour
         int oriHeight = oriTerrain.terrainData.heightmapHeight;
         float[,] oriData = oriTerrain.terrainData.GetHeights(0, 0, oriWidth, oriHeight);
         float rad = angle * Mathf.PI / 180;
-        float tmp = 1;
-        tmp = Mathf.Abs(Mathf.Sin(rad)) + Mathf.Abs(Mathf.Cos(rad));
-        int newMatWidth = SmallestPOTScale(oriWidth, (int)(oriWidth * tmp));
-        int newMatHeight = SmallestPOTScale(oriHeight, (int)(oriHeight * tmp));
+        float sizeScale = 1;
+        sizeScale = Mathf.Abs(Mathf.Sin(rad)) + Mathf.Abs(Mathf.Cos(rad));
+        int newMatWidth = SmallestPOTScale(oriWidth, (int)(oriWidth * sizeScale));
+        int newMatHeight = SmallestPOTScale(oriHeight, (int)(oriHeight * sizeScale));
         oriData = ResizeData(oriData, oriWidth, oriHeight, 0, newMatWidth, newMatHeight);
         oriData = RotateHeight(oriData, newMatWidth, newMatHeight, 0, angle, newMatWidth / 2, newMatHeight / 2);
         oriData = Resample(oriData, newMatWidth, newMatHeight);
@@ -188,8 +188,8 @@ public class TerrainTool : MonoBehaviour
         int alphamapLayers = oriTerrain.terrainData.alphamapLayers;
         float[,,] oriData = oriTerrain.terrainData.GetAlphamaps(0, 0, oriWidth, oriHeight);
         float rad = angle * Mathf.PI / 180;
-        float tmp = 1;
-        tmp = Mathf.Abs(Mathf.Sin(rad)) + Mathf.Abs(Mathf.Cos(rad));
+        float sizeScale = 1;
+        sizeScale = Mathf.Abs(Mathf.Sin(rad)) + Mathf.Abs(Mathf.Cos(rad));
         int newMatWidth = newSizeW;
         int newMatHeight = newSizeH;
         oriData = ResizeAlphamapData(oriData, oriWidth, oriHeight, alphamapLayers, 0, newMatWidth, newMatHeight);
@@ -252,7 +252,7 @@ public class TerrainTool : MonoBehaviour
         {
             for (int y = 0; y < height; y++)
             {
-                float tmp = 0;
+                float weightSum = 0;
                 for (int z = 0; z < layer; z++)
                 {
                     if (data[x, y, z] <= 0)
@@ -265,16 +265,16 @@ public class TerrainTool : MonoBehaviour
                     }
                     else
                         newData[x, y, z] = data[x, y, z];
-                    tmp += newData[x, y, z];
+                    weightSum += newData[x, y, z];
                 }
-                if (tmp <= 0)
+                if (weightSum <= 0)
                 {
                     newData[x, y, 0] = 1;
                 }
-                else if (tmp >1)
+                else if (weightSum >1)
                 {
                     for(int i=0;i<layer;i++)
-                        newData[x, y, i] /= tmp;
+                        newData[x, y, i] /= weightSum;
                 }
             }
         }

@@ -38,10 +38,10 @@ public class UILanguageImageCtrl : GSEMonoBehaviour
                     }
                 default:
                     {
-                        string fileName2 = baseSpriteName + "_" + (int)LanguageType.Traditional;
+                        string fallbackFileName = baseSpriteName + "_" + (int)LanguageType.Traditional;
                         foreach (Sprite sp in imageList)
                         {
-                            if (sp.name == fileName2)
+                            if (sp.name == fallbackFileName)
                             {
                                 img.sprite = sp;
                                 img.SetNativeSize();

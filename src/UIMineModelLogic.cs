@@ -766,8 +766,8 @@ public class UIMineModelLogic : GSEMonoBehaviour
 
         for (int i = 0; i < strLightList.Length; i++)
         {
-            string strName2 = strLightList[i];
-            Transform trans = headTrans.Find(strName2);
+            string lightName = strLightList[i];
+            Transform trans = headTrans.Find(lightName);
             if (trans != null)
             {
                 var render = trans.GetComponent<SkinnedMeshRenderer>();

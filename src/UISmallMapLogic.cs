@@ -450,16 +450,16 @@ public class UISmallMapLogic : GSEMonoBehaviour
             Vector3 itemCameraPos = mLeftBorderCameraPos;
             Vector3 itemCameraPos2 = mRightBorderCameraPos;
 
-            var cameraSpacePos1 = GetCameraSpacePosByRotate(itemWorldPos);  
+            var itemCameraSpacePos = GetCameraSpacePosByRotate(itemWorldPos);  
             
             // Red is measured from the left border and left base point, blue from the right ones,
             // and camera-space z becomes map y. Example: with scale 5, a unit 10 units right of
             // the left border and 3 units ahead lands at the anchor plus (50, 15).
-            var distance = cameraSpacePos1 - itemCameraPos;
+            var distance = itemCameraSpacePos - itemCameraPos;
             RectTransform item_trans = mLeftBorderRtTrans;
             if (!isRed)
             {
-                distance = cameraSpacePos1 - itemCameraPos2;
+                distance = itemCameraSpacePos - itemCameraPos2;
                 item_trans = mRightBorderRtTrans;
             }
 

@@ -6,16 +6,16 @@ namespace UnityEngine.UI
 	{
 		protected override float GetSize(RectTransform item)
 		{
-			float num = base.contentSpacing;
+			float size = base.contentSpacing;
 			if (this.m_GridLayout != null)
 			{
-				num += this.m_GridLayout.cellSize.y;
+				size += this.m_GridLayout.cellSize.y;
 			}
 			else
 			{
-				num += LayoutUtility.GetPreferredHeight(item);
+				size += LayoutUtility.GetPreferredHeight(item);
 			}
-			return num;
+			return size;
 		}
 
 		protected override float GetDimension(Vector2 vector)
@@ -44,40 +44,40 @@ namespace UnityEngine.UI
 			bool result = false;
 			if (viewBounds.min.y < contentBounds.min.y + 1f)
 			{
-				float num = this.NewItemAtEnd();
-				if (num > 0f)
+				float size = this.NewItemAtEnd();
+				if (size > 0f)
 				{
-					if (this.threshold < num)
+					if (this.threshold < size)
 					{
-						this.threshold = num * 1.1f;
+						this.threshold = size * 1.1f;
 					}
 					result = true;
 				}
 			}
 			else if (viewBounds.min.y > contentBounds.min.y + this.threshold)
 			{
-				float num2 = this.DeleteItemAtEnd();
-				if (num2 > 0f)
+				float size = this.DeleteItemAtEnd();
+				if (size > 0f)
 				{
 					result = true;
 				}
 			}
 			if (viewBounds.max.y > contentBounds.max.y - 1f)
 			{
-				float num3 = this.NewItemAtStart();
-				if (num3 > 0f)
+				float size = this.NewItemAtStart();
+				if (size > 0f)
 				{
-					if (this.threshold < num3)
+					if (this.threshold < size)
 					{
-						this.threshold = num3 * 1.1f;
+						this.threshold = size * 1.1f;
 					}
 					result = true;
 				}
 			}
 			else if (viewBounds.max.y < contentBounds.max.y - this.threshold)
 			{
-				float num4 = this.DeleteItemAtStart();
-				if (num4 > 0f)
+				float size = this.DeleteItemAtStart();
+				if (size > 0f)
 				{
 					result = true;
 				}

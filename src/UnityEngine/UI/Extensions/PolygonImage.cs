@@ -29,11 +29,11 @@ namespace UnityEngine.UI.Extensions
             vh.PopulateUIVertex(ref v, 2);
             Vector2 vmax = v.position;
 
-            int num1 = sprite.vertices.Length;
-            var vertices = new List<UIVertex>(num1);
+            int vertexCount = sprite.vertices.Length;
+            var vertices = new List<UIVertex>(vertexCount);
             Vector2 vCenter = sprite.bounds.center;
             Vector2 vScale = new Vector2(1 / sprite.bounds.size.x, 1 / sprite.bounds.size.y);
-            for (int i = 0; i < num1; i++)
+            for (int i = 0; i < vertexCount; i++)
             {
                 v = new UIVertex();
                 float ratex = (sprite.vertices[i].x - vCenter.x) * vScale.x + .5f;
@@ -44,9 +44,9 @@ namespace UnityEngine.UI.Extensions
                 vertices.Add(v);
             }
 
-            int num2 = sprite.triangles.Length;
-            var triangles = new List<int>(num2);
-            for (int i = 0; i < num2; i++)
+            int indexCount = sprite.triangles.Length;
+            var triangles = new List<int>(indexCount);
+            for (int i = 0; i < indexCount; i++)
                 triangles.Add(sprite.triangles[i]);
 
             vh.Clear();
