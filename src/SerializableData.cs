@@ -61,7 +61,6 @@ public class SerializableData
     public T Clone<T>()
     {
         string jsonData = JsonUtility.ToJson(this);
-        T newData = JsonUtility.FromJson<T>(jsonData);
-        return newData;
+        return JsonUtility.FromJson<T>(jsonData);
     }
 }

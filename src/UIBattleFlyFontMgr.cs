@@ -414,7 +414,7 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
             Transform moveChild = moveTrans.Find(str);
             if (moveChild == null)
             {
-                moveChild = (Transform)UnityEngine.Object.Instantiate(numTrans, Vector3.zero, Quaternion.identity);
+                moveChild = UnityEngine.Object.Instantiate(numTrans, Vector3.zero, Quaternion.identity);
                 moveChild.SetParent(moveTrans);
                 moveChild.name = str;
             }

@@ -144,7 +144,7 @@ public class UIEffectPlayController : MonoBehaviour
     /// </summary>
     private void SortLayer(GameObject hangNodeObj, int orderLayer)
     {
-        EffectSortingController sortCom = hangNodeObj.GetComponent<EffectSortingController>() as EffectSortingController;
+        EffectSortingController sortCom = hangNodeObj.GetComponent<EffectSortingController>();
         if (sortCom == null)
         {
             sortCom = hangNodeObj.AddComponent<EffectSortingController>();
@@ -158,7 +158,7 @@ public class UIEffectPlayController : MonoBehaviour
     /// </summary>
     private void ResolutionAdapter(GameObject efxObj, float fScale, bool bHeightAdapterResolution)
     {
-        UIEffectAdapter adatperCom = efxObj.GetComponent<UIEffectAdapter>() as UIEffectAdapter;
+        UIEffectAdapter adatperCom = efxObj.GetComponent<UIEffectAdapter>();
         if (adatperCom == null)
         {
             adatperCom = efxObj.AddComponent<UIEffectAdapter>();
@@ -371,7 +371,7 @@ public class UIEffectPlayController : MonoBehaviour
         GameObject efxObj = FindPlayingEfxObj(hangNode, strPath);
         if (efxObj != null)
         {
-            EffectSortingController sortCom = hangNode.GetComponent<EffectSortingController>() as EffectSortingController;
+            EffectSortingController sortCom = hangNode.GetComponent<EffectSortingController>();
             if (sortCom == null)
             {
                 sortCom = hangNode.gameObject.AddComponent<EffectSortingController>();

@@ -57,7 +57,7 @@ public class UIPageMark : GSEMonoBehaviour {
         {
             return null;
         }
-        Toggle toggle = Instantiate(togglePrefab) as Toggle;
+        Toggle toggle = Instantiate(togglePrefab);
         toggle.gameObject.SetActive(true);
         toggle.gameObject.name = "toggle_" + idx;
         toggle.transform.SetParent(toggleGroup.transform);

@@ -212,7 +212,7 @@ public class UIPageView : GSEMonoBehaviour,  IBeginDragHandler ,  IEndDragHandle
 		int pageCount = rect.content.childCount;
 		int childActiveCount = 0;
 
-		RectTransform contentRect = rect.content as RectTransform;
+		RectTransform contentRect = rect.content;
 		for (int i = 0; i < pageCount; ++i)
 		{
 			Transform childTran = contentRect.GetChild(i);

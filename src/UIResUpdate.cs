@@ -625,7 +625,7 @@ public class UIResUpdate : MonoBehaviour
                 if (arr[i] == 0)
                     break;
 
-                ret += (Char)arr[i];
+                ret += arr[i];
             }
 
             if (ret.Length > 0)
@@ -681,7 +681,7 @@ public class UIResUpdate : MonoBehaviour
                 if (arr[i] == 0)
                     break;
 
-                ret += (Char)arr[i];
+                ret += arr[i];
             }
 
             if (ret.Length > 0)

@@ -464,8 +464,7 @@ public class UISmallMapLogic : GSEMonoBehaviour
             }
 
             var differScale = mCameraSpaceToSmallMapScale * distance;
-            var retValue = new Vector2(item_trans.anchoredPosition.x + differScale.x, item_trans.anchoredPosition.y + differScale.z);
-            return retValue;
+            return new Vector2(item_trans.anchoredPosition.x + differScale.x, item_trans.anchoredPosition.y + differScale.z);
         }
         else
         {
@@ -502,8 +501,7 @@ public class UISmallMapLogic : GSEMonoBehaviour
             var distance = (itemWorldPos - _Pos);//最终要抵达的点减出生点求出当前象素点相当于世界坐标系的实际距离
             var differScale = new Vector2(distance.x * mapScale_X, distance.z * mapScale_Z); //实际距离，按比例转换至小地图上的奇异点。
 
-            var retValue = differScale;
-            return retValue;
+            return differScale;
         }
         
     }

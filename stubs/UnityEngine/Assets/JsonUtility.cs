@@ -53,7 +53,7 @@ namespace UnityEngine
         public static void FromJsonOverwrite(string json, object objectToOverwrite)
         {
             var src = FromJson(json, objectToOverwrite.GetType());
-            foreach (var p in ((JsonTypeInfo)s_Options.GetTypeInfo(objectToOverwrite.GetType())).Properties)
+            foreach (var p in s_Options.GetTypeInfo(objectToOverwrite.GetType()).Properties)
                 p.Set(objectToOverwrite, p.Get(src));
         }
     }
