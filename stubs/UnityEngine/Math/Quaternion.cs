@@ -54,7 +54,7 @@ namespace UnityEngine
                 q = new Quaternion(-q.x, -q.y, -q.z, -q.w);
             angle = 2f * (float)Math.Acos(Mathf.Clamp(q.w, -1f, 1f)) * Mathf.Rad2Deg;
             float s = (float)Math.Sqrt(Math.Max(0f, 1f - q.w * q.w));
-            axis = s > 1E-06f ? new Vector3(q.x / s, q.y / s, q.z / s) : Vector3.right;
+            axis = s > kEpsilon ? new Vector3(q.x / s, q.y / s, q.z / s) : Vector3.right;
         }
 
         // Rotation by z degrees about Z, then x about X, then y about Y.
@@ -175,7 +175,7 @@ namespace UnityEngine
             if (dot < -0.999999f)
             {
                 Vector3 axis = Vector3.Cross(Vector3.right, a);
-                if (axis.sqrMagnitude < 1E-06f)
+                if (axis.sqrMagnitude < kEpsilon)
                     axis = Vector3.Cross(Vector3.up, a);
                 return AngleAxis(180f, axis);
             }
