@@ -496,10 +496,10 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
         Vector2 pos = Vector2.zero;
 
         Vector2 size = new Vector2(Screen.width, Screen.height);
-        float fw = designPos.x / mDesignResolution.x;
-        float hw = designPos.y / mDesignResolution.y;
+        float widthRatio = designPos.x / mDesignResolution.x;
+        float heightRatio = designPos.y / mDesignResolution.y;
 
-        return new Vector2(size.x * fw, size.y * hw);
+        return new Vector2(size.x * widthRatio, size.y * heightRatio);
     }
 
     void SetFlyPos(bool isFirst, Transform nodeRectTrans, Vector3 vecHeadScreenPos)

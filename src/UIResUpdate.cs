@@ -310,7 +310,7 @@ public class UIResUpdate : MonoBehaviour
 
         // init resupdate mgr
         GSEG.ResUpdateMgr.SetCallback(
-            (WELLANO.ResUpdatorEvent evt, int param0, int param1, object param3) => OnResUpdatorEvent(evt, param0, param1, param3)
+            (WELLANO.ResUpdatorEvent evt, int param0, int param1, object param2) => OnResUpdatorEvent(evt, param0, param1, param2)
             );
 
 		// load ui background image from bundle
