@@ -323,14 +323,14 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
 
         mFlyFontObjs.Add(flyBar);
 
-        int num = 0;
+        int digitCount = 0;
         int tempCount = Math.Abs(count);
         while (tempCount > 0)
         {
             int mod = Math.Abs(tempCount) % NUMCOUNT;
             tempCount = tempCount / NUMCOUNT;
             flyBar.mFlyNum.Add(mod);
-            ++num;
+            ++digitCount;
         }
 
         int numIndex = 1;
@@ -408,13 +408,13 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
 
         flyImg.color = color;
 
-        for (int i = num - 1; i >= 0; --i)
+        for (int i = digitCount - 1; i >= 0; --i)
         {
             string str = "num" + Convert.ToString(numIndex);
             Transform moveChild = moveTrans.Find(str);
             if (moveChild == null)
             {
-                moveChild = (Transform)UnityEngine.Object.Instantiate(numTrans, Vector3.zero, Quaternion.identity);
+                moveChild = UnityEngine.Object.Instantiate(numTrans, Vector3.zero, Quaternion.identity);
                 moveChild.SetParent(moveTrans);
                 moveChild.name = str;
             }
@@ -453,7 +453,7 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
             flyBar.mFontImg.Add(flyIconImg);
         }
 
-        float halfWidth = width * (float)num * 0.5f;
+        float halfWidth = width * (float)digitCount * 0.5f;
         mOffsetPos = DesignPosToScreenPos(new Vector2(-halfWidth, 0.0f));
         flyBar.mOffsetPos = mOffsetPos;
 
@@ -462,7 +462,7 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
         int showIndex = 1;
         while (flyChild != null)
         {
-            if (showIndex > num)
+            if (showIndex > digitCount)
             {
                 flyChild.gameObject.SetActive(false);
             }
@@ -496,10 +496,10 @@ public class UIBattleFlyFontMgr : GSEMonoBehaviour
         Vector2 pos = Vector2.zero;
 
         Vector2 size = new Vector2(Screen.width, Screen.height);
-        float fw = designPos.x / mDesignResolution.x;
-        float hw = designPos.y / mDesignResolution.y;
+        float widthRatio = designPos.x / mDesignResolution.x;
+        float heightRatio = designPos.y / mDesignResolution.y;
 
-        return new Vector2(size.x * fw, size.y * hw);
+        return new Vector2(size.x * widthRatio, size.y * heightRatio);
     }
 
     void SetFlyPos(bool isFirst, Transform nodeRectTrans, Vector3 vecHeadScreenPos)

@@ -310,7 +310,7 @@ public class UIResUpdate : MonoBehaviour
 
         // init resupdate mgr
         GSEG.ResUpdateMgr.SetCallback(
-            (WELLANO.ResUpdatorEvent evt, int param0, int param1, object param3) => OnResUpdatorEvent(evt, param0, param1, param3)
+            (WELLANO.ResUpdatorEvent evt, int param0, int param1, object param2) => OnResUpdatorEvent(evt, param0, param1, param2)
             );
 
 		// load ui background image from bundle
@@ -625,7 +625,7 @@ public class UIResUpdate : MonoBehaviour
                 if (arr[i] == 0)
                     break;
 
-                ret += (Char)arr[i];
+                ret += arr[i];
             }
 
             if (ret.Length > 0)
@@ -681,7 +681,7 @@ public class UIResUpdate : MonoBehaviour
                 if (arr[i] == 0)
                     break;
 
-                ret += (Char)arr[i];
+                ret += arr[i];
             }
 
             if (ret.Length > 0)

@@ -450,22 +450,21 @@ public class UISmallMapLogic : GSEMonoBehaviour
             Vector3 itemCameraPos = mLeftBorderCameraPos;
             Vector3 itemCameraPos2 = mRightBorderCameraPos;
 
-            var cameraSpacePos1 = GetCameraSpacePosByRotate(itemWorldPos);  
+            var itemCameraSpacePos = GetCameraSpacePosByRotate(itemWorldPos);  
             
             // Red is measured from the left border and left base point, blue from the right ones,
             // and camera-space z becomes map y. Example: with scale 5, a unit 10 units right of
             // the left border and 3 units ahead lands at the anchor plus (50, 15).
-            var distance = cameraSpacePos1 - itemCameraPos;
+            var distance = itemCameraSpacePos - itemCameraPos;
             RectTransform item_trans = mLeftBorderRtTrans;
             if (!isRed)
             {
-                distance = cameraSpacePos1 - itemCameraPos2;
+                distance = itemCameraSpacePos - itemCameraPos2;
                 item_trans = mRightBorderRtTrans;
             }
 
             var differScale = mCameraSpaceToSmallMapScale * distance;
-            var retValue = new Vector2(item_trans.anchoredPosition.x + differScale.x, item_trans.anchoredPosition.y + differScale.z);
-            return retValue;
+            return new Vector2(item_trans.anchoredPosition.x + differScale.x, item_trans.anchoredPosition.y + differScale.z);
         }
         else
         {
@@ -502,8 +501,7 @@ public class UISmallMapLogic : GSEMonoBehaviour
             var distance = (itemWorldPos - _Pos);//最终要抵达的点减出生点求出当前象素点相当于世界坐标系的实际距离
             var differScale = new Vector2(distance.x * mapScale_X, distance.z * mapScale_Z); //实际距离，按比例转换至小地图上的奇异点。
 
-            var retValue = differScale;
-            return retValue;
+            return differScale;
         }
         
     }
