@@ -11,7 +11,7 @@ public class UIResUpdate : MonoBehaviour
     private Text mDebugMsg;
     private float lastErrProgress = 0;
 
-    private static string debugInfoFile = GSEFileUtil.CombinePath(GSEFileUtil.GetWritablePath(), "debugPatchInfo.dat");
+    private static string debugInfoFile = GSEFileUtil.CombinePath(GSEFileUtil.GetWritablePath(), WELLANO.ResUpdateMgr.DEBUG_PATCH_INFO_PATH);
     
 	private DateTime lastUpdateDownloadInfoTime;
 
@@ -318,7 +318,7 @@ public class UIResUpdate : MonoBehaviour
 		string assetMD5 = GSEFileUtil.GetFileMD5(bundlePath);
 		bool ignoreLoadBgImg = false;
 		WELLANO.FileMD5PatchList tmpPatchList = new WELLANO.FileMD5PatchList();
-		tmpPatchList.parseFile(GSEFileUtil.CombinePath(GSEFileUtil.GetWritablePath(), "patchlist_r.dat"), string.Empty);
+		tmpPatchList.parseFile(GSEFileUtil.CombinePath(GSEFileUtil.GetWritablePath(), WELLANO.ResUpdateMgr.DEFAULT_REMOTE_PATCHLIST), string.Empty);
 		System.Collections.Generic.List<WELLANO.FileMD5PatchList.Item> files = tmpPatchList.getFiles();
 		for (int i = 0; i < files.Count; i++)
 		{
@@ -464,10 +464,10 @@ public class UIResUpdate : MonoBehaviour
             mOkCancelBox.gameObject.SetActive(false);
 
             // clean res.man
-            string manFile = GSEFileUtil.CombinePath(GSEFileUtil.GetPatchPath(), "res.man");
+            string manFile = GSEFileUtil.CombinePath(GSEFileUtil.GetPatchPath(), WELLANO.ResUpdateMgr.VerManifestFileName);
             string gseConfFile = GSEFileUtil.CombinePath(GSEFileUtil.GetPatchPath(), "gse_conf");
-            string patchListRFile = GSEFileUtil.CombinePath(GSEFileUtil.GetWritablePath(), "patchlist_r.dat");
-            string forceClientFile = GSEFileUtil.CombinePath(GSEFileUtil.GetWritablePath(), "fixclient.txt");
+            string patchListRFile = GSEFileUtil.CombinePath(GSEFileUtil.GetWritablePath(), WELLANO.ResUpdateMgr.DEFAULT_REMOTE_PATCHLIST);
+            string forceClientFile = GSEFileUtil.CombinePath(GSEFileUtil.GetWritablePath(), WELLANO.ResUpdateMgr.FIX_CLIENT_TXT);
 
 
             if (System.IO.File.Exists(manFile))
