@@ -39,13 +39,13 @@ public class MaterialController : MonoBehaviour, IMaterialPropertyController
 
 	private void Update()
 	{
-		for (int num = events.Count - 1; num >= 0; num--)
+		for (int i = events.Count - 1; i >= 0; i--)
 		{
-			events[num].Update(Time.deltaTime);
-			if (events[num].IsDone())
+			events[i].Update(Time.deltaTime);
+			if (events[i].IsDone())
 			{
-				events[num].Finish();
-				events.RemoveAt(num);
+				events[i].Finish();
+				events.RemoveAt(i);
 			}
 		}
 	}
@@ -54,10 +54,10 @@ public class MaterialController : MonoBehaviour, IMaterialPropertyController
 	{
 		if (includeSelf)
 		{
-			Renderer component = transform.GetComponent<Renderer>();
-			if (component != null)
+			Renderer selfRenderer = transform.GetComponent<Renderer>();
+			if (selfRenderer != null)
 			{
-				renderers.Add(component);
+				renderers.Add(selfRenderer);
 			}
 		}
 		if (deep)
@@ -66,15 +66,15 @@ public class MaterialController : MonoBehaviour, IMaterialPropertyController
 			stack.Push(base.transform);
 			while (stack.Count > 0)
 			{
-				Transform transform = stack.Pop();
-				Renderer component2 = transform.GetComponent<Renderer>();
-				if (component2 != null && !renderers.Contains(component2))
+				Transform node = stack.Pop();
+				Renderer childRenderer = node.GetComponent<Renderer>();
+				if (childRenderer != null && !renderers.Contains(childRenderer))
 				{
-					renderers.Add(component2);
+					renderers.Add(childRenderer);
 				}
-				for (int i = 0; i < transform.childCount; i++)
+				for (int i = 0; i < node.childCount; i++)
 				{
-					stack.Push(transform.GetChild(i));
+					stack.Push(node.GetChild(i));
 				}
 			}
 		}
@@ -82,18 +82,18 @@ public class MaterialController : MonoBehaviour, IMaterialPropertyController
 		{
 			for (int j = 0; j < base.transform.childCount; j++)
 			{
-				Renderer component3 = base.transform.GetChild(j).GetComponent<Renderer>();
-				if (component3 != null)
+				Renderer childRenderer = base.transform.GetChild(j).GetComponent<Renderer>();
+				if (childRenderer != null)
 				{
-					renderers.Add(component3);
+					renderers.Add(childRenderer);
 				}
 			}
 		}
 		for (int k = 0; k < renderers.Count; k++)
 		{
 			Material[] materials = renderers[k].materials;
-			Material[] array = new Material[materials.Length];
-			materials.CopyTo(array, 0);
+			Material[] instancedMaterials = new Material[materials.Length];
+			materials.CopyTo(instancedMaterials, 0);
 			for (int l = 0; l < materials.Length; l++)
 			{
 				if (materials[l] == null)
@@ -105,30 +105,30 @@ public class MaterialController : MonoBehaviour, IMaterialPropertyController
 				materialInfo.mat = UnityEngine.Object.Instantiate(materialInfo.oriMat);
 				materialInfo.matIdx = l;
 				materialInfo.renderer = renderers[k];
-				array[l] = materialInfo.mat;
+				instancedMaterials[l] = materialInfo.mat;
 				matInfos.Add(materialInfo);
 			}
-			renderers[k].materials = array;
+			renderers[k].materials = instancedMaterials;
 		}
 	}
 
 	public void DestroyCacheMaterials()
 	{
-		for (int num = matInfos.Count - 1; num >= 0; num--)
+		for (int i = matInfos.Count - 1; i >= 0; i--)
 		{
 			try
 			{
-				UnityEngine.Object.Destroy(matInfos[num].mat);
-				Material[] materials = matInfos[num].renderer.materials;
-				if (matInfos[num].matIdx >= 0 && matInfos[num].matIdx < materials.Length)
+				UnityEngine.Object.Destroy(matInfos[i].mat);
+				Material[] materials = matInfos[i].renderer.materials;
+				if (matInfos[i].matIdx >= 0 && matInfos[i].matIdx < materials.Length)
 				{
-					materials[matInfos[num].matIdx] = matInfos[num].oriMat;
-					matInfos[num].renderer.materials = materials;
+					materials[matInfos[i].matIdx] = matInfos[i].oriMat;
+					matInfos[i].renderer.materials = materials;
 				}
-				matInfos[num].renderer = null;
-				matInfos[num].mat = null;
-				matInfos[num].oriMat = null;
-				matInfos.RemoveAt(num);
+				matInfos[i].renderer = null;
+				matInfos[i].mat = null;
+				matInfos[i].oriMat = null;
+				matInfos.RemoveAt(i);
 			}
 			catch (Exception ex)
 			{
@@ -180,13 +180,13 @@ public class MaterialController : MonoBehaviour, IMaterialPropertyController
 
 	public void Reset()
 	{
-		for (int num = matInfos.Count - 1; num >= 0; num--)
+		for (int i = matInfos.Count - 1; i >= 0; i--)
 		{
-			UnityEngine.Object.Destroy(matInfos[num].mat);
-			matInfos[num].mat = UnityEngine.Object.Instantiate(matInfos[num].oriMat);
-			Material[] materials = matInfos[num].renderer.materials;
-			materials[matInfos[num].matIdx] = matInfos[num].mat;
-			matInfos[num].renderer.materials = materials;
+			UnityEngine.Object.Destroy(matInfos[i].mat);
+			matInfos[i].mat = UnityEngine.Object.Instantiate(matInfos[i].oriMat);
+			Material[] materials = matInfos[i].renderer.materials;
+			materials[matInfos[i].matIdx] = matInfos[i].mat;
+			matInfos[i].renderer.materials = materials;
 		}
 	}
 
@@ -232,20 +232,20 @@ public class MaterialController : MonoBehaviour, IMaterialPropertyController
 		{
 			UnityEngine.Object.Destroy(matInfos[i].mat);
 			matInfos[i].mat = UnityEngine.Object.Instantiate(material);
-			Texture texture = matInfos[i].oriMat.GetTexture(ShaderConst._MainTex);
-			Texture texture2 = matInfos[i].oriMat.GetTexture(ShaderConst._BumpMap);
-			Texture texture3 = matInfos[i].oriMat.GetTexture(ShaderConst._EmissionMap);
-			if (texture != null)
+			Texture mainTex = matInfos[i].oriMat.GetTexture(ShaderConst._MainTex);
+			Texture bumpMap = matInfos[i].oriMat.GetTexture(ShaderConst._BumpMap);
+			Texture emissionMap = matInfos[i].oriMat.GetTexture(ShaderConst._EmissionMap);
+			if (mainTex != null)
 			{
-				matInfos[i].mat.SetTexture(ShaderConst._MainTex, texture);
+				matInfos[i].mat.SetTexture(ShaderConst._MainTex, mainTex);
 			}
-			if (texture2 != null)
+			if (bumpMap != null)
 			{
-				matInfos[i].mat.SetTexture(ShaderConst._BumpMap, texture2);
+				matInfos[i].mat.SetTexture(ShaderConst._BumpMap, bumpMap);
 			}
-			if (texture3 != null)
+			if (emissionMap != null)
 			{
-				matInfos[i].mat.SetTexture(ShaderConst._EmissionMap, texture3);
+				matInfos[i].mat.SetTexture(ShaderConst._EmissionMap, emissionMap);
 			}
 			Material[] materials = matInfos[i].renderer.materials;
 			materials[matInfos[i].matIdx] = matInfos[i].mat;
@@ -330,19 +330,19 @@ public class MaterialController : MonoBehaviour, IMaterialPropertyController
 	public void TriggerAlphaLerpWithOriginNoeepTraversal(bool isFadeOut, float duration, int type)
 	{
 		EnableTransparent();
-		float num = 0f;
+		float startValue = 0f;
 		float endValue = 1f;
 		if (isFadeOut)
 		{
-			num = GetOriginMatAlpha();
+			startValue = GetOriginMatAlpha();
 			endValue = 0f;
 		}
 		else
 		{
-			num = 0f;
+			startValue = 0f;
 			endValue = GetOriginMatAlpha();
 		}
-		LerpMaterialAlphaEvent item = new LerpMaterialAlphaEvent(this, num, endValue, duration, type);
+		LerpMaterialAlphaEvent item = new LerpMaterialAlphaEvent(this, startValue, endValue, duration, type);
 		events.Add(item);
 	}
 }
