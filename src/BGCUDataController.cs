@@ -430,7 +430,7 @@ public class BGCUDataController : BGCUCompElement
 
     public bool IsHeroContrlByPlayer()
     {
-        return BattleLogicUtil.UnitIsHero(netID) && BattleLogicUtil.GetUnitInt(netID, (int)eUnitAttr.TEAMID) == BattleLogicUtil.myTeamIdx && BattleLogicUtil.GetUnitMoveMode(netID) != (int)eMoveMode.NotMove;
+        return BattleLogicUtil.UnitIsHero(netID) && BattleLogicUtil.GetUnitInt(netID, eUnitAttr.TEAMID) == BattleLogicUtil.myTeamIdx && BattleLogicUtil.GetUnitMoveMode(netID) != (int)eMoveMode.NotMove;
     }
 
     [NoToLuaAttribute]
@@ -468,7 +468,7 @@ public class BGCUDataController : BGCUCompElement
     {
         skillTargetNetID = _skillTargetNetID;
         this.skillTurnDuration = _duration;
-        var pos = (CSPoint2D)BattleLogicUtil.GetUnitCurPos(this.skillTargetNetID);
+        var pos = BattleLogicUtil.GetUnitCurPos(this.skillTargetNetID);
         if(pos.x == 0 || pos.y == 0) return;
         this.targetPos = new Vector3((float)pos.x, this.gameObject.transform.position.y, (float)pos.y);
     }
@@ -1350,7 +1350,7 @@ public class BGCUDataController : BGCUCompElement
     {
         if (mBattleUnit != null && mBattleUnit.IsActive)
         {
-            return (int)mBattleUnit.LuaData.GetUnitMoveMode();
+            return mBattleUnit.LuaData.GetUnitMoveMode();
         }
 
         return 0;
@@ -1391,8 +1391,7 @@ public class BGCUDataController : BGCUCompElement
     {
         if (mBattleUnit != null)
         {
-            CSPoint2D val = mBattleUnit.GetCurPos();
-            return val;
+            return mBattleUnit.GetCurPos();
         }
         return new CSPoint2D();
     }
@@ -1401,8 +1400,7 @@ public class BGCUDataController : BGCUCompElement
     {
         if (mBattleUnit != null)
         {
-            CSPoint2D val = mBattleUnit.GetCurDir();
-            return val;
+            return mBattleUnit.GetCurDir();
         }
         return new CSPoint2D();
     }

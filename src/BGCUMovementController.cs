@@ -74,7 +74,7 @@ public class BGCUMovementController : BGCUCompElement
 			LuaUtil.GetAxis(out xAxis, out yAxis);
 			if (Mathf.Abs(xAxis) + Mathf.Abs(yAxis) > 0.001f)
 			{
-				this.frameMovement = (float)((double)BattleLogicUtil.GetUnitAttr(this.DataCtrl.netID, 10) * 0.066666666666667);
+				this.frameMovement = (float)(BattleLogicUtil.GetUnitAttr(this.DataCtrl.netID, 10) * 0.066666666666667);
 				return;
 			}
 			this.frameMovement = (float)BattleLogicUtil.GetUnitFrameMoveLength(this.DataCtrl.netID);

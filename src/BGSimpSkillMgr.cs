@@ -10,14 +10,14 @@ public class BGSimpSkillMgr
 {
     public BGSimpSkillMgr()
     {
-        s_simpSkillTypeMap[(int)CSScene.CSST_MELEEATK] = (int)SimpSkillType.SimpSkillTypeMeleeAttack;
-        s_simpSkillTypeMap[(int)CSScene.CSST_SHOOTATK] = (int)SimpSkillType.SimpSkillTypeShootAttack;
-        s_simpSkillTypeMap[(int)CSScene.CSST_LIGHTNING] = (int)SimpSkillType.SimpSkillTypeLightning;
-        s_simpSkillTypeMap[(int)CSScene.CSST_GATHER] = (int)SimpSkillType.SimpSkillTypeGather;
-        s_simpSkillTypeMap[(int)CSScene.CSST_CURVE] = (int)SimpSkillType.SimpSkillTypeCurveShoot;
-        s_simpSkillTypeMap[(int)CSScene.CSST_REALSHOOTATK] = (int)SimpSkillType.SimpSkillTypeRealShootAttack;
-        s_simpSkillTypeMap[(int)CSScene.CSST_MULTSHOOTATK] = (int)SimpSkillType.SimpSkillTypeMultShootAttack;
-        s_simpSkillTypeMap[(int)CSScene.CSST_GUIDESHOOTATK] = (int)SimpSkillType.SimpSkillTypeGuideShootAttack;
+        s_simpSkillTypeMap[CSScene.CSST_MELEEATK] = (int)SimpSkillType.SimpSkillTypeMeleeAttack;
+        s_simpSkillTypeMap[CSScene.CSST_SHOOTATK] = (int)SimpSkillType.SimpSkillTypeShootAttack;
+        s_simpSkillTypeMap[CSScene.CSST_LIGHTNING] = (int)SimpSkillType.SimpSkillTypeLightning;
+        s_simpSkillTypeMap[CSScene.CSST_GATHER] = (int)SimpSkillType.SimpSkillTypeGather;
+        s_simpSkillTypeMap[CSScene.CSST_CURVE] = (int)SimpSkillType.SimpSkillTypeCurveShoot;
+        s_simpSkillTypeMap[CSScene.CSST_REALSHOOTATK] = (int)SimpSkillType.SimpSkillTypeRealShootAttack;
+        s_simpSkillTypeMap[CSScene.CSST_MULTSHOOTATK] = (int)SimpSkillType.SimpSkillTypeMultShootAttack;
+        s_simpSkillTypeMap[CSScene.CSST_GUIDESHOOTATK] = (int)SimpSkillType.SimpSkillTypeGuideShootAttack;
     }
 
     public BGSimpSkillMgr GetInstance()

@@ -216,7 +216,7 @@ public class BulletInst
                 Vector3 temp = conf.targetPos - curPos;
                 float tempLen = Mathf.Sqrt(temp.x * temp.x + temp.z * temp.z);
 
-                conf.flySpd = tempLen / (float)leftTime;
+                conf.flySpd = tempLen / leftTime;
             }
             curPos += flyDir * conf.flySpd * delta;
             bulletObjTrans.position = curPos;
@@ -284,8 +284,8 @@ public class BulletInst
         var length_xyz = Mathf.Sqrt(length_xz * length_xz + flyDir.y * flyDir.y);
 
         leftTime = length_xz / conf.flySpd;
-        leftTime = Mathf.Ceil((float)leftTime / 0.06666667f) * 0.06666667f;
-        conf.flySpd = length_xyz / (float)leftTime;
+        leftTime = Mathf.Ceil(leftTime / 0.06666667f) * 0.06666667f;
+        conf.flySpd = length_xyz / leftTime;
         totalFlyTime = leftTime;
         flyDir.Normalize();
         curPos = conf.startPos;
@@ -835,7 +835,7 @@ public class TrackBulletInst : BulletInst
 
         var length_total = Mathf.Sqrt(flyDir.x * flyDir.x + flyDir.z * flyDir.z);
         leftTime = length_total / conf.flySpd;
-        leftTime = Mathf.Ceil((float)leftTime / 0.06666667f) * 0.06666667f;
+        leftTime = Mathf.Ceil(leftTime / 0.06666667f) * 0.06666667f;
         totalFlyTime = leftTime;
 
         bulletObjTrans.position = conf.startPos;

@@ -37,7 +37,7 @@ public class CaptureCamera : MonoBehaviour {
             }
             else
             {
-                GameObject copyCameraObj = Instantiate(camera.gameObject) as GameObject;
+                GameObject copyCameraObj = Instantiate(camera.gameObject);
                 copyCameraObj.transform.SetParent(camera.transform);
                 copyCameraObj.transform.localPosition = Vector3.zero;
                 copyCameraObj.transform.localRotation = Quaternion.identity;

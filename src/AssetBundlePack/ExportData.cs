@@ -64,8 +64,7 @@ namespace AssetBundlePack
             // A JSON round trip, so NonSerialized fields take their initializer values in the
             // copy, and T may be a different type whose fields match by name.
             string str = JsonUtility.ToJson(this);
-            T b = JsonUtility.FromJson<T>(str);
-            return b;
+            return JsonUtility.FromJson<T>(str);
         }
     }
 }

@@ -675,7 +675,7 @@ namespace GPUSkinning
             {
 
 
-                deltaTime = (float)((timeSinceLevelLoad - _startTime) * _speed);
+                deltaTime = (timeSinceLevelLoad - _startTime) * _speed;
 
                 //计算frameIndex
                 if (currentAnimation.length > 0)
@@ -734,8 +734,8 @@ namespace GPUSkinning
             }
             try
             {
-                propRate = (float)((frameIndex % GPUSkinning_Config.GS_PropFrameZip_f) / GPUSkinning_Config.GS_PropFrameZip_f);
-                frameLerp = (int)(frameIndex / GPUSkinning_Config.GS_PropFrameZip);
+                propRate = (frameIndex % GPUSkinning_Config.GS_PropFrameZip_f) / GPUSkinning_Config.GS_PropFrameZip_f;
+                frameLerp = frameIndex / GPUSkinning_Config.GS_PropFrameZip;
 
                 for (int i = 0; i < propTrans.Count; i++)
                 {
@@ -903,8 +903,8 @@ namespace GPUSkinning
 
             if (keyHash.ContainsKey(trigger))
             {
-                int temp = keyHash[trigger];
-                if (animatorData.parameters[temp].type == GPUSkinning_Parameter.AnimatorControllerParameterType.Trigger)
+                int paramIndex = keyHash[trigger];
+                if (animatorData.parameters[paramIndex].type == GPUSkinning_Parameter.AnimatorControllerParameterType.Trigger)
                 {
                     paramValues[keyHash[trigger]] = 0f;
                 }
@@ -917,8 +917,7 @@ namespace GPUSkinning
         {
             if (paramValues.Length > id && id > -1)
             {
-                int temp = id;
-                if (animatorData.parameters[temp].type == GPUSkinning_Parameter.AnimatorControllerParameterType.Trigger)
+                if (animatorData.parameters[id].type == GPUSkinning_Parameter.AnimatorControllerParameterType.Trigger)
                 {
                     paramValues[id] = 0f;
                 }

@@ -191,7 +191,7 @@ namespace PriroTia
                 FNode<T> pNode = nodes[i];
                 if (pNode.box.IntersectAABB(range))
                 {
-                    T obj = (T)nodes[i].item;
+                    T obj = nodes[i].item;
                     objInRange.Add(obj);
                 }
             }

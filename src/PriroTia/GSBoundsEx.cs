@@ -248,10 +248,10 @@ namespace PriroTia
                 drawArgs[0] = drawArgs[1] = drawArgs[2] = drawArgs[3] = 0;
                 return;
             }
-            drawArgs[0] = (uint)mesh.GetIndexCount(0);
+            drawArgs[0] = mesh.GetIndexCount(0);
             drawArgs[1] = instCnt;
-            drawArgs[2] = (uint)mesh.GetIndexStart(0);
-            drawArgs[3] = (uint)mesh.GetBaseVertex(0);
+            drawArgs[2] = mesh.GetIndexStart(0);
+            drawArgs[3] = mesh.GetBaseVertex(0);
         }
     }
 
