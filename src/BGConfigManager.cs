@@ -24,8 +24,8 @@ public class BGConfigManager
 
     public void AddConfig(string name, object value)
     {
-        object value2 = 0;
-        if (this.configs.TryGetValue(name, out value2))
+        object oldValue = 0;
+        if (this.configs.TryGetValue(name, out oldValue))
         {
             this.configs[name] = value;
         }
