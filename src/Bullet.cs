@@ -506,7 +506,7 @@ public class SeverRealBullet : BulletInst
                 var collisionPos = BattleLogicUtil.GetBulletPosition(unitNetID, conf.skillInstID, conf.uniqID, out tempBValid, out tempVal);
                 float posDist = Mathf.Pow((float)collisionPos.x - bulPos.x, 2.0f) + Mathf.Pow((float)collisionPos.y - bulPos.z, 2.0f);
 
-                //如果位置的差异过大，证明行进方向改变，取消之前的碰撞。 #8114
+                //如果位置的差异过大，证明行进方向改变，取消之前的碰撞。
                 if(tempBValid == true && posDist > 1.0f)
                 {
                     bExploded = false;
