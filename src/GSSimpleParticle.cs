@@ -610,14 +610,14 @@ public class GSSimpleParticleSystem : MonoBehaviour
     /// </summary>
     int GetMaxCount()
     {
-        int num = Mathf.FloorToInt(emit.rate * startLifetime);
+        int count = Mathf.FloorToInt(emit.rate * startLifetime);
 
         if (emit.burst.enable)
-            num += emit.burst.burstMax;
+            count += emit.burst.burstMax;
 
-        num = Mathf.Min(num, maxParticleCount);
+        count = Mathf.Min(count, maxParticleCount);
 
-        return num;
+        return count;
     }
 
     /// <summary>
@@ -918,10 +918,10 @@ public class GSSimpleParticleSystem : MonoBehaviour
             int total = widthTile * heightTile;
             if (total <= 1)
                 return defaultUV;
-            int num = Mathf.FloorToInt(now * cycles * total) % total;
+            int frame = Mathf.FloorToInt(now * cycles * total) % total;
 
-            float x = num % widthTile;
-            float y = (num - x) / widthTile;
+            float x = frame % widthTile;
+            float y = (frame - x) / widthTile;
 
             y = heightTile - y;
             uvs[0].x = x / widthTile;
@@ -994,7 +994,7 @@ public class GSSimpleParticleSystem : MonoBehaviour
         /// </summary>
         public int UpdateBurst(float deltaTime)
         {
-            int num = 0;
+            int burstSize = 0;
 
             burstTime += deltaTime;
 
@@ -1002,10 +1002,10 @@ public class GSSimpleParticleSystem : MonoBehaviour
             {
                 burstCnt++;
                 burstTime = 0;
-                num = UnityEngine.Random.Range(burstMin, burstMax);
+                burstSize = UnityEngine.Random.Range(burstMin, burstMax);
             }
 
-            return num;
+            return burstSize;
         }
 
         /// <summary>
