@@ -105,21 +105,21 @@ public class BattleCameraController : GSEMonoBehaviour
 
     bool AutoMoveToTargetPlace(Vector3 curPos, Quaternion curQuaternion)
     {
-        var f = false;
-        var k = false;
+        var atPosition = false;
+        var atRotation = false;
 
         if (curPos == curPosCameraConf.pos)
         {
-            f = true;
+            atPosition = true;
         }
 
         var targetRotate = Quaternion.Euler(curPosCameraConf.euler_angle);
         if (curQuaternion == targetRotate)
         {
-            k = true;
+            atRotation = true;
         }
 
-        return f && k;
+        return atPosition && atRotation;
     }
 
     void SetCurCameraConfig(int nLowerIndex, int nHighIndex, bool free, float fZoomRate)
