@@ -289,10 +289,10 @@ public class BattleLogicUtil
         {
             return false;
         }
-        double v1, v2;
-        bool rez = unit.BulletCtrl.GetBulletDirAndSpeed(skillInstIdx, bulletID, ref dir, out v1, out v2);
-        speed = (float)v1;
-        flyHeightSpeed = (float)v2;
+        double bulletSpeed, bulletFlyHeightSpeed;
+        bool rez = unit.BulletCtrl.GetBulletDirAndSpeed(skillInstIdx, bulletID, ref dir, out bulletSpeed, out bulletFlyHeightSpeed);
+        speed = (float)bulletSpeed;
+        flyHeightSpeed = (float)bulletFlyHeightSpeed;
         return rez;
     }
 

@@ -40,9 +40,9 @@ public class ImageUtil
     /// </summary>
     public static bool Between(float a, float X0, float X1)
     {
-        float b1 = a - X0;
-        float b2 = a - X1;
-        if ((b1 < 0.00000001 && b2 > -0.00000001) || (b2 < 0.000001 && b1 > -0.00000001))
+        float fromX0 = a - X0;
+        float fromX1 = a - X1;
+        if ((fromX0 < 0.00000001 && fromX1 > -0.00000001) || (fromX1 < 0.000001 && fromX0 > -0.00000001))
             return true;
         else
             return false;
