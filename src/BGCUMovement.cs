@@ -278,7 +278,7 @@ public class BGCUMovement : BGCUCompElement
 		{
 			return;
 		}
-		float speed1 = (float)BattleLogicUtil.GetUnitAttr(this.dataCtrl.netID, 10);
+		float moveSpeed = (float)BattleLogicUtil.GetUnitAttr(this.dataCtrl.netID, 10);
 		if (this.dataCtrl.IsHeroContrlByPlayer() && LuaUtil.s_bUseTouchAnxis && LuaUtil.s_anxis.sqrMagnitude > 0f && !this.CantMove())
 		{
 			Vector2 axis = LuaUtil.s_anxis.normalized;
@@ -287,8 +287,8 @@ public class BGCUMovement : BGCUCompElement
 				this.lastInDrag = true;
 				this.totalDragTime = 0f;
 				this.dragStartPos = this.dataCtrl.transform.position;
-				float degree2 = 57.295773f * Mathf.Atan2(axis.x, axis.y);
-				this.SetRotate2DSmooth((degree2 + 360f) % 360f);
+				float axisDegree = 57.295773f * Mathf.Atan2(axis.x, axis.y);
+				this.SetRotate2DSmooth((axisDegree + 360f) % 360f);
 			}
 			else
 			{
@@ -296,7 +296,7 @@ public class BGCUMovement : BGCUCompElement
 			}
 			if (this.totalDragTime < 0.066666666666667)
 			{
-				float pow = speed1 / 0.06666667f * this.totalDragTime * this.totalDragTime;
+				float pow = moveSpeed / 0.06666667f * this.totalDragTime * this.totalDragTime;
 				Vector3 curPos = this.dragStartPos + new Vector3(axis.x, 0f, axis.y) * pow;
 				this.dragPosDelta = (curPos - this.realPosition).magnitude;
 				this.SetPosition(curPos);
