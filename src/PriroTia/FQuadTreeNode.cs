@@ -216,7 +216,7 @@ namespace PriroTia
                 if (childNodes == null)
                 {
                     uint childdepth = depth + 1;
-                    childNodes = new FQuadTreeNode<T>[4];
+                    childNodes = new FQuadTreeNode<T>[ChildCnt];
                     Vector3 center = new Vector3(bounds.center.x - halfSize.x * 0.5f, bounds.center.y, bounds.center.z - halfSize.z * 0.5f);
                     childNodes[0] = new FQuadTreeNode<T>(new Bounds(center, halfSize), childdepth);
 
