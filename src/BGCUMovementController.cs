@@ -144,8 +144,7 @@ public class BGCUMovementController : BGCUCompElement
 
 	internal void OnMinTurn(Vector3 targetPos, float maxSightAngle)
 	{
-		Vector3 zero = Vector3.zero;
-		if (targetPos == zero)
+		if (targetPos == Vector3.zero)
 		{
 			return;
 		}
@@ -184,8 +183,7 @@ public class BGCUMovementController : BGCUCompElement
 
 	internal void OnLookAt(Vector3 targetPos)
 	{
-		Vector3 zero = Vector3.zero;
-		if (targetPos == zero)
+		if (targetPos == Vector3.zero)
 		{
 			return;
 		}
