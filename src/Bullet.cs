@@ -216,7 +216,7 @@ public class BulletInst
                 Vector3 temp = conf.targetPos - curPos;
                 float tempLen = Mathf.Sqrt(temp.x * temp.x + temp.z * temp.z);
 
-                conf.flySpd = tempLen / (float)leftTime;
+                conf.flySpd = tempLen / leftTime;
             }
             curPos += flyDir * conf.flySpd * delta;
             bulletObjTrans.position = curPos;
@@ -284,8 +284,8 @@ public class BulletInst
         var length_xyz = Mathf.Sqrt(length_xz * length_xz + flyDir.y * flyDir.y);
 
         leftTime = length_xz / conf.flySpd;
-        leftTime = Mathf.Ceil((float)leftTime / 0.06666667f) * 0.06666667f;
-        conf.flySpd = length_xyz / (float)leftTime;
+        leftTime = Mathf.Ceil(leftTime / 0.06666667f) * 0.06666667f;
+        conf.flySpd = length_xyz / leftTime;
         totalFlyTime = leftTime;
         flyDir.Normalize();
         curPos = conf.startPos;
@@ -506,7 +506,7 @@ public class SeverRealBullet : BulletInst
                 var collisionPos = BattleLogicUtil.GetBulletPosition(unitNetID, conf.skillInstID, conf.uniqID, out tempBValid, out tempVal);
                 float posDist = Mathf.Pow((float)collisionPos.x - bulPos.x, 2.0f) + Mathf.Pow((float)collisionPos.y - bulPos.z, 2.0f);
 
-                //如果位置的差异过大，证明行进方向改变，取消之前的碰撞。 #8114
+                //如果位置的差异过大，证明行进方向改变，取消之前的碰撞。
                 if(tempBValid == true && posDist > 1.0f)
                 {
                     bExploded = false;
@@ -835,7 +835,7 @@ public class TrackBulletInst : BulletInst
 
         var length_total = Mathf.Sqrt(flyDir.x * flyDir.x + flyDir.z * flyDir.z);
         leftTime = length_total / conf.flySpd;
-        leftTime = Mathf.Ceil((float)leftTime / 0.06666667f) * 0.06666667f;
+        leftTime = Mathf.Ceil(leftTime / 0.06666667f) * 0.06666667f;
         totalFlyTime = leftTime;
 
         bulletObjTrans.position = conf.startPos;

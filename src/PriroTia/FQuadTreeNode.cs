@@ -1,183 +1,246 @@
-using System;
 using UnityEngine;
+using System.Collections.Generic;
+using System;
 
 namespace PriroTia
 {
-    [Serializable]
-    public struct FNode<T>
+    public class FQuadTreeFoliageBlockNode : FQuadTreeNode<FoliageBillboardBlock>
     {
-        public T item;
-        public FAABB box;
-        public FNode(T _item, FAABB _box)
+        public FQuadTreeFoliageBlockNode(Bounds _bounds, uint _depth) : base(_bounds, _depth)
         {
-            item = _item;
-            box = _box;
-        }
-    }
 
-    [Serializable]
-    public class FAABB3
-    {
-        public Vector3 center;
-        public float halfWidth;
-        public float halfLength;
-        public float halfHeight;
-
-        public FAABB3(Vector3 _center, float _halfWidth, float _halfHeight, float _halfLength)
-        {
-            center = _center;
-            halfWidth = _halfWidth;
-            halfLength = _halfLength;
-            halfHeight = _halfHeight;
         }
 
-        public Vector3 size
+        public static void RemoveEmptyBlock(FQuadTreeNode<FoliageBillboardBlock> root)
         {
-            get
+            for(int i = root.items.Count - 1; i >= 0; --i)
             {
-                return new Vector3(halfWidth * 2, halfHeight * 2, halfLength * 2);
+                if (root.items[i].foliages == null)
+                {
+                    root.items.RemoveAt(i);
+                }
+            }
+
+            if (root.childNodes == null)
+                return;
+
+            for(int j = 0; j < root.childNodes.Length; ++j)
+            {
+                RemoveEmptyBlock(root.childNodes[j]);
             }
         }
 
-        public bool IsContainsPt(float x, float y, float z)
+        public static bool InsertFoliage(FQuadTreeNode<FoliageBillboardBlock> root, Vector3 foliage)
         {
-            return Mathf.Abs(x - center.x) <= halfWidth && Mathf.Abs(y - center.y) <= halfHeight && Mathf.Abs(z - center.z) <= halfLength;
-        }
-
-        public bool IsContainsPt(Vector3 pos)
-        {
-            return Mathf.Abs(pos.x - center.x) <= halfWidth && Mathf.Abs(pos.y - center.y) <= halfHeight && Mathf.Abs(pos.z - center.z) <= halfLength;
-        }
-
-        public bool IntersectAABB(FAABB3 other)
-        {
-            if (other.center.x + other.halfWidth < center.x - halfWidth || other.center.x - other.halfWidth > center.x + halfWidth)
+            //quard tree node contains the foliage
+            if (!root.bounds.Contains(foliage))
             {
                 return false;
             }
 
-            if (other.center.y + other.halfHeight < center.y - halfHeight || other.center.y - other.halfHeight > center.y + halfHeight)
+            //check current all chunk blocks all full or not
+            for (int i = 0; i < root.items.Count; ++i)
             {
+                if (root.items[i].Insert(foliage))
+                {
+                    return true;
+                }
+            }
+
+            //insert the foliage into the child blocks
+            if (root.childNodes == null)
                 return false;
-            }
 
-            if (other.center.z + other.halfLength < center.z - halfLength || other.center.z - other.halfLength > center.z + halfLength)
+            for (int j = 0; j < root.childNodes.Length; j++)
             {
-                return false;
+                if (InsertFoliage(root.childNodes[j], foliage))
+                {
+                    return true;
+                }
             }
-            return true;
-        }
-    }
 
-
-    [Serializable]
-    public struct FAABB
-    {
-        [SerializeField]
-        private Vector2 _center;
-        [SerializeField]
-        private Vector2 _extents;
-
-        public FAABB(FAABB other)
-        {
-            _center = other.center;
-            _extents = other.extents;
-        }
-
-        public FAABB(Vector3 _Center, Vector2 _Extents)
-        {
-            _center.x = _Center.x;
-            _center.y = _Center.z;
-            _extents = _Extents;
-        }
-
-        public FAABB(Vector2 _Center, Vector2 _Extents)
-        {
-            _center = _Center;
-            _extents = _Extents;
-        }
-
-        public Vector2 center { get { return _center; } set { _center = value; } }
-        public Vector2 extents { get { return _extents; } set { _extents = value; } }
-
-        public float halfWidth { get { return _extents.x; } }
-        public float halfLength { get { return _extents.y; } }
-
-        public Vector2 size
-        {
-            get
-            {
-                return _extents * 2.0F;
-            }
-            set
-            {
-                _extents = value * 0.5F;
-            }
-        }
-
-        public Vector2 min
-        {
-            get
-            {
-                return _center - _extents;
-            }
-            set
-            {
-                SetMinMax(value, max);
-            }
-        }
-
-        public Vector2 max
-        {
-            get
-            {
-                return _center + _extents;
-            }
-            set
-            {
-                SetMinMax(min, value);
-            }
-        }
-
-        public void SetMinMax(Vector2 min, Vector2 max)
-        {
-            _extents = (max - min) * 0.5F;
-            _center = min + _extents;
-        }
-
-        public bool IsContainsPt(float x, float y)
-        {
-            return Mathf.Abs(x - _center.x) <= _extents.x && Mathf.Abs(y - _center.y) <= _extents.y;
-        }
-
-        public bool IsContainsPt(Vector2 pos)
-        {
-            return Mathf.Abs(pos.x - _center.x) <= _extents.x && Mathf.Abs(pos.y - _center.y) <= _extents.y;
-        }
-
-        public bool IntersectAABB(FAABB other)
-        {
-            if (other.max.x < min.x || other.min.x > max.x || other.max.y < min.y || other.min.y > max.y)
-            {
-                return false;
-            }
-            return true;
-        }
-
-        public bool IsIntersect(FAABB other)
-        {
             return false;
         }
+    }
 
-        public override string ToString()
+    [Serializable]
+    public class FQuadTreeNode<T> where T : IObject
+    {
+        public const uint ChildCnt = 4;
+        public List<T> items;
+        public FQuadTreeNode<T>[] childNodes = null;
+        public Bounds bounds;
+        public Vector3 halfSize;
+        public uint curDepth;
+
+        public FQuadTreeNode(Bounds _bounds, uint _depth)
         {
-            return string.Format("Center:{0}, Extents:{1}", _center, _extents);
+            items = new List<T>();
+            bounds = _bounds;
+            curDepth = _depth;
+            halfSize = new Vector3(bounds.size.x / 2.0f, bounds.size.y, bounds.size.z / 2.0f);
+        }
+        //make this node trigger corresponding event
+        public void Trigger(IDetector detector, TriggerHandle<T> handle)
+        {
+            if (handle == null)
+                return;
+            //current node out of camera range, end recursive
+            if (!detector.IsDetected(bounds))
+            {
+                return;
+            }
+
+            //trigger through all items, the item trigger will decide if it need to show itself
+            for (int i = 0; i < items.Count; ++i)
+            {
+                if (detector.IsDetected(items[i].bounds))
+                {
+                    handle.Invoke(items[i]);
+                }
+            }
+
+            if (childNodes == null || childNodes.Length == 0)
+                return;
+            //recursive call
+            for (int i = 0; i < childNodes.Length; ++i)
+            {
+                childNodes[i].Trigger(detector, handle);
+            }
         }
 
-        public void DrawBounds(Color color)
+        public List<T> QueryRange(IDetector detector, List<T> objInRange)
         {
-            Gizmos.color = color;
-            Gizmos.DrawWireCube(_center, size);
+            //current node out of camera range, end recursive
+            if (!detector.IsDetected(bounds))
+            {
+                return objInRange;
+            }
+
+            //collect all detected items
+            for (int i = 0; i < items.Count; ++i)
+            {
+                if (detector.IsDetected(items[i].bounds))
+                {
+                    objInRange.Add(items[i]);
+                }
+            }
+
+            if (childNodes == null)
+                return objInRange;
+            //recursive call
+            for (int i = 0; i < childNodes.Length; ++i)
+            {
+                childNodes[i].QueryRange(detector, objInRange);
+            }
+
+            return objInRange;
+        }
+
+        public List<T> QueryAllItemInBounds(Bounds queryBounds, List<T> objInRange, bool isAll = false)
+        {
+            //If this node is out of query bounds ,stop recursive
+            if (!isAll && !queryBounds.Intersects(bounds))
+            {
+                return objInRange;
+            }
+
+            if (!isAll)
+            {
+                isAll |= GSBoundsEx.IsBoundsContainsBounds(queryBounds, bounds);
+            }
+
+            if (isAll)
+            {
+                objInRange.AddRange(items);
+            }
+            else
+            {
+                //check all items if they are in query bounds
+                for (int i = 0; i < items.Count; ++i)
+                {
+                    if (queryBounds.Intersects(items[i].bounds))
+                    {
+                        objInRange.Add(items[i]);
+                    }
+                }
+            }
+
+            if (childNodes == null)
+                return objInRange;
+
+            //recursive call
+            for (int i = 0; i < childNodes.Length; ++i)
+            {
+                childNodes[i]?.QueryAllItemInBounds(queryBounds, objInRange, isAll);
+            }
+
+            return objInRange;
+        }
+
+        public List<T> QueryRange(Bounds queryBounds, List<T> objInRange)
+        {
+            //If this node is out of query bounds ,stop recursive
+            if (!queryBounds.Intersects(bounds))
+            {
+                return objInRange;
+            }
+            //check all items if they are in query bounds
+            for (int i = 0; i < items.Count; ++i)
+            {
+                if (queryBounds.Intersects(items[i].bounds))
+                {
+                    objInRange.Add(items[i]);
+                }
+            }
+
+            if (childNodes == null)
+                return objInRange;
+
+            //recursive call
+            for (int i = 0; i < childNodes.Length; ++i)
+            {
+                childNodes[i].QueryRange(queryBounds, objInRange);
+            }
+
+            return objInRange;
+        }
+
+        public bool Insert(T obj, uint depth, uint maxDepth)
+        {
+            if (!GSBoundsEx.IsBoundsContainsBounds(bounds, obj.bounds))
+                return false;
+
+            if (depth < maxDepth)
+            {
+                if (childNodes == null)
+                {
+                    uint childdepth = depth + 1;
+                    childNodes = new FQuadTreeNode<T>[ChildCnt];
+                    Vector3 center = new Vector3(bounds.center.x - halfSize.x * 0.5f, bounds.center.y, bounds.center.z - halfSize.z * 0.5f);
+                    childNodes[0] = new FQuadTreeNode<T>(new Bounds(center, halfSize), childdepth);
+
+                    center = new Vector3(bounds.center.x - halfSize.x * 0.5f, bounds.center.y, bounds.center.z + halfSize.z * 0.5f);
+                    childNodes[1] = new FQuadTreeNode<T>(new Bounds(center, halfSize), childdepth);
+
+                    center = new Vector3(bounds.center.x + halfSize.x * 0.5f, bounds.center.y, bounds.center.z + halfSize.z * 0.5f);
+                    childNodes[2] = new FQuadTreeNode<T>(new Bounds(center, halfSize), childdepth);
+
+                    center = new Vector3(bounds.center.x + halfSize.x * 0.5f, bounds.center.y, bounds.center.z - halfSize.z * 0.5f);
+                    childNodes[3] = new FQuadTreeNode<T>(new Bounds(center, halfSize), childdepth);
+                }
+
+                for (int i = 0; i < childNodes.Length; i++)
+                {
+                    if (childNodes[i].Insert(obj, depth + 1, maxDepth))
+                    {
+                        return true;
+                    }
+                }
+            }
+
+            items.Add(obj);
+            return true;
         }
     }
 }
