@@ -179,6 +179,15 @@ namespace WELRODEX
 			}
 			mArrUnitSpecialStates.SetInt(id, 1);
 		}
+
+		public void SpecialStateRemove(int id)
+		{
+			if (id < 1 || id >= CSTBConst.unitSpecialStateSize || mDisableWrite)
+			{
+				return;
+			}
+			mArrUnitSpecialStates.SetInt(id, 0);
+		}
 		#endregion
 
 		#region Runtime行走数据

@@ -42,7 +42,7 @@ namespace WELRODEX
             for(int i = 0; i < _tmpRmArray.Count; ++i)
             {
                 specialStateDatas.Remove(_tmpRmArray[i]);
-                mLuaData.SpecialStateSet(_tmpRmArray[i]);
+                mLuaData.SpecialStateRemove(_tmpRmArray[i]);
             }
 		}
 		private void SetState(int state, double time)

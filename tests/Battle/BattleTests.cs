@@ -377,6 +377,23 @@ namespace Game.Tests.Battle
         }
 
         [Fact]
+        public void SpecialStateIsClearedInTheSharedTableWhenItsTimeRunsOut()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit u = f.AddUnit(1, 100, 1, 0, 0);
+                u.StateCtrl.TriggerSpecialState(2, 0.5, u, 1, 7);
+                Assert.Equal(1.0, f.lua.DoString("return U[1][11][2]")[0]);
+                Assert.Equal(7, u.StateCtrl.GetSpecialStateData(2, 1));
+
+                f.Tick(1.0 / 15, 15);
+                Assert.Equal(0, u.StateCtrl.GetSpecialStateData(2, 1));
+                Assert.Equal(0.0, f.lua.DoString("return U[1][11][2]")[0]);
+            }
+        }
+
+        [Fact]
         public void StiffnessThatASkillPutsOnItsTargetEndsWhenTheSkillIsBroken()
         {
             using (BattleFixture f = new BattleFixture())
