@@ -376,7 +376,7 @@ public class BGCUBuffDisplay : BGCUCompElement
         int dispType = buffDesc.disp_type;
         if (dispType == 1)
         {
-            OnBuffOPBase(buffInstIdx, buffDesc, quality,exitTime);
+            OnBuffOPBase(buffID, buffInstIdx, buffDesc, quality,exitTime, buffSkinID);
             return;
         }
         else if (dispType == 2)
@@ -564,9 +564,12 @@ public class BGCUBuffDisplay : BGCUCompElement
         return res;
     }
 
-    private void OnBuffOPBase(int buffInstIdx, CSCBuffCDesc buffCDesc, int quality,float exitTime)
+    private void OnBuffOPBase(int buffID, int buffInstIdx, CSCBuffCDesc buffCDesc, int quality,float exitTime, int buffSkinID)
     {
         BuffOne newBuffOne = new BuffOne();
+        newBuffOne.buffID = buffID;
+        newBuffOne.buffSkinID = buffSkinID;
+        newBuffOne.scaleRatio = 1.0f;
         newBuffOne.efxs = new List<GameObject>();
 
         for (int j = 0; j < buffCDesc.efxs.Length; ++j)

@@ -173,6 +173,36 @@ namespace Game.Tests.Units
             }
         }
 
+        [Fact]
+        public void BaseBuffEffectIsKnownByItsBuffAndTurnsOffAndOnAgain()
+        {
+            using (BattleFixture f = NewEffectBattle())
+            {
+                CSCBuffCDesc buff = new CSCBuffCDesc();
+                buff.id = 501;
+                buff.disp_type = 1;
+                CSCBuffCEfxDesc efx = UnitPresentationTests.Row<CSCBuffCEfxDesc>();
+                efx.prefab_name = "Prefab/FX/boom";
+                buff.efxs[0] = efx;
+                buff.efxs[1] = efx;
+                CSCGameDB.GetInstance().AddBuffCDesc(buff.id, buff);
+                f.AddUnit(1, ResID, 1, 2, 3);
+                GameObject go = NewUnitObject(1);
+                EffectFrame(f);
+
+                LuaUnitUtil.OnBuffAdd(go.GetInstanceID(), buff.id, 1, 1, 0, 5, 0, 0);
+                LuaUnitUtil.OnBuffAdd(go.GetInstanceID(), buff.id, 1, 1, 0, 5, 0, 0);
+                BGCUBuffDisplay display = go.GetComponent<BGCUCompCache>().CBuffDisplay;
+                Assert.True(display.HasBuff(buff.id));
+                GameObject boom = display.buffEfxs[1].efxs[0];
+
+                LuaUnitUtil.OnBuffSetActive(go.GetInstanceID(), buff.id, false);
+                Assert.Equal(0f, boom.transform.localScale.x);
+                LuaUnitUtil.OnBuffSetActive(go.GetInstanceID(), buff.id, true);
+                Assert.Equal(1f, boom.transform.localScale.x);
+            }
+        }
+
         static float Shine(MeshRenderer renderer)
         {
             MaterialPropertyBlock block = new MaterialPropertyBlock();
