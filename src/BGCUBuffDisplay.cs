@@ -576,6 +576,11 @@ public class BGCUBuffDisplay : BGCUCompElement
         {
             CSCBuffCEfxDesc t_efx = buffCDesc.efxs[j];
 
+            if (t_efx == null)
+            {
+                continue;
+            }
+
             string prefabName = t_efx.prefab_name;
             float totalTime = exitTime;
             Vector3 anchorPos = transform.position;

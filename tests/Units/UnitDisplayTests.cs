@@ -183,8 +183,7 @@ namespace Game.Tests.Units
                 buff.disp_type = 1;
                 CSCBuffCEfxDesc efx = UnitPresentationTests.Row<CSCBuffCEfxDesc>();
                 efx.prefab_name = "Prefab/FX/boom";
-                buff.efxs[0] = efx;
-                buff.efxs[1] = efx;
+                buff.efxs[0] = efx;     // the second slot stays empty
                 CSCGameDB.GetInstance().AddBuffCDesc(buff.id, buff);
                 f.AddUnit(1, ResID, 1, 2, 3);
                 GameObject go = NewUnitObject(1);
