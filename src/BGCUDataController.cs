@@ -440,7 +440,6 @@ public class BGCUDataController : BGCUCompElement
         if (_flyHeight < 1) flyHeight = _flyHeight;
         else flyHeight = _flyHeight + this.arFlyHeight;
         mBattleUnit = BattleLogicUtil.GetUnit(this.netID);
-        flyHeight = _flyHeight;
         blockRadius = _blockRadius;
         rotateType = _rotateType;
         maxMoveTurnSpeed = _maxMoveTurnSpeed;

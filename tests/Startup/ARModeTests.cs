@@ -53,6 +53,14 @@ namespace Game.Tests.Startup
             object[] pos = GSEG.LuaScriptMgr.DoString("local p = LuaARUtil.ARCamGetPosition() return p.x, p.y, p.z");
             Assert.Equal(new[] { 0.0, 0.0, 0.0 }, Array.ConvertAll(pos, Convert.ToDouble));
 
+            // a flying unit made in AR mode flies 10 to 20 higher
+            Game.Tests.Units.UnitPresentationTests.AddUnitDescs(103);
+            CSCGameDB.GetInstance().GetUnitCDesc(103).fly_height = 2;
+            GameObject unit = new GameObject("unit1");
+            U1G.s_objIDMgr.AddObject(unit);
+            LuaObjectUtil.GObjInitAsUnit(unit.GetInstanceID(), 103, 1, 0);
+            Assert.InRange(unit.GetComponent<BGCUCompCache>().CDataController.GetVisiualPosition().y, 12f, 22f);
+
             GSEG.LuaScriptMgr.DoString("LuaARUtil.EnableARMode(false)");
             HeadlessPlayer.Tick(0.1f);
             Assert.False(video.enabled);
