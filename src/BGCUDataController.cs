@@ -531,9 +531,9 @@ public class BGCUDataController : BGCUCompElement
         BodyTextureInfo bti = null;
         for (int i = 0; i < bodyTextures.Count; i++)
         {
-            bti = bodyTextures[i];
-            if (bti.name == name && bti.property == property)
+            if (bodyTextures[i].name == name && bodyTextures[i].property == property)
             {
+                bti = bodyTextures[i];
                 bodyTextures.RemoveAt(i);
                 break;
             }
@@ -1215,9 +1215,9 @@ public class BGCUDataController : BGCUCompElement
         BodyColorInfo bci = null;
         for (int i = 0; i < bodyColors.Count; i++)
         {
-            bci = bodyColors[i];
-            if (bci.name == name && bci.property == property)
+            if (bodyColors[i].name == name && bodyColors[i].property == property)
             {
+                bci = bodyColors[i];
                 bodyColors.RemoveAt(i);
                 break;
             }

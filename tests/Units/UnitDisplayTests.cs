@@ -239,6 +239,31 @@ namespace Game.Tests.Units
         }
 
         [Fact]
+        public void BurnDownKeepsTheTextureAnotherEffectChangedLoaded()
+        {
+            using (BattleFixture f = NewEffectBattle())
+            {
+                BundleFixture.AddBundle("tex_skin", "Texture/skin", "{\"name\":\"skin\",\"type\":\"Texture\"}");
+                BundleFixture.AddBundle("mat_burn", "Material/BurnDown.mat", "{\"name\":\"BurnDown\",\"type\":\"Material\"}");
+                ShaderConst.Init();
+                f.AddUnit(1, ResID, 1, 0, 0);
+                GameObject go = NewUnitObject(1, typeof(MeshRenderer));
+                go.GetComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("U1/Obj/Standard"));
+                EffectFrame(f);
+
+                LuaUnitUtil.OnBodyEffectStart(go.GetInstanceID(), (int)BGCUBodyEffectType.CHANGE_TEXTURE, -1f, "Texture/skin", 0f, false);
+                Assert.Equal(1, BGAssetBundleManager.Instance.GetLoadedBundle("tex_skin").refCount);
+                // the body has no bump map, so the burn's slice guide was never added and its revert finds nothing
+                LuaUnitUtil.OnBodyEffectStart(go.GetInstanceID(), (int)BGCUBodyEffectType.BURNDOWN, 0.5f, "Material/BurnDown.mat", 0f, false);
+                for (int i = 0; i < 12; i++)
+                {
+                    EffectFrame(f);
+                }
+                Assert.Equal(1, BGAssetBundleManager.Instance.GetLoadedBundle("tex_skin").refCount);
+            }
+        }
+
+        [Fact]
         public void AnchoredEffectsFollowTheirAnchorOrStayBehindAndHideOnDeath()
         {
             using (BattleFixture f = NewEffectBattle())
