@@ -210,9 +210,9 @@ public class GSEAutoTestMgr
     }
 
     /// <summary>
-    /// Files the finished case and disposes it. It then dequeues cases until one is still running
-    /// after OnBegin. Cases that finish or throw inside OnBegin are filed immediately and the loop
-    /// continues.
+    /// Disposes the finished case and files it, as failed if the dispose throws. It then dequeues
+    /// cases until one is still running after OnBegin. Cases that finish or throw inside OnBegin
+    /// are filed immediately and the loop continues.
     /// </summary>
     private void NextTestCase()
     {
@@ -220,6 +220,7 @@ public class GSEAutoTestMgr
         {
             try
             {
+                mCurTestCase.OnDispose();
                 if (mCurTestCase.HasError)
                 {
                     mFailedTest.Add(mCurTestCase);
@@ -228,12 +229,13 @@ public class GSEAutoTestMgr
                 {
                     mPassedTest.Add(mCurTestCase);
                 }
-                mCurTestCase.OnDispose();
                 mCurTestCase = null;
             }
             catch (Exception ex)
             {
                 AddError(ex.ToString());
+                mFailedTest.Add(mCurTestCase);
+                mCurTestCase = null;
             }
         }
 
@@ -259,6 +261,7 @@ public class GSEAutoTestMgr
             {
                 try
                 {
+                    mCurTestCase.OnDispose();
                     if (mCurTestCase.HasError)
                     {
                         mFailedTest.Add(mCurTestCase);
@@ -267,12 +270,13 @@ public class GSEAutoTestMgr
                     {
                         mPassedTest.Add(mCurTestCase);
                     }
-                    mCurTestCase.OnDispose();
                     mCurTestCase = null;
                 }
                 catch (Exception ex)
                 {
                     AddError(ex.ToString());
+                    mFailedTest.Add(mCurTestCase);
+                    mCurTestCase = null;
                 }
             }
         }

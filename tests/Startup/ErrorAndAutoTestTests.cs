@@ -82,5 +82,22 @@ namespace Game.Tests.Startup
             Assert.Contains(mErrors, e => e.StartsWith("1 testcases failed") && e.Contains("bad result"));
             Assert.True(Application.quitRequested);
         }
+
+        [Fact]
+        public void AutoTestFailsTheLastCaseWhoseDisposeThrowsAndStillEnds()
+        {
+            GSEG.LuaScriptMgr.DoString(@"
+                function GSETestLuaBegin(path) end
+                function GSETestLuaUpdate(dt) return true end
+                function GSETestLuaDispose() error('dispose broke') end");
+            var runner = GSEAutoTestMgr.GetLuaInstance();
+            runner.AddLuaTest("last", "finishes, then its dispose throws", "tester");
+            runner.RunTests();
+            HeadlessPlayer.Run(0.3f, 0.1f);
+
+            Assert.True(runner.IsTestFinish());
+            Assert.Contains(mErrors, e => e.StartsWith("1 testcases failed") && e.Contains("dispose broke"));
+            Assert.True(Application.quitRequested);
+        }
     }
 }
