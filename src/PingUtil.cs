@@ -37,7 +37,7 @@ public class PingUtil : U1MonoSingleton<PingUtil>
         public PingTask(IPAddress _ip) {
             ip = _ip;
             time = int.MaxValue;
-            state = PingTaskState.UNDO;
+            state = _ip != null ? PingTaskState.UNDO : PingTaskState.DONE;
         }
 
         public IPAddress ip;
@@ -68,19 +68,18 @@ public class PingUtil : U1MonoSingleton<PingUtil>
     private void getIp(object obj)
     {
         string ip = (string)obj;
-        IPAddress ipAddress;
+        IPAddress ipAddress = null;
         try
         {
             IPHostEntry ipHostEntry = Dns.GetHostEntry(ip);
             if (ipHostEntry == null || ipHostEntry.AddressList.Length == 0 || !IPAddress.TryParse(ipHostEntry.AddressList[0].ToString(), out ipAddress))
             {
-                return;
+                ipAddress = null;
             }
         }
         catch (System.Net.Sockets.SocketException se)
         {
             GSELog.LogImpt("Network connect error \n" + se.StackTrace);
-            return;
         }
 
         lock (locker)

@@ -7,7 +7,8 @@ using Xunit;
 namespace Game.Tests.Startup
 {
     // The debug label that the frame loop fills: frames per second and memory, marked when the
-    // low-memory checker sees danger, which Lua's GM tools can force; and the scene's leak detector they drive.
+    // low-memory checker sees danger, which Lua's GM tools can force; the scene's leak detector they drive;
+    // and the ping job that picks the best server address.
     [Collection("player")]
     public class DiagnosticsTests : IDisposable
     {
@@ -60,6 +61,22 @@ namespace Game.Tests.Startup
             Assert.Equal(0, detector.detectMode);   // switched off
             GSEG.LuaScriptMgr.DoString("LuaGMUtil.DetectLeakSetMode(2)");
             Assert.Equal(2, detector.detectMode);
+        }
+
+        [Fact]
+        public void PingJobSavesABestAddressWhenANameFailsToResolve()
+        {
+            PlayerPrefs.DeleteKey("LAST_BEST_TORDETRA_URL");
+            PingUtil ping = PingUtil.Instance;
+            Assert.Equal("invalid.", ping.GetBestTordetraAddress(new[] { "invalid." }));
+            for (int i = 0; i < 100 && ping.tordetraList != null; i++)
+            {
+                System.Threading.Thread.Sleep(50);
+                HeadlessPlayer.Tick(0.1f);
+            }
+
+            Assert.Null(ping.tordetraList);
+            Assert.Equal("invalid.", PlayerPrefs.GetString("LAST_BEST_TORDETRA_URL"));
         }
     }
 }
