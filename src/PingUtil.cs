@@ -163,6 +163,7 @@ public class PingUtil : U1MonoSingleton<PingUtil>
             CoroutineUtil.StartGlobalCoroutine(DoTask(pair.Key, pair.Value));
         }
 
+        lock (locker)
         if (null != tordetraList && tordetraList.Length > 0)
         {
             bool canChooseBestIP = true;
@@ -200,6 +201,7 @@ public class PingUtil : U1MonoSingleton<PingUtil>
             }
         }
 
+        lock (locker)
         if (null != cdnList && cdnList.Length > 0)
         {
             bool canChooseBestIP = true;
