@@ -312,7 +312,7 @@ namespace WELLANO
         }
 
         /// <summary>
-        /// Extracts one file at a time: each request is awaited and written before the next starts.
+        /// Extracts one file at a time: each request is awaited and, if it loaded, written before the next starts.
         /// Count is read on every pass, so tasks added during extraction are also processed.
         /// </summary>
         IEnumerator LoadFile()
@@ -324,7 +324,7 @@ namespace WELLANO
 
 	            WWW www = new WWW(srcpath);
 	            yield return www;
-	            if (www.isDone)
+	            if (www.isDone && string.IsNullOrEmpty(www.error))
 	            {
 					// File.WriteAllBytes replaces any existing file at the destination.
 					File.WriteAllBytes(dstpath,www.bytes);
