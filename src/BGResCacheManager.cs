@@ -411,7 +411,8 @@ public class BGResCacheManager
                 return null;
 
             poolRequest = BGObjectPoolManager.Instance.AsyncCreateObject(p, BGPoolEntry.KeepType.KT_None, BGPoolEntry.ResType.RT_Effect);
-            poolRequest.DelayDestroy( lifetime );
+            if (poolRequest != null)
+                poolRequest.DelayDestroy( lifetime );
         }
         
         return poolRequest;

@@ -44,5 +44,24 @@ namespace ResourcesTests
                 BGResCacheManager.Instance = old;
             }
         }
+
+        [Fact]
+        public void AsyncEffectIsNullWhenThePoolCannotLoadIt()
+        {
+            BundleFixture.Start();
+            BGResCacheManager old = BGResCacheManager.Instance;
+            var cache = new BGResCacheManager();
+            try
+            {
+                // low memory asks for the empty effect, which these bundles lack
+                cache.LowMemoryMode((int)BGResCacheManager.LowMemMode.EmptyEfx);
+                Assert.Null(cache.AsyncCreateEffectByQuality("Prefab/FX/boom", 1, 1));
+            }
+            finally
+            {
+                cache.Release();
+                BGResCacheManager.Instance = old;
+            }
+        }
     }
 }
