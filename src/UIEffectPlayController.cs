@@ -430,7 +430,7 @@ public class UIEffectPlayController : MonoBehaviour
     }
 
     /// <summary>
-    /// Appends each element in order; a null or empty array adds nothing.
+    /// Appends each element not yet in psArr, in order; a null or empty array adds nothing.
     /// </summary>
     private void AddParticelSystemToArr(ParticleSystem[] ps, ref List<ParticleSystem> psArr)
     {
@@ -438,7 +438,10 @@ public class UIEffectPlayController : MonoBehaviour
         {
             for (int i = 0; i < ps.Length; i++)
             {
-                psArr.Add(ps[i]);
+                if (!psArr.Contains(ps[i]))
+                {
+                    psArr.Add(ps[i]);
+                }
             }
         }
     }

@@ -46,5 +46,24 @@ namespace Game.Tests.UI
             Assert.True(efx.gameObject.activeSelf);
             Assert.Equal(3f, ps.startSize, 3);
         }
+
+        // A Hierarchy-scaled system on the effect's root is found by both lookups, yet its size
+        // is divided by the parent's scale once.
+        [Fact]
+        public void ResetParticleSizeDividesRootSystemOnce()
+        {
+            const string path = "Prefab/FX/UI/fx_ui_ring";
+            BundleFixture.Start();
+            BundleFixture.AddBundle("fx_ui_ring", path,
+                "{\"name\":\"fx_ui_ring\",\"components\":[{\"type\":\"ParticleSystem\",\"fields\":{\"duration\":1.5,\"startSize\":2}}]}");
+            GameObject hang = new GameObject("btn_ring");
+            LuaUIUtil.PlayUIEffect(hang.transform, path, Vector3.zero, 1f, true, 0);
+            GameObject efx = hang.transform.GetChild(0).gameObject;
+            ParticleSystem ps = efx.GetComponent<ParticleSystem>();
+            ps.scalingMode = ParticleSystemScalingMode.Hierarchy;
+
+            LuaUIUtil.ResetParticleSizeWhenScalingHierarchy(hang.transform, path, 2f);
+            Assert.Equal(1f, ps.startSize, 3);
+        }
     }
 }
