@@ -482,7 +482,8 @@ public class UIEffectPlayController : MonoBehaviour
             }
 
             // GSSimpleParticleSystem components get the same division, but only when their size
-            // scale mode is Hierarchy.
+            // scale mode is Hierarchy; the root's component, which the children lookup also
+            // returns, is divided once.
             GSSimpleParticleSystem component = efxObj.GetComponent<GSSimpleParticleSystem>();
             if (component != null && component.size.scaleMode == GSSimpleParticleSystem.ParticleSizeMode.Hierarchy)
             {
@@ -491,7 +492,7 @@ public class UIEffectPlayController : MonoBehaviour
             GSSimpleParticleSystem[] components = efxObj.GetComponentsInChildren<GSSimpleParticleSystem>();
             for (int i = 0; i < components.Length; i++)
             {
-                if (components[i].size.scaleMode == GSSimpleParticleSystem.ParticleSizeMode.Hierarchy)
+                if (components[i] != component && components[i].size.scaleMode == GSSimpleParticleSystem.ParticleSizeMode.Hierarchy)
                 {
                     components[i].startSize = components[i].startSize / Mathf.Abs(parentScale) / Mathf.Abs(efxObj.transform.localScale.x);
                 }

@@ -47,10 +47,10 @@ namespace Game.Tests.UI
             Assert.Equal(3f, ps.startSize, 3);
         }
 
-        // A Hierarchy-scaled system on the effect's root is found by both lookups, yet its size
+        // Hierarchy-scaled systems on the effect's root are found by both lookups, yet their size
         // is divided by the parent's scale once.
         [Fact]
-        public void ResetParticleSizeDividesRootSystemOnce()
+        public void ResetParticleSizeDividesRootSystemsOnce()
         {
             const string path = "Prefab/FX/UI/fx_ui_ring";
             BundleFixture.Start();
@@ -61,9 +61,13 @@ namespace Game.Tests.UI
             GameObject efx = hang.transform.GetChild(0).gameObject;
             ParticleSystem ps = efx.GetComponent<ParticleSystem>();
             ps.scalingMode = ParticleSystemScalingMode.Hierarchy;
+            GSSimpleParticleSystem sps = efx.AddComponent<GSSimpleParticleSystem>();
+            sps.size.scaleMode = GSSimpleParticleSystem.ParticleSizeMode.Hierarchy;
+            sps.startSize = 2f;
 
             LuaUIUtil.ResetParticleSizeWhenScalingHierarchy(hang.transform, path, 2f);
             Assert.Equal(1f, ps.startSize, 3);
+            Assert.Equal(1f, sps.startSize, 3);
         }
     }
 }
