@@ -209,13 +209,12 @@ public class UIEffectPlayController : MonoBehaviour
         // dict生成特效boject
         if (!mDictEfxs.TryGetValue(strPath, out efxObj))
         {
-            // Created only on the first use of a path and parented to the hang node of that call.
-            // A failed creation is not cached, so the next Play tries again.
+            // Created only on the first use of a path. A failed creation is not cached, so the
+            // next Play tries again.
             efxObj = BGResCacheManager.Instance.CreateUIEffect(strPath, false);
             if (efxObj != null)
             {
                 mDictEfxs.Add(strPath, efxObj);
-                efxObj.transform.SetParent(hangNode);
             }
         }
 
@@ -225,6 +224,8 @@ public class UIEffectPlayController : MonoBehaviour
         }
         
         // 特效初始化       
+        // The cached object moves to this call's hang node, which the offset and sorting refer to.
+        efxObj.transform.SetParent(hangNode);
         efxObj.transform.localPosition = vecPosOffset;
         // The transform is reset on every play so values from earlier uses don't carry over; the
         // adapter then applies fScale on top of unit scale.

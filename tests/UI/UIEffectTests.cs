@@ -69,5 +69,24 @@ namespace Game.Tests.UI
             Assert.Equal(1f, ps.startSize, 3);
             Assert.Equal(1f, sps.startSize, 3);
         }
+
+        // The cached effect of a path, played on a second hang node, sits under that node.
+        [Fact]
+        public void UIEffectPlayedOnSecondNodeMovesThere()
+        {
+            const string path = "Prefab/FX/UI/fx_ui_star";
+            BundleFixture.Start();
+            BundleFixture.AddBundle("fx_ui_star", path,
+                "{\"name\":\"fx_ui_star\",\"components\":[{\"type\":\"ParticleSystem\",\"fields\":{\"duration\":1.5}}]}");
+            GameObject first = new GameObject("btn_first");
+            GameObject second = new GameObject("btn_second");
+            LuaUIUtil.PlayUIEffect(first.transform, path, Vector3.zero, 1f, true, 0);
+            Transform efx = first.transform.GetChild(0);
+
+            first.GetComponent<UIEffectPlayController>().Play(second.transform, path, new Vector3(5, 0, 0), 1f, true, 0, false, null);
+            Assert.Same(second.transform, efx.parent);
+            Assert.Equal(new Vector3(5, 0, 0), efx.localPosition);
+            Assert.True(efx.gameObject.activeSelf);
+        }
     }
 }
