@@ -910,7 +910,7 @@ public class GSSimpleParticleSystem : MonoBehaviour
         /// Picks a frame from a widthTile × heightTile sheet by age: frame = floor(now × cycles ×
         /// total) mod total, column = frame mod width, and the row is flipped against the height.
         /// For example, 4×2 tiles with cycles 1 and now 0.7 give frame 5, column 1 and row 1, so u
-        /// spans 0.25 to 0.5 and v spans 0.5 to 1. A single-tile sheet returns the shared full-quad
+        /// spans 0.25 to 0.5 and v spans 0 to 0.5. A single-tile sheet returns the shared full-quad
         /// UVs, and every result is a buffer shared by all callers.
         /// </summary>
         public Vector2[] GetUV(float now)
@@ -923,7 +923,7 @@ public class GSSimpleParticleSystem : MonoBehaviour
             float x = frame % widthTile;
             float y = (frame - x) / widthTile;
 
-            y = heightTile - y;
+            y = heightTile - 1 - y;
             uvs[0].x = x / widthTile;
             uvs[0].y = y / heightTile;
 

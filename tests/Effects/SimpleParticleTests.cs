@@ -40,5 +40,25 @@ namespace Game.Tests.Effects
             Assert.False(ps.IsEmit());
             Assert.Equal(0, LiveQuads(mesh));
         }
+
+        // The first frame of a two-row sheet is the top row: v from 0.5 to 1.
+        [Fact]
+        public void SheetFirstFrameIsTopRow()
+        {
+            HeadlessPlayer.Reset();
+            new GameObject("camera").AddComponent<Camera>();
+            var go = new GameObject("efx");
+            var ps = go.AddComponent<GSSimpleParticleSystem>();
+            ps.duration = 10f;
+            ps.startLifetime = 10f;
+            ps.sheetAnimation.heightTile = 2;
+            ps.Refresh();
+
+            HeadlessPlayer.Run(0.3f);
+            Mesh mesh = go.GetComponent<MeshFilter>().mesh;
+            Assert.Equal(1, LiveQuads(mesh));
+            for (int i = 0; i < 4; i++)
+                Assert.InRange(mesh.uv[i].y, 0.5f, 1f);
+        }
     }
 }
