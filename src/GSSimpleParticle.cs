@@ -140,15 +140,16 @@ public class GSSimpleParticle
         rotation += rotationVeloc * deltaTime;
         
         // Following particles move in the emitter's local frame. Non-following ones subtract the
-        // emitter's world displacement since spawn, so they appear to stay where they were
-        // emitted: if the emitter has moved 3 units along x, the particle's x is pulled back by 3.
+        // emitter's world displacement since spawn, taken into its local frame, so they appear to
+        // stay where they were emitted: if an unscaled emitter has moved 3 units along x, the
+        // particle's x is pulled back by 3.
         if (follow)
         {
             position = orgPosition + speed * timer;
         }
         else
         {
-            position = orgPosition - (curPosition - mainPosition) + speed * timer;
+            position = orgPosition - parent.transform.InverseTransformVector(curPosition - mainPosition) + speed * timer;
         }
         
         // Gravity applies a constant downward acceleration along y: with gravity 9.8, after 1

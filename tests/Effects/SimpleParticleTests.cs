@@ -60,5 +60,29 @@ namespace Game.Tests.Effects
             for (int i = 0; i < 4; i++)
                 Assert.InRange(mesh.uv[i].y, 0.5f, 1f);
         }
+
+        // A particle of a non-following, scaled emitter stays where it was emitted when the emitter moves.
+        [Fact]
+        public void NonFollowingParticleStaysWhenScaledEmitterMoves()
+        {
+            HeadlessPlayer.Reset();
+            new GameObject("camera").AddComponent<Camera>();
+            var go = new GameObject("efx");
+            go.transform.localScale = new Vector3(2, 2, 2);
+            var ps = go.AddComponent<GSSimpleParticleSystem>();
+            ps.follow = false;
+            ps.startSpeed = 0f;
+            ps.duration = 10f;
+            ps.startLifetime = 10f;
+            ps.Refresh();
+
+            HeadlessPlayer.Run(0.3f);
+            go.transform.position = new Vector3(3, 0, 0);
+            HeadlessPlayer.Tick(0.05f);
+            Mesh mesh = go.GetComponent<MeshFilter>().mesh;
+            Assert.Equal(1, LiveQuads(mesh));
+            Vector3 center = go.transform.TransformPoint((mesh.vertices[0] + mesh.vertices[2]) * 0.5f);
+            Assert.True(center.magnitude < 0.001f, center.ToString());
+        }
     }
 }
