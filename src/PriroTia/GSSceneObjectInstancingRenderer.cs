@@ -476,7 +476,7 @@ namespace PriroTia
                             Texture2D indirectLightmap = GetIndirectLightmap(lightmapIndex);
                             if (indirectLightmap != null)
                             {
-                                mat.SetTexture(GSShaderID._GSIndirectLightmap, indirectLightmap);
+                                matPropertyBlock.SetTexture(GSShaderID._GSIndirectLightmap, indirectLightmap);
                             }
 
                             mat.EnableKeyword("_GS_INSTANCING");

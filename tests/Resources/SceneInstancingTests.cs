@@ -43,5 +43,44 @@ namespace ResourcesTests
             Assert.Equal(PrototypeState.Idle, prototype.state);
             Assert.Null(prototype.prototype);
         }
+
+        [Fact]
+        public void EachLightmapGroupOfAPrototypeDrawsWithItsOwnLightmap()
+        {
+            BundleFixture.Start();
+            GSShaderID.Init();
+            BundleFixture.AddBundle("scene_rock", "Prefab/Scene/rock", "{\"name\":\"rock\",\"type\":\"GameObject\"," +
+                "\"components\":[{\"type\":\"MeshRenderer\"},{\"type\":\"MeshFilter\"}]}");
+            var cam = new GameObject("cam");
+            cam.tag = "MainCamera";
+            cam.transform.position = new Vector3(0, 0, -10);
+            cam.AddComponent<Camera>();
+
+            var tool = new GameObject("ToolObject_GSSBIR");
+            tool.SetActive(false);
+            var renderer = tool.AddComponent<GSSceneObjectInstancingRenderer>();
+            var prototype = new EnvItemPrototype { assetPath = "Prefab/Scene/rock", instanced = true };
+            var lightmaps = new[] { new Texture2D(4, 4), new Texture2D(4, 4) };
+            renderer.indirectLightmaps = new[] { new GSLightmapTexture { texture = lightmaps[0] }, new GSLightmapTexture { texture = lightmaps[1] } };
+            renderer.volumeSize = new Vector3(100, 100, 100);
+            renderer.itemPrototypes = new List<EnvItemPrototype> { prototype };
+            renderer.allSceneItems = new List<EnvInstancedItem>();
+            for (int i = 0; i < 2; i++)
+                renderer.allSceneItems.Add(new EnvInstancedItem { assetPath = prototype.assetPath,
+                    instance = new EnvItemInstanceProperty { lightmapIndex = i }, bounds = new Bounds(Vector3.zero, Vector3.one) });
+            tool.SetActive(true);
+            LuaUtil.AddGSECameraDetector2MainCamera();
+
+            for (int i = 0; i < 6; i++) BundleFixture.Frame();
+            prototype.mesh = new Mesh();
+            prototype.materials = new[] { new Material((Shader)null) };
+            BundleFixture.Frame();
+
+            // the draws render after the frame: each takes the lightmap its block holds, else the material's last one
+            var drawn = Graphics.queuedInstancedDraws.ConvertAll(d => d.Value.GetTexture(GSShaderID._GSIndirectLightmap) ?? d.Key.GetTexture(GSShaderID._GSIndirectLightmap));
+            Assert.Equal(2, drawn.Count);
+            Assert.Contains(lightmaps[0], drawn);
+            Assert.Contains(lightmaps[1], drawn);
+        }
     }
 }

@@ -1,4 +1,4 @@
-// Headless stand-in for the Unity engine: Graphics, GL and Gizmos. Nothing is drawn; draw calls are counted and
+// Headless stand-in for the Unity engine: Graphics, GL and Gizmos. Nothing is drawn; draw calls are counted (the frame's instanced draws kept), and
 // copies between textures keep their pixels where both sides hold any.
 namespace UnityEngine
 {
@@ -10,7 +10,19 @@ namespace UnityEngine
         public static void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material, int layer, Camera camera, int submeshIndex, MaterialPropertyBlock properties, bool castShadows) { drawnMeshCount++; }
         public static void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material, int layer, Camera camera, int submeshIndex, MaterialPropertyBlock properties, bool castShadows, bool receiveShadows) { drawnMeshCount++; }
         public static void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material, int layer, Camera camera, int submeshIndex, MaterialPropertyBlock properties, Rendering.ShadowCastingMode castShadows, bool receiveShadows) { drawnMeshCount++; }
-        public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, System.Collections.Generic.List<Matrix4x4> matrices, MaterialPropertyBlock properties, Rendering.ShadowCastingMode castShadows, bool receiveShadows, int layer, Camera camera) { drawnMeshCount += matrices.Count; }
+        /// <summary>Stand-in record: this frame's instanced draws, each with its material and a copy of its property block
+        /// (Unity copies the block at the call, while the material is read only when the frame renders).</summary>
+        public static readonly System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Material, MaterialPropertyBlock>> queuedInstancedDraws = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Material, MaterialPropertyBlock>>();
+        static int s_QueuedFrame = -1;
+
+        public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, System.Collections.Generic.List<Matrix4x4> matrices, MaterialPropertyBlock properties, Rendering.ShadowCastingMode castShadows, bool receiveShadows, int layer, Camera camera)
+        {
+            drawnMeshCount += matrices.Count;
+            if (s_QueuedFrame != Time.frameCount) { s_QueuedFrame = Time.frameCount; queuedInstancedDraws.Clear(); }
+            var copy = new MaterialPropertyBlock();
+            if (properties != null) copy.m_Props.CopyFrom(properties.m_Props);
+            queuedInstancedDraws.Add(new System.Collections.Generic.KeyValuePair<Material, MaterialPropertyBlock>(material, copy));
+        }
         public static void Blit(Texture source, RenderTexture dest) { }
         public static void CopyTexture(Texture src, int srcElement, Texture dst, int dstElement)
         {
