@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 
-public class CaptureScreenUtil
+public class CaptureScreenUtil : MonoBehaviour
 {
     public List<RenderTexture> capPictures = new List<RenderTexture>();
     private int width = 1280;

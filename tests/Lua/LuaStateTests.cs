@@ -126,6 +126,20 @@ namespace Game.Tests.Lua
         }
 
         [Fact]
+        public void ScreenCaptureAddedFromLuaCapturesAfterItsDelayAndSavesOnDestroy()
+        {
+            string persistent = Application.persistentDataPath;
+            Application.persistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cap_" + Guid.NewGuid().ToString("N"))).FullName;
+            mgr.DoString(@"cap = UnityEngine.GameObject.New('capture'):AddComponent(CaptureScreenUtil.GetClassType())
+                cap.internalTime = 1");
+            HeadlessPlayer.Run(12.5f, 0.1f);
+            Assert.Equal(2, ((CaptureScreenUtil)mgr.DoString("return cap")[0]).capPictures.Count);
+            UnityEngine.Object.DestroyImmediate(GameObject.Find("capture"));
+            Assert.Equal(2, Directory.GetFiles(Application.persistentDataPath, "*.jpg").Length);
+            Application.persistentDataPath = persistent;
+        }
+
+        [Fact]
         public void EveryBinderClassBindsWhereScriptsReachIt()
         {
             // where each wrap puts its class (or enum), learnt by binding them all in one state
