@@ -477,14 +477,14 @@ public class GSSimpleParticleSystem : MonoBehaviour
 
         stop = false;
 
-        // When no material is set, a default alpha-blended particle material is created and
-        // assigned to the renderer.
+        // When no material is set, a default alpha-blended particle material is created; the
+        // material is then assigned to the renderer.
         if (rendering.material == null)
         {
             rendering.material = new Material(Shader.Find("Mobile/Particles/Alpha Blended"));
             rendering.material.name = "defualtParticle";
-            meshRenderer.material = rendering.material;
         }
+        meshRenderer.material = rendering.material;
 
         // Clearing the cached camera forces the Camera getter to search again with the new layer
         // mask.

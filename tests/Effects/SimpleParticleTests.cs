@@ -41,6 +41,22 @@ namespace Game.Tests.Effects
             Assert.Equal(0, LiveQuads(mesh));
         }
 
+        // A material set in the rendering settings is the one the renderer draws with once the system is enabled.
+        [Fact]
+        public void RendererTakesTheConfiguredMaterial()
+        {
+            HeadlessPlayer.Reset();
+            new GameObject("camera").AddComponent<Camera>();
+            var go = new GameObject("efx");
+            go.SetActive(false);
+            var ps = go.AddComponent<GSSimpleParticleSystem>();
+            var material = new Material(Shader.Find("Mobile/Particles/Additive"));
+            ps.rendering.material = material;
+            go.SetActive(true);
+
+            Assert.Same(material, go.GetComponent<MeshRenderer>().sharedMaterial);
+        }
+
         // The first frame of a two-row sheet is the top row: v from 0.5 to 1.
         [Fact]
         public void SheetFirstFrameIsTopRow()
