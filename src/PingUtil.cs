@@ -186,10 +186,10 @@ public class PingUtil : U1MonoSingleton<PingUtil>
                     string key = tordetraList[i];
                     if (tasks.TryGetValue(key, out PingTask item)
                         && tasks.TryGetValue(bestKey, out bestItem)
-                        && item.time < PING_TIME_MAX * 1000)
+                        && item.time < PING_TIME_MAX * 1000
+                        && item.time < bestItem.time)
                     {
                         bestKey = key;
-                        break;
                     }
                 }
                 for (int i = 0; i < tordetraList.Length; i++)
@@ -226,6 +226,7 @@ public class PingUtil : U1MonoSingleton<PingUtil>
                         choosen.Add(new KeyValuePair<string, PingTask>(cdnList[i], item));
                     }
                 }
+                choosen = choosen.OrderBy(c => c.Value.time).ToList();
                 string saveString = string.Empty;
                 for (int i = 0; i < choosen.Count; i++)
                 {
