@@ -353,7 +353,7 @@ public class GSSimpleParticleSystem : MonoBehaviour
         }
     }
 
-    Quaternion facingDir;
+    Quaternion facingDir = Quaternion.identity;
 
     /// <summary>
     /// SizeModule needs a reference to this system, which a field initialiser cannot supply, so the

@@ -77,6 +77,27 @@ namespace Game.Tests.Effects
                 Assert.InRange(mesh.uv[i].y, 0.5f, 1f);
         }
 
+        // In Plane mode a quad turns by the start rotation: 90 degrees about z moves the bottom-left corner to bottom-right.
+        [Fact]
+        public void PlaneQuadTurnsByStartRotation()
+        {
+            HeadlessPlayer.Reset();
+            new GameObject("camera").AddComponent<Camera>();
+            var go = new GameObject("efx");
+            var ps = go.AddComponent<GSSimpleParticleSystem>();
+            ps.rendering.rendererType = GSSimpleParticleSystem.GSSimpleParticleRendererType.Plane;
+            ps.startRotation = new Vector3(0, 0, 90);
+            ps.startSpeed = 0f;
+            ps.duration = 10f;
+            ps.startLifetime = 10f;
+            ps.Refresh();
+
+            HeadlessPlayer.Run(0.3f);
+            Mesh mesh = go.GetComponent<MeshFilter>().mesh;
+            Assert.Equal(1, LiveQuads(mesh));
+            Assert.True((mesh.vertices[0] - new Vector3(0.5f, -0.5f, 0)).magnitude < 0.001f, mesh.vertices[0].ToString());
+        }
+
         // A particle of a non-following, scaled emitter stays where it was emitted when the emitter moves.
         [Fact]
         public void NonFollowingParticleStaysWhenScaledEmitterMoves()
