@@ -204,10 +204,11 @@ public class CSBUCBuffInst
         {
             if (caster.objType == 0)
             {
-                // Trigger 3 fires while the caster's objType is 0 and its attribute 70 is
-                // positive.
+                // Trigger 3 fires once, on the first update in which the caster's objType is 0
+                // and its attribute 70 is positive.
                 if (caster.AttrContainer.GetVal(70) > 0 && !mTriggerOneTime)
                 {
+                    mTriggerOneTime = true;
                     TriggerEffect(3);
                 }
             }

@@ -135,6 +135,23 @@ namespace Game.Tests.Battle
     
 
         [Fact]
+        public void BuffTrigger3FiresOnceWhileTheCastersAttribute70StaysPositive()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                AddBuffDesc(520, 2000, 1, 4, 3, BattleFixture.ATK, 5);     // effect 4 adds 5 attack
+                BattleFixture.AddUnitDesc(100, 0.5);
+                CSBattleUnit u = f.AddUnit(1, 100, 1, 0, 0, new Dictionary<int, double> { { 70, 1 } });
+
+                u.BuffCtrl.AddBuff(520, 0, u, 1, 0, 1);
+                f.Tick(1.0 / 15, 10);
+                Assert.True(u.BuffCtrl.HasBuff(520));
+                Assert.Equal(5, f.Attr(1, BattleFixture.ATK));
+            }
+        }
+    
+
+        [Fact]
         public void TargetIsNearestEnemyThatPassesTheTeamAndUnitFilters()
         {
             using (BattleFixture f = new BattleFixture())
