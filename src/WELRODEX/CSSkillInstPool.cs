@@ -995,7 +995,8 @@ namespace WELRODEX
                 int max = skillsCDs.Count;
                 for (int i = 0; i < max; i++)
                 {
-                    if (skillsCDs[i].cd <= 0 && skillsCDs[i].skillSDesc.trigger_event == triggerEvent && skillsCDs[i].battleCD <= 0)
+                    if (skillsCDs[i].cd <= 0 && skillsCDs[i].skillSDesc.trigger_event == triggerEvent && skillsCDs[i].battleCD <= 0
+                        && (skillsCDs[i].triggerCountLimit <= 0 || skillsCDs[i].triggerCounter < skillsCDs[i].triggerCountLimit))
                     {
                         int skillId = CalcMappingSkill(skillsCDs[i].skillID);
                         CSPoint2D point = new CSPoint2D();

@@ -59,6 +59,25 @@ namespace Game.Tests.Battle
         }
 
         [Fact]
+        public void TriggeredSkillStopsFiringAtItsTriggerCountLimit()
+        {
+            using (BattleFixture f = new BattleFixture())
+            {
+                // skill 1000: fired at the current target once a second, at most twice
+                BattleFixture.AddSkillDesc(1000, 3, 1, 11, 1, 10000);
+                CSCGameDB.GetInstance().GetSkillSDesc(1000).trigger_count_limit = 2;
+                BattleFixture.AddUnitDesc(100, 0.5, 1000);
+                BattleFixture.AddUnitDesc(200, 0.5);
+                CSBattleUnit a = f.AddUnit(1, 100, 1, 0, 0, new Dictionary<int, double> { { BattleFixture.ATK, 10 } });
+                f.AddUnit(2, 200, 2, 2, 0, new Dictionary<int, double> { { BattleFixture.HP, 100 }, { BattleFixture.HP_MAX, 100 } });
+
+                f.Tick(1.0 / 15, 75);
+                Assert.Equal(2, a.SkillInstPool.GetSkillTriggerCount(1000));
+                Assert.Equal(80, f.Attr(2, BattleFixture.HP));
+            }
+        }
+
+        [Fact]
         public void BulletStageHitsOneUnitOfThoseSideBySideInItsPath()
         {
             using (BattleFixture f = new BattleFixture())
