@@ -138,7 +138,7 @@ namespace WELRODEX
                 buffSDesc[buffID] = newOD as CSCBuffSDesc;
             }
             CSCBuffEffectDesc ef = null;
-            if(effectParamIdx <= 0 || effectParamIdx > buffSDesc[buffID].effects.Length)
+            if(effectParamIdx <= 0 || effectParamIdx > 8)
             {
                 return;
             }

@@ -297,6 +297,7 @@ namespace Game.Tests.Battle
                 modifier.ModifyBuffSDesc(700, "duration", 0, 5000, 0);
                 modifier.ModifyUnitSDesc(701, "wander_radius", 4, 0, 0);     // int fields
                 modifier.ModifySkillSDesc(702, "trigger_count_limit", 2, 0, 0);
+                modifier.ModifyBuffSDescEffectParam(700, 1, 2, 3, 0);              // the one effect's param2: 5 + 3
                 Assert.Equal(4, modifier.GetUnitSDesc(701).wander_radius);
                 Assert.Equal(2, modifier.GetSkillSDesc(702).trigger_count_limit);
 
@@ -304,6 +305,7 @@ namespace Game.Tests.Battle
                 Assert.Equal(3, mine.max_layer);
                 Assert.Equal(1500, mine.duration);
                 Assert.Equal(BattleFixture.MSPD, mine.effects[0].param1);
+                Assert.Equal(8, mine.effects[0].param2);
                 CSCBuffSDesc shared = CSCGameDB.GetInstance().GetBuffSDesc(700);
                 Assert.Equal(2, shared.max_layer);
                 Assert.Equal(1000, shared.duration);
