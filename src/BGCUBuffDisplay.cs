@@ -452,6 +452,9 @@ public class BGCUBuffDisplay : BGCUCompElement
             }
             buffEfxs.Remove(buffInstIdx);
         }
+        addBuff.RemoveAll(one => one.buffInstIdx == buffInstIdx);
+        buffEfxsToBeShow.RemoveAll(one => one.buffInstIdx == buffInstIdx);
+        asyncLoadEfxs.RemoveAll(one => one.buffInstIdx == buffInstIdx);
 
         CSCBuffCDesc tBuff = CSCGameDB.GetInstance().GetBuffCDesc(tBuffID);
         var tBuffSkinCDesc = CSCGameDB.GetInstance().GetBuffCDesc(tBuffSkinID);

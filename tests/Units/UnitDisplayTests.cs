@@ -202,6 +202,44 @@ namespace Game.Tests.Units
             }
         }
 
+        [Fact]
+        public void BuffRemovedBeforeItsDelayedAddDelayedEffectOrLoadLeavesNoEffect()
+        {
+            using (BattleFixture f = NewEffectBattle())
+            {
+                for (int id = 502; id <= 504; id++)
+                {
+                    CSCBuffCDesc buff = new CSCBuffCDesc();
+                    buff.id = id;
+                    CSCBuffCEfxDesc efx = UnitPresentationTests.Row<CSCBuffCEfxDesc>();
+                    efx.anchor = "root";
+                    efx.prefab_name = "Prefab/FX/boom";
+                    efx.delay = id == 503 ? 0.5f : 0;
+                    buff.efxs[0] = efx;
+                    CSCGameDB.GetInstance().AddBuffCDesc(buff.id, buff);
+                }
+                f.AddUnit(1, ResID, 1, 2, 3);
+                GameObject go = NewUnitObject(1);
+                EffectFrame(f);
+                BGCUBuffDisplay display = go.GetComponent<BGCUCompCache>().CBuffDisplay;
+
+                // 502 is added after 0.5 s, 503 shows its effect after 0.5 s, 504's effect is still loading
+                for (int id = 502; id <= 504; id++)
+                {
+                    LuaUnitUtil.OnBuffAdd(go.GetInstanceID(), id, id, 1, 0, 0, id == 502 ? 0.5f : 0, 0);
+                    LuaUnitUtil.OnBuffRemove(go.GetInstanceID(), id, id, 1);
+                }
+                for (int i = 0; i < 20; i++)
+                {
+                    EffectFrame(f);
+                }
+                Assert.False(display.HasBuff(502));
+                Assert.False(display.HasBuff(503));
+                Assert.False(display.HasBuff(504));
+                Assert.Null(GameObject.Find("boom"));
+            }
+        }
+
         static float Shine(MeshRenderer renderer)
         {
             MaterialPropertyBlock block = new MaterialPropertyBlock();
