@@ -328,8 +328,12 @@ public class GSNetAPI
         }
         try
         {
-            // may throw exception
-            int sentBytes = socketToServer.Send(buff);
+            // may throw exception; the non-blocking socket may take part of the buffer, the rest goes once it can take more
+            int sentBytes = 0;
+            while (sentBytes < buff.Length && socketToServer.Poll(-1, SelectMode.SelectWrite))
+            {
+                sentBytes += socketToServer.Send(buff, sentBytes, buff.Length - sentBytes, SocketFlags.None);
+            }
             if (sentBytes != buff.Length)
             {
                 Debug.LogErrorFormat("socketToServer.Send Failed, sentBytes:{0} buffLen:{1} Info:{2}", sentBytes, buff.Length,this);

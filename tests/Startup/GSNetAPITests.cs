@@ -88,6 +88,55 @@ namespace Game.Tests.Startup
         }
 
         [Fact]
+        public void SendsAllOfAMessageLargerThanTheSocketTakesAtOnce()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+
+            var api = new GSNetAPI(64 * 1024, 8 * 1024);
+            bool connected = false;
+            api.SetOnConnectDelegate(a => connected = true, (a, code) => throw new Exception("connect failed " + code), a => throw new Exception("timeout"));
+            api.SetOnRecvMsgDelegate((a, msg) => { });
+            api.SetOnRecvMsgFailedDelegate((a, code) => throw new Exception("recv failed " + code));
+
+            Assert.Equal(0, api.StartConnect("127.0.0.1", port, 5));
+            using (Socket server = listener.AcceptSocket())
+            {
+                RunUntil(api, () => connected);
+
+                // 2 MB that zlib cannot shrink, far past what the socket buffers hold; the server reads as it comes
+                byte[] body = new byte[2 * 1024 * 1024];
+                new Random(1).NextBytes(body);
+                server.ReceiveTimeout = 10000;
+                var read = new MemoryStream();
+                var reader = new Thread(() =>
+                {
+                    byte[] chunk = new byte[64 * 1024];
+                    int n;
+                    try
+                    {
+                        while ((read.Length < 6 || read.Length < 6 + IPAddress.NetworkToHostOrder(BitConverter.ToInt32(read.GetBuffer(), 2)))
+                            && (n = server.Receive(chunk)) > 0)
+                            read.Write(chunk, 0, n);
+                    }
+                    catch (Exception) { }
+                });
+                reader.Start();
+                Assert.Equal(0, api.SendMsgBuff(new LuaStringBuffer(body)));
+                reader.Join();
+
+                byte[] frame = read.ToArray();
+                int len = IPAddress.NetworkToHostOrder(BitConverter.ToInt32(frame, 2));
+                Assert.Equal(6 + len, frame.Length);
+                byte[] unzipped;
+                Assert.Equal(0, GSZlib.DecompressData(frame.AsSpan(6).ToArray(), out unzipped));
+                Assert.Equal(body, unzipped);
+            }
+            listener.Stop();
+        }
+
+        [Fact]
         public void ResyncsAfterStrayBytesAndBadLengthsAndReportsAClosedConnection()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
