@@ -385,6 +385,7 @@ public partial class BGAssetBundleManager
         Instance.dependencies.Clear();
         Instance.bundleDownloadings.Clear();
         Instance.waitLoadBundles.Clear();
+        Instance.waitLoadCallBacks.Clear();
 
         Instance.downloadErrs.Clear();
         Instance.errItem.Clear();
@@ -477,6 +478,8 @@ public partial class BGAssetBundleManager
     }
 
     private List<string> waitLoadBundles = new List<string>();
+    // finish callbacks of the async loads in waitLoadBundles
+    private Dictionary<string, DownloadingAsyncCallBack<AssetBundle>> waitLoadCallBacks = new Dictionary<string, DownloadingAsyncCallBack<AssetBundle>>();
     private Dictionary<string, string> downloadErrs = new Dictionary<string, string>();
     private bool LoadAssetBundleInternal(string bundleName, bool loadingManifest, out AssetBundle bundle)
     {
@@ -919,6 +922,9 @@ public partial class BGAssetBundleManager
         {
             GSELog.LogInfo("AssetBundle need init load manifest first! Load " + bundleName);
             this.waitLoadBundles.Add(bundleName);
+            DownloadingAsyncCallBack<AssetBundle> waitCallBack;
+            waitLoadCallBacks.TryGetValue(bundleName, out waitCallBack);
+            waitLoadCallBacks[bundleName] = waitCallBack + finishCallBack;
             U1Profile.EndSample();
             return;
         }
@@ -1031,6 +1037,11 @@ public partial class BGAssetBundleManager
         {
             if (assetBundleManifest != null && this.LoadAssetBundleWithDepby(waitLoadBundles[i], null))
             {
+                DownloadingAsyncCallBack<AssetBundle> waitCallBack;
+                if (waitLoadCallBacks.TryGetValue(waitLoadBundles[i], out waitCallBack) && waitLoadCallBacks.Remove(waitLoadBundles[i]) && waitCallBack != null)
+                {
+                    waitCallBack(loadedBundles.ContainsKey(waitLoadBundles[i]) ? loadedBundles[waitLoadBundles[i]].bundle : null);
+                }
                 waitLoadBundles.RemoveAt(i);
             }
         }

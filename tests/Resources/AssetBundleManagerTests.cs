@@ -75,5 +75,24 @@ namespace ResourcesTests
             Assert.Null(op.GetAsset());
             Assert.False(BGAssetBundleManager.IsAssetBundleLoaded("nothere"));
         }
+
+        [Fact]
+        public void AsyncLoadAskedBeforeTheManifestEndsOnceTheManifestIsLoaded()
+        {
+            BundleFixture.Start();
+            // a manager that has not loaded its manifest yet
+            var mgr = new BGAssetBundleManager();
+            BGAssetBundleManager.OnGameRestart();
+
+            var op = new ABAsyncAssetLoadOperation<TextAsset>(mgr, "tex", "note", string.Empty);
+            mgr.Init();
+            for (int i = 0; i < 3; i++)
+            {
+                BundleFixture.Frame();
+                op.Update();
+            }
+            Assert.True(op.IsDone());
+            Assert.Equal("hi", ((TextAsset)op.GetAsset()).text);
+        }
     }
 }
