@@ -414,6 +414,11 @@ public class BGResCacheManager
             if (poolRequest != null)
                 poolRequest.DelayDestroy( lifetime );
         }
+        else
+        {
+            poolRequest = new AsyncPoolCreateObjectRequest(go, emptyPrefab, BGPoolEntry.KeepType.KT_None, BGPoolEntry.ResType.RT_Unknown, BGObjectPoolManager.Instance);
+            poolRequest.DelayDestroy( lifetime );
+        }
         
         return poolRequest;
     }

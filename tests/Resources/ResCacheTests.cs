@@ -63,5 +63,27 @@ namespace ResourcesTests
                 BGResCacheManager.Instance = old;
             }
         }
+
+        [Fact]
+        public void AsyncEffectAtTheLowestQualityGivesTheEmptyEffect()
+        {
+            BundleFixture.Start();
+            BundleFixture.AddBundle("fx_empty", "Prefab/FX/empty", "{\"name\":\"empty\",\"type\":\"GameObject\"}");
+            BGResCacheManager old = BGResCacheManager.Instance;
+            var cache = new BGResCacheManager();
+            try
+            {
+                AsyncPoolCreateObjectRequest request = cache.AsyncCreateEffectByQuality("Prefab/FX/boom", -1, 4);
+                Assert.False(request.Update());
+                Assert.Equal("empty", ((GameObject)request.GetObject()).name);
+                cache.LowMemoryMode((int)BGResCacheManager.LowMemMode.EmptyEfx);
+                Assert.Equal("empty", ((GameObject)cache.AsyncCreateEffectByQuality("Prefab/FX/boom", -1, 1).GetObject()).name);
+            }
+            finally
+            {
+                cache.Release();
+                BGResCacheManager.Instance = old;
+            }
+        }
     }
 }
